@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace Belrilio.ManualControl{
+    public partial class MainForm : Form{
+    }
+}

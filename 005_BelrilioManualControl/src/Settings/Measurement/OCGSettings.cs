@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using Belrilio300.DataTypes;
+
+namespace Belrilio.ManualControl.Settings.Measurement
+{
+}
