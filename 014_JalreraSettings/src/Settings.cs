@@ -51,19 +51,20 @@ namespace Jalrera.Settings
             {
                 case Settings.AccessEnum.AppSettings:
                     // Application file sits beside the executable, e.g. "app.exe" gives
-                    // "app.exe.ini".
-                    filePath = Process.GetCurrentProcess().MainModule.FileName + ".ini";
+                    // "app.exe.ini". Under Mono the process's main module is mono itself, so the entry
+                    // assembly names the executable.
+                    filePath = (Assembly.GetEntryAssembly()?.Location ?? Process.GetCurrentProcess().MainModule.FileName) + ".ini";
                     break;
                 case Settings.AccessEnum.UserSettings:
                     try
                     {
                         object[] attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyUserSettingsAttribute), false);
                         AssemblyUserSettingsAttribute a = attributes[0] as AssemblyUserSettingsAttribute;
-                        filePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + a.AppDataFolder + @"\" + a.SettingsFile;
+                        filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), a.AppDataFolder, a.SettingsFile);
                     }
                     catch
                     {
-                        filePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\DallenoSettings\\" + file;
+                        filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DallenoSettings", file);
                     }
                     break;
             }
