@@ -39,10 +39,10 @@ namespace Belrilio.ManualControl {
             var shortKey = new char[6] { ' ', ' ', ' ', ' ', ' ', ' ' };
             for (int i = 0; i < kk.Length; i++) {
                 double value = kk[i] / 20;
-                int index = (int)Math.Ceiling(value);
+                int index = (int)System.Math.Ceiling(value);
                 if (value != index)
                     index++;
-                index = Math.Min(index, alphabet.Length - 1);
+                index = System.Math.Min(index, alphabet.Length - 1);
                 shortKey[i] = alphabet[index];
             }
             return new string(shortKey);

@@ -416,7 +416,7 @@ namespace Belrilio.ManualControl
 			// Remaining seconds until the expected end tick. Ceiling on positives means 2.1 s
 			// shows as 3 s; values below zero show as 00:00:00.
 			double remaining = ((double)(remainingMeasurementDone - Helpers.TickCount)) / 1000;
-			int a = (int)((remaining > 0) ? Math.Ceiling(remaining) : Math.Floor(remaining));
+			int a = (int)((remaining > 0) ? System.Math.Ceiling(remaining) : System.Math.Floor(remaining));
 			if (a < -2)
 				a = 0;
 			else if (a < 0)

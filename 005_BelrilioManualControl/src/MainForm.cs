@@ -160,7 +160,8 @@ namespace Belrilio.ManualControl
             // Exits the process before any UI is built when the .NET 4 Full registry key is
             // absent. Environment.Exit ends the process, so the return is never reached, and
             // nothing after this point runs on such a machine.
-            if (Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full") == null)
+            // Mono has no such key and needs none.
+            if (Type.GetType("Mono.Runtime") == null && Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full") == null)
             {
                 MessageBox.Show(".NET 4.0 Full not installed.\nPlease install it and try again.", ".NET not installed");
                 System.Environment.Exit(0);

@@ -38,8 +38,15 @@ namespace Belrilio.ManualControl
             // if you manage to obtain a lock, you're the first instance.
             if (m_Mutex.WaitOne(1, true))
             {
-                CreateInstanceChannel();
-                return true;
+                // Under Mono a named mutex is not seen by other processes; there the channel the
+                // first instance already listens on tells that this one is not the first.
+                try
+                {
+                    CreateInstanceChannel();
+                    return true;
+                }
+                catch (RemotingException) { }
+                catch (System.Reflection.TargetInvocationException) { }
             }
             m_Mutex.Close();
             m_Mutex = null;
@@ -50,7 +57,9 @@ namespace Belrilio.ManualControl
         {
             IDictionary props = new Hashtable();
             props["portName"] = "Belrilio5";
-            props["authorizedGroup"] = WindowsIdentity.GetCurrent().User.Translate(typeof(NTAccount)).Value;
+            // Mono knows no Windows account of the user, and its channel needs none.
+            if (Type.GetType("Mono.Runtime") == null)
+                props["authorizedGroup"] = WindowsIdentity.GetCurrent().User.Translate(typeof(NTAccount)).Value;
             BinaryServerFormatterSinkProvider serverProvider = new BinaryServerFormatterSinkProvider();
             serverProvider.TypeFilterLevel = TypeFilterLevel.Low;
             m_IpcChannel = new IpcChannel(props, new BinaryClientFormatterSinkProvider(), serverProvider);

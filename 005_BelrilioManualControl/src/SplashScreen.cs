@@ -3,10 +3,11 @@ namespace Belrilio.ManualControl
     public static class SplashScreen
     {
         static SplashForm sf;
+        static bool closed;
 
         public static void ShowSplashScreen()
         {
-            if(sf == null)
+            if(sf == null && !closed)
             {
                 sf = new SplashForm();
                 sf.ShowSplash();
@@ -15,6 +16,7 @@ namespace Belrilio.ManualControl
 
         public static void CloseSplashScreen()
         {
+            closed = true;
             if (sf != null)
             {
                 sf.CloseSplash();

@@ -322,7 +322,7 @@ namespace Belrilio.ManualControl.FileConvert
                     }
                     // Curves and children pair by index. Children beyond the curve count get no
                     // points.
-                    int numsweeps = Math.Min(temp.Data.Count, data.Children.Count);
+                    int numsweeps = System.Math.Min(temp.Data.Count, data.Children.Count);
                     for (int j = 0; j < numsweeps; j++)
                     {
                         DFRSweepChild child = data.Children[j] as DFRSweepChild;

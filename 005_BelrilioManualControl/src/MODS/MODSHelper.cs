@@ -86,7 +86,7 @@ namespace Belrilio.ManualControl.MODS {
     /// <returns>Zurückgegeben wird der logarithmische Zahlenraum</returns>
     public static double[] createLogSpace(int nSize, double start, double stop, bool appendStop = false) {
       // PPD errechnen
-      double ppd = (nSize - 1) / Math.Log10(stop / start);
+      double ppd = (nSize - 1) / System.Math.Log10(stop / start);
       return createLogSpace(start, stop, ppd, appendStop);
     }
 
@@ -99,7 +99,7 @@ namespace Belrilio.ManualControl.MODS {
     public static double[] createLogSpace(double start, double stop, double ppd, bool appendStop = false) {
       // The step factor is 10^(1/ppd), so ppd values fall in each decade; ppd 3 gives a factor of
       // about 2.154.
-      double mFactor = Math.Pow(mFactorLevel3, (1.0 / ppd));
+      double mFactor = System.Math.Pow(mFactorLevel3, (1.0 / ppd));
 
       double TempStart = start;
       double TempStop = stop;

@@ -126,7 +126,7 @@ namespace Belrilio.ManualControl.NewFile
             if (listSweeps.Items.Count > 0)
                 listSweeps.Height = listSweeps.Items.Count * listSweeps.Items[0].Bounds.Height + listSweeps.Items[0].Bounds.Top + 15;
             else
-                listSweeps.Height = Math.Max(belrilioLayoutPanel1.Height - (extentionsControl1.Height + checkSelectAll.Height + extentionsControl1.Margin.Vertical + checkSelectAll.Margin.Vertical + listSweeps.Margin.Vertical), 200);
+                listSweeps.Height = System.Math.Max(belrilioLayoutPanel1.Height - (extentionsControl1.Height + checkSelectAll.Height + extentionsControl1.Margin.Vertical + checkSelectAll.Margin.Vertical + listSweeps.Margin.Vertical), 200);
         }
 
         private void listSweeps_ItemChecked(object sender, ItemCheckedEventArgs e)

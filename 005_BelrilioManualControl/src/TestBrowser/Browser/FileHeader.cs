@@ -50,7 +50,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser {
         public void Arrange() {
             // Height fits the taller of label and close button plus vertical padding: label 40,
             // button 30 and padding 3 give 40 + 6 = 46.
-            belrilioSquare1.Height = Math.Max(labelFileName.Height, btnClose.Height) + belrilioSquare1.Padding.Vertical;
+            belrilioSquare1.Height = System.Math.Max(labelFileName.Height, btnClose.Height) + belrilioSquare1.Padding.Vertical;
             this.Height = belrilioSquare1.Height;
         }
 
