@@ -2,11 +2,14 @@
    Mono on Linux lacks: the private-profile (INI file) functions, on real INI files.
    Strings are UTF-16 (CharSet.Unicode). A file that starts with a UTF-16LE byte order mark is
    read and written as UTF-16LE, any other file as UTF-8. Windows accepts '\' as a path
-   separator, so it is taken as '/' here. Section and key names match without regard to case. */
+   separator, so it is taken as '/' here. Section and key names match without regard to case.
+   GetCurrentThreadId gives the Linux thread id. */
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/syscall.h>
+#include <unistd.h>
 
 typedef uint16_t wchar;
 
@@ -286,4 +289,10 @@ int WritePrivateProfileStringW(const wchar *section, const wchar *key, const wch
     ok = ini_save(&ini, file);
     ini_free(&ini);
     return ok;
+}
+
+/* The Linux id of the calling thread. */
+uint32_t GetCurrentThreadId(void)
+{
+    return (uint32_t)syscall(SYS_gettid);
 }
