@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Xml;
 using System.Xml.XPath;
 using System.Globalization;
@@ -356,7 +355,7 @@ namespace MixFirmware
 			if (stream == null) { return; }
 
 			// Add the file to the zip
-			zip.AddFileStream(name, String.Empty, stream);
+			zip.AddEntry(name, stream);
 		}
 
 

@@ -14,7 +14,6 @@ using System.Net;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 
-using GoS.Settings;
 
 namespace MixHardware
 {

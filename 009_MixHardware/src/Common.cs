@@ -4,7 +4,6 @@ using System.Net.NetworkInformation;
 using System.Collections.Generic;
 using System.Text;
 using System.IO.Ports;
-using MixControl.Data;
 
 namespace MixHardware
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 using System.ComponentModel;
-using GoS.Settings;
 
 namespace MixHardware
 {
