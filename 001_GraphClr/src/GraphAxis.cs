@@ -14,7 +14,13 @@ namespace GraphClr
 		{
 			AxisLog,
 			AxisLin,
-			AxisTime
+			AxisTime,
+			Logarithmic = AxisLog,
+			Linear = AxisLin,
+			LINEAR = AxisLin,
+			LinearAxis = AxisLin,
+			Number = AxisLin,
+			Time = AxisTime
 		}
 
 		/// <summary>
@@ -27,7 +33,14 @@ namespace GraphClr
 			AxisRight,
 			AxisTop,
 			AxisBottom,
-			AxisCenter
+			AxisCenter,
+			Left = AxisLeft,
+			LEFT = AxisLeft,
+			Right = AxisRight,
+			RIGHT = AxisRight,
+			Upper = AxisTop,
+			Bottom = AxisBottom,
+			BOTTOM = AxisBottom
 		}
 
 		/// <summary>
@@ -37,13 +50,23 @@ namespace GraphClr
 		public enum RangeValueEnum
 		{
 			RangeStart,
-			RangeStop
+			RangeStop,
+			Start = RangeStart,
+			Stop = RangeStop
 		}
 
 		public enum ValueEnum
 		{
 			ValuePrefix,
-			ValueScientific
+			ValueScientific,
+			SI = ValuePrefix,
+			ENGINEERING = ValuePrefix,
+			Exponential = ValueScientific,
+			EXPONENTIAL = ValueScientific,
+			// Plain number, the same in the user's number format, and rounded to whole numbers.
+			Normal = 2,
+			Locale,
+			Integer
 		}
 
 		public enum MinorEnum
@@ -52,7 +75,16 @@ namespace GraphClr
 			MinorFull,
 			MinorInside,
 			MinorOutside,
-			MinorBothside
+			MinorBothside,
+			NoMinor = MinorHide,
+			// Decade tick styles: an axis with one of them is drawn logarithmically. Log marks the
+			// decades only, LogPoints3 adds 2 and 5, LogMinor and LogarithmicDecimal add 2 to 9.
+			Log = 5,
+			LogMinor,
+			LogPoints3,
+			LogarithmicDecimal,
+			// Minor ticks outside, with the labels of a horizontal axis turned by 45 degrees.
+			Angle45
 		}
 
 		public delegate string FormatValue(GraphAxis axis, double value);

@@ -16,7 +16,35 @@ namespace GraphClr
 			ShapeCustom,
 			ShapeSolidCircle,
 			ShapeSolidSquare,
-			ShapeSolidTriangle
+			ShapeSolidTriangle,
+			Line = ShapeNone,
+			LINE = ShapeNone,
+			Circle = ShapeCircle,
+			CIRCLE = ShapeCircle,
+			Square = ShapeSquare,
+			SQUARE = ShapeSquare,
+			Triangle = ShapeTriangle,
+			SolidCircle = ShapeSolidCircle,
+			CircleClosed = ShapeSolidCircle,
+			Filled = ShapeSolidCircle,
+			SquareClosed = ShapeSolidSquare,
+			TriangleUpClosed = ShapeSolidTriangle,
+			// Line styles: a dotted line; a line three pixels wide, plain, dashed, dotted, or with
+			// a dot on each point.
+			Dotted = 9,
+			DOTTED = Dotted,
+			ThickLine,
+			ThickDashes,
+			ThickDots,
+			ThickLineWithDots,
+			// Markers: a diamond, outlined or filled; a cross, thin or thick; and a target (circle
+			// with a cross) on each point with no line between them.
+			Diamond,
+			DiamondOutline = Diamond,
+			DiamondClosed,
+			Cross,
+			ThickCross,
+			Targets
 		}
 
 		private unsafe Graph.IGraphCurve* _GraphCurvePtr;
