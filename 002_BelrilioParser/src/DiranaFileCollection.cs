@@ -2,10 +2,6 @@ using System.Collections.Generic;
 
 namespace Belrilio.Parser
 {
-	/// <summary>
-	/// Indexer only; no count or enumerator is exposed, so callers cannot tell how many files were
-	/// added.
-	/// </summary>
 	public class DiranaFileCollection
 	{
 		private List<DiranaFile> files = new List<DiranaFile>();
@@ -13,6 +9,19 @@ namespace Belrilio.Parser
 		{
 			get { return files[index]; }
 			set { files[index] = value; }
+		}
+
+		public int Count
+		{
+			get { return files.Count; }
+		}
+
+		/// <summary>
+		/// Enables foreach over the files in the order they were added.
+		/// </summary>
+		public IEnumerator<DiranaFile> GetEnumerator()
+		{
+			return files.GetEnumerator();
 		}
 
 		/// <summary>

@@ -85,7 +85,7 @@ namespace Belrilio.Parser {
 			// The whole entry is buffered in memory before decoding, so very large entries cost
 			// their full size.
 			MemoryStream ms = new MemoryStream();
-			zip.Extract(filename, ms);
+			zip[filename].Extract(ms);
 			string text = Encoding.UTF8.GetString(StripBOM(ms.ToArray())); // strip BOMs
 
 			return text;

@@ -83,8 +83,9 @@ namespace Belrilio.Parser
                             assign = false;
                         }
 
-                        // A directive statement gets "$" as its first token; a split statement
-                        // gets a trailing " " token as a marker for the handler.
+                        // A directive statement gets "$" as its first token; a statement whose
+                        // '=' or '(' is not followed by a value gets a trailing " " token as that
+                        // value.
                         if (mTokenList.Count > 0) {
                             if (directive) {
                                 mTokenList.Insert(0, mDirective.ToString());
@@ -156,23 +157,23 @@ namespace Belrilio.Parser
                         }
                         token = "" + c;
                         extractlen++;
-                        if (assign) {
+                        if (split) {
                             handler.SetAssignPos(mPos);
                             assignlen = 0;
-                            assign = false;
-                            split = true;
+                            split = false;
+                            assign = true;
                         }
                     }
                     else
                     {
                         token += "" + c;
                         extractlen++;
-                        if (assign)
+                        if (split)
                         {
                             handler.SetAssignPos(mPos);
                             assignlen = 0;
-                            assign = false;
-                            split = true;
+                            split = false;
+                            assign = true;
                         }
                     } // normal character handling
 
