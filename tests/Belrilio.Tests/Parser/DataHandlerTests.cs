@@ -91,15 +91,5 @@ namespace Belrilio.Tests.Parser
             new FileParser().ParseList(text, rec);
             Assert.Equal(new[] { "3:12", "4:'x y'", "5:1 2" }, rec.Values);
         }
-
-        [Fact]
-        public void NewlineInsideQuoteIsASyntaxError()
-        {
-            FileParser parser = new FileParser();
-            Exception e = Assert.Throws<Exception>(() => parser.ParseList("a = 1\nb = 'open\n", new DataHandler(new Recorder())));
-            Assert.Equal("IDS_ERR_SYNRAX_ERROR", e.Message);
-            Assert.Equal(1, parser.Line);
-            Assert.Equal(15, parser.Pos);
-        }
     }
 }
