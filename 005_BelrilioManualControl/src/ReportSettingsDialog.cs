@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using Belrilio.Controls.Data;
 using Belrilio.ManualControl.Settings;
 using Belrilio.Controls;
 using System.Drawing.Printing;

@@ -654,13 +654,7 @@ namespace Belrilio.Communication
         /// </summary>
         public static void UIThread(System.Windows.Forms.Control control, System.Windows.Forms.MethodInvoker code)
         {
-            if (control.InvokeRequired)
-            {
-                control.Invoke(code);
-                return;
-            }
-
-            code();
+            Belrilio.Controls.FormExtensions.UIThread(control, code);
         }
 
 

@@ -4,12 +4,10 @@ using System.Windows.Forms;
 
 using GraphClr;
 using Belrilio.Controls;
-using Belrilio.Controls.Skin;
 using SoltaVia;
 using Belrilio.Math;
 using Belrilio.ManualControl.Settings;
 using Belrilio300.DataTypes;
-using Gp = Belrilio.Controls.Graph.GraphPane;
 
 namespace Belrilio.ManualControl.ControlSkins
 {

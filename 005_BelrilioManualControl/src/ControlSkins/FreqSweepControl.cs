@@ -105,7 +105,7 @@ namespace Belrilio.ManualControl.ControlSkins
 
         #region IControlSkin Members
 
-        public Belrilio.Controls.IControlSettingsSkin SettingsSkin
+        public IControlSettingsSkin SettingsSkin
         {
             get { return mSettingsSkin; }
         }

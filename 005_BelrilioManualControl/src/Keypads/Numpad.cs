@@ -12,7 +12,7 @@ namespace Belrilio.ManualControl.Keypads
         public Numpad()
         {
             InitializeComponent();
-            Belrilio.Controls.Translate.TranslateControls(this);
+            Belrilio.ManualControl.Translate.TranslateControls(this);
             belrilioButton10.Text = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
             mKeyMap.Add(belrilioButton14, "0");
             mKeyMap.Add(belrilioButton1, "1");

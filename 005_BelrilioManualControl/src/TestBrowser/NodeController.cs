@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Belrilio.ManualControl.TestBrowser.Browser;
 using Belrilio300.DataTypes;
-using Belrilio.Controls.ToolStrip;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Belrilio.Controls.Codycase;
-using Belrilio.Controls.Tras;
 using Belrilio.DataTypes;
 using Jalrera.Settings;
 

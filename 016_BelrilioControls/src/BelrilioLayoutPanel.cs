@@ -1,0 +1,53 @@
+using System.Windows.Forms;
+
+namespace Belrilio.Controls
+{
+    /// <summary>
+    /// A panel that stacks its visible children in the order they were added: top to bottom,
+    /// each stretched to the panel's width (Vertical), or left to right, each stretched to its
+    /// height (Horizontal). With Scrollable set it scrolls when the children do not fit.
+    /// </summary>
+    public class BelrilioLayoutPanel : Panel
+    {
+        private Orientation mOrientation = Orientation.Vertical;
+
+        public bool Scrollable
+        {
+            get { return AutoScroll; }
+            set { AutoScroll = value; }
+        }
+
+        public Orientation LayoutOrientation
+        {
+            get { return mOrientation; }
+            set { mOrientation = value; PerformLayout(); }
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+
+            int x = Padding.Left + AutoScrollPosition.X;
+            int y = Padding.Top + AutoScrollPosition.Y;
+            int width = ClientSize.Width - Padding.Horizontal;
+            int height = ClientSize.Height - Padding.Vertical;
+            for (int i = 0; i < Controls.Count; i++)
+            {
+                Control c = Controls[i];
+                if (!c.Visible)
+                    continue;
+                Padding m = c.Margin;
+                if (mOrientation == Orientation.Vertical)
+                {
+                    c.SetBounds(x + m.Left, y + m.Top, width - m.Horizontal, c.Height);
+                    y += c.Height + m.Vertical;
+                }
+                else
+                {
+                    c.SetBounds(x + m.Left, y + m.Top, c.Width, height - m.Vertical);
+                    x += c.Width + m.Horizontal;
+                }
+            }
+        }
+    }
+}

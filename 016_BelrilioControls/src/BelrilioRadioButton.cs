@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Belrilio.Controls
+{
+    public class BelrilioRadioButton : RadioButton
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace Belrilio.Controls
+{
+    /// <summary>Raised before a FineCourseEdit acts; setting args.Cancel stops the action.</summary>
+    public delegate void Cancelable(object sender, CancelableEventArgs args);
+}
