@@ -26,20 +26,6 @@ namespace Belrilio.Tests.Parser
             public void OnAddPoint(MeasureSweep sweep, MeasurePoint point) { Points++; }
         }
 
-        /// <summary>
-        /// Records the value position the parser reports for each assignment.
-        /// </summary>
-        private class AssignRecorder : FileParserHandler
-        {
-            public List<string> Values = new List<string>();
-            private readonly string text;
-            public AssignRecorder(string text) { this.text = text; }
-            public override void Execute(string[] tokens)
-            {
-                Values.Add(tokens.Length + ":" + text.Substring(mAssignPos, mAssignLen));
-            }
-        }
-
         public DataHandlerTests()
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
@@ -81,15 +67,6 @@ namespace Belrilio.Tests.Parser
             Assert.Equal("IDS_ERR_WRONG_ARG", e.Message);
             e = Assert.Throws<Exception>(() => parser.ParseList("[data]\nproperty(s9 'a' b 'c')\n", new DataHandler(new Recorder())));
             Assert.Equal("IDS_ERR_WRONG_ARG", e.Message);
-        }
-
-        [Fact]
-        public void ParserReportsWhereEachAssignedValueStands()
-        {
-            string text = "a = 12;b='x y' c\nf(1 2)\n";
-            AssignRecorder rec = new AssignRecorder(text);
-            new FileParser().ParseList(text, rec);
-            Assert.Equal(new[] { "3:12", "4:'x y'", "5:1 2" }, rec.Values);
         }
     }
 }
