@@ -13,7 +13,7 @@ namespace Belrilio.Parser.Presentation
 		{
 			if (tokens.Length > index + 1)
 			{
-				return string.Join(" ", tokens, index + 1, tokens.Length - index - 1).Trim();
+				return string.Join(" ", tokens, index + 1, tokens.Length - index - 1);
 			}
 			return Data.DataHandler.RemoveQuotes(tokens[index]);
 		}

@@ -53,10 +53,6 @@ namespace Belrilio.Parser.Presentation
 			}
 			else if (tokens[0].Equals("label", StringComparison.CurrentCultureIgnoreCase))
 			{
-				if (tokens.Length < 2)
-				{
-					throw new Exception("IDS_ERR_WRONG_ARG");
-				}
 				int pos = mExtractPos - mExtractLen;
 				int len = mExtractLen;
 				Label label = AddLabel(mLanguage.GetText(tokens, 1), mPanel.Width - 6);
