@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Reflection;
-using Belrilio.ManualControl.Controls;
 using Belrilio300.DataTypes;
 using Belrilio.ManualControl.Settings;
 using System.Globalization;

@@ -25,12 +25,23 @@ namespace Belrilio.Controls
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            base.OnLayout(levent);
-
             int x = Padding.Left + AutoScrollPosition.X;
             int y = Padding.Top + AutoScrollPosition.Y;
             int width = ClientSize.Width - Padding.Horizontal;
             int height = ClientSize.Height - Padding.Vertical;
+
+            // When the children overflow, room is left for the scroll bar, so the stretched
+            // children do not call for a second one across (Mono counts the bars in ClientSize).
+            int extent = 0;
+            foreach (Control c in Controls)
+            {
+                if (c.Visible)
+                    extent += mOrientation == Orientation.Vertical ? c.Height + c.Margin.Vertical : c.Width + c.Margin.Horizontal;
+            }
+            if (AutoScroll && mOrientation == Orientation.Vertical && extent > height)
+                width -= SystemInformation.VerticalScrollBarWidth;
+            if (AutoScroll && mOrientation == Orientation.Horizontal && extent > width)
+                height -= SystemInformation.HorizontalScrollBarHeight;
             for (int i = 0; i < Controls.Count; i++)
             {
                 Control c = Controls[i];
@@ -48,6 +59,7 @@ namespace Belrilio.Controls
                     x += c.Width + m.Horizontal;
                 }
             }
+            base.OnLayout(levent);
         }
     }
 }

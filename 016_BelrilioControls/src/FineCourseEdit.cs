@@ -130,6 +130,12 @@ namespace Belrilio.Controls
                 SetValue(v);
         }
 
+        /// <summary>With AcceptsReturn, Enter comes to the box instead of the form's accept button.</summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return (keyData == Keys.Enter && AcceptsReturn) || base.IsInputKey(keyData);
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Controls;
 using Belrilio.Math;
 using Belrilio.Oscilloscope;
 using Oscilloscope;
