@@ -11,15 +11,15 @@ namespace Belrilio.Controls
     public class BelrilioSquare : Panel
     {
         private readonly Blinker mBlinker;
-        private Color mBorderColor = Color.Black;
-        private int mBorderWidth = 1;
-        private int mCornerRadius = 8;
-        private Corners mRoundCorners = Corners.All;
 
         public BelrilioSquare()
         {
             mBlinker = new Blinker(this);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            BorderColor = Color.Black;
+            BorderWidth = 1;
+            CornerRadius = 8;
+            RoundCorners = Corners.All;
             BorderFlashColor = Color.Empty;
         }
 
@@ -28,29 +28,12 @@ namespace Belrilio.Controls
             container.Add(this);
         }
 
-        public Color BorderColor
-        {
-            get { return mBorderColor; }
-            set { mBorderColor = value; Invalidate(); }
-        }
-
-        public int BorderWidth
-        {
-            get { return mBorderWidth; }
-            set { mBorderWidth = value; Invalidate(); }
-        }
-
-        public int CornerRadius
-        {
-            get { return mCornerRadius; }
-            set { mCornerRadius = value; Invalidate(); }
-        }
-
-        public Corners RoundCorners
-        {
-            get { return mRoundCorners; }
-            set { mRoundCorners = value; Invalidate(); }
-        }
+        // Set up before the square is shown; a later change shows at the next redraw (the
+        // flashing, which callers switch along with them, redraws at once).
+        public Color BorderColor { get; set; }
+        public int BorderWidth { get; set; }
+        public int CornerRadius { get; set; }
+        public Corners RoundCorners { get; set; }
 
         public Color BorderFlashColor { get; set; }
 
@@ -62,9 +45,9 @@ namespace Belrilio.Controls
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            Color border = mBlinker.On ? BorderFlashColor : mBorderColor;
+            Color border = mBlinker.On ? BorderFlashColor : BorderColor;
             RoundedRectangle.Paint(e.Graphics, Parent != null ? Parent.BackColor : SystemColors.Control, ClientRectangle,
-                BackColor, border, mBorderWidth, mCornerRadius, mRoundCorners);
+                BackColor, border, BorderWidth, CornerRadius, RoundCorners);
         }
     }
 }
