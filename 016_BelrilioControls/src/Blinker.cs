@@ -29,7 +29,16 @@ namespace Belrilio.Controls
                 {
                     mTimer = new Timer();
                     mTimer.Interval = 500;
-                    mTimer.Tick += delegate { On = !On; mOwner.Invalidate(); };
+                    mTimer.Tick += delegate
+                    {
+                        if (mOwner.IsDisposed)
+                        {
+                            Enabled = false;
+                            return;
+                        }
+                        On = !On;
+                        mOwner.Invalidate();
+                    };
                     mTimer.Start();
                 }
                 else
