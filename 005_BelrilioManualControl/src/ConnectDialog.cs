@@ -21,7 +21,7 @@ namespace Belrilio.ManualControl
             InitializeComponent();
             Translate.TranslateControls(this);
 
-            lookup = new Belrilio.Communication.ConnectionLookup(this, "239.255.0.1", 51966);
+            lookup = new Belrilio.Communication.ConnectionLookup(this, Jalrera.Settings.SettingsManager.UserSettings.Get("Connection", "MulticastIP", "239.255.0.1"), 51966);
             lookup.Added += OnUnitAdded;
             lookup.Changed += OnUnitChanged;
             lookup.Removed += OnUnitRemoved;

@@ -69,7 +69,7 @@ namespace Belrilio.Communication
         /// A port is listed only if it is both present on the system, belongs to an FTDI or Silabs
         /// driver, and can be opened now; ports held by another program are left out.
         /// </summary>
-        public static HashSet<string> QueryConnections()
+        public static string[] QueryConnections()
         {
             // Get list of serial ports and also evaluate if they are candidates for having an Belrilio connected.
             HashSet<string> list = new HashSet<string>();
@@ -108,7 +108,7 @@ namespace Belrilio.Communication
                     }
                 }
             }
-            return list;
+            return new List<string>(list).ToArray();
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ namespace Belrilio.Communication
 	using System.Globalization;
     using Microsoft.Win32;
 	using Gettext;
+	using Newtonsoft.Json;
 
 	/// <summary>
 	/// Manages connection to ports and the transfer of commands.

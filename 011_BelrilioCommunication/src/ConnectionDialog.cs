@@ -58,7 +58,7 @@ namespace Belrilio.Communication
                 this.labelRemember.Text = "SN: '" + lastSerial + "' @ '" + lastConnected + "'"; // Not translated
             }
 
-            this.lookup = new ConnectionLookup(this, multicastIP, multicastPort);
+            this.lookup = new ConnectionLookup(this, SettingsManager.UserSettings.Get("Connection", "MulticastIP", multicastIP), multicastPort); // Not translated
 
             this.lookup.Added += new UnitAdded(OnUnitAdded);
             this.lookup.Removed += new UnitRemoved(OnUnitRemoved);

@@ -28,13 +28,6 @@ namespace Belrilio.Communication
     }
 
     /// <summary>
-    /// The CommandProgress delegate is called on track of the 
-    /// progress when sending a command that implements a IQueueStatus
-    /// interface.
-    /// </summary>
-    public delegate void CommandProgress(object sender, double finished);
-
-    /// <summary>
     /// FunctionFailed is called when a function that was sent returns
     /// with an error or is canceled.
     /// </summary>

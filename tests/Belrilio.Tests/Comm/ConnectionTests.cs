@@ -1,0 +1,59 @@
+using System.Net;
+using System.Threading;
+using Belrilio.Communication;
+using Xunit;
+
+namespace Belrilio.Tests.Comm
+{
+    [Collection("Instrument")]
+    public class ConnectionTests : SimulatedInstrument
+    {
+        [Fact]
+        public void ConnectsAndIdentifiesAsThe200VoltUnitTheProgramChecks()
+        {
+            Assert.True(connection.IsConnected);
+            Connection.IdnInfo idn = connection.GetIdnInfo();
+            Assert.Equal("belrilio3", idn.os);
+            Assert.True(FirmwareVersion.Parse(idn.build) == FirmwareVersion.Parse("2.1"));
+            Assert.Equal("sim", idn.tag);
+            Assert.False(connection.CheckIfBelrilio322());
+            Assert.Equal(new[] { "SIM001" }, connection.SendQuestion("#sys.getserial?"));
+        }
+
+        [Fact]
+        public void NakReplySurfacesAsCommandFailedExceptionWithItsInfo()
+        {
+            CommandFailedException e = Assert.Throws<CommandFailedException>(() => connection.SendQuestion("#sys.nosuch?"));
+            Assert.Equal(" 1 UnknownCommand \"#sys.nosuch?\"", e.ErrorInfo);
+            e = Assert.Throws<CommandFailedException>(() => connection.SendCommand("sys.nosuch"));
+            Assert.Equal(" 1 UnknownCommand \"sys.nosuch\"", e.ErrorInfo);
+        }
+
+        [Fact]
+        public void FlashFileWrittenAsBase64BlockIsReadBackAndChecked()
+        {
+            string xml = "<registry><unit name=\"Belrilio\">200 V</unit></registry>";
+            connection.WriteFlash(xml, 3);
+            Assert.Equal(xml, connection.ReadFlash(3));
+        }
+
+        [Fact]
+        public void LookupPointedAtLoopbackListsTheInstrumentOfTheFilteredKind()
+        {
+            // The probe goes out from each non-loopback interface; without one nothing is sent.
+            if (ConnectionLookup.GetAllAddresses(IPAddress.Loopback).Length == 0)
+                return;
+            ConnectionLookup lookup = new ConnectionLookup(this, "127.0.0.1", 51966);
+            ConnectionLookup.FoundUnit found = null;
+            lookup.Added += unit => found = unit;
+            lookup.InstrumentFilter.Add("belrilio3");
+            lookup.StartLookup();
+            for (int i = 0; i < 50 && found == null; i++)
+                Thread.Sleep(100);
+            lookup.StopLookup();
+            Assert.NotNull(found);
+            Assert.Equal("SIM001", found.serial);
+            Assert.Equal("127.0.0.1", found.Address.ToString());
+        }
+    }
+}
