@@ -18,6 +18,7 @@ namespace Belrilio300.DataTypes
         public SweepChild()
         {
             NameHandler = new ChildNameHandler();
+            Generic = new Dynamic<object>();
         }
 
         private Color color;
@@ -83,6 +84,23 @@ namespace Belrilio300.DataTypes
         #region Experimental Dynamic Metadata
         [XmlElement("Generic")]
         public virtual Dynamic<object> Generic { get; set; }
+
+        /// <summary>
+        /// The generic value under key, or null.
+        /// </summary>
+        public object GetGeneric(string key)
+        {
+            object value;
+            return Generic.TryGetValue(key, out value) ? value : null;
+        }
+
+        /// <summary>
+        /// The generic value under key; a missing key stores and returns defaultValue.
+        /// </summary>
+        public object GetGeneric(string key, object defaultValue)
+        {
+            return Generic.GetValue(key, defaultValue);
+        }
         #endregion
     }
 }

@@ -159,6 +159,15 @@ namespace Belrilio300.DataTypes
         }
         #endregion
         public abstract SweepData Reset();
+        /// <summary>
+        /// Gives the new data a reset copy of each child, for Reset.
+        /// </summary>
+        protected SweepData ResetChildren(SweepData data)
+        {
+            foreach (SweepChild child in Children)
+                data.Children.Add(child.Reset(null));
+            return data;
+        }
         public SweepData()
         {
         }

@@ -1,0 +1,120 @@
+using System.Linq;
+
+namespace Belrilio300.DataTypes
+{
+    /// <summary>
+    /// Builds the channels of a frequency sweep from the measured points: channel 1 from Z1,
+    /// channel 2 from Z3. The initial impedance part gives no points.
+    /// </summary>
+    public class DFRSweepProcessor : SweepProcessor
+    {
+        public DFRSweepProcessor(SweepData sweepData) : base(sweepData)
+        {
+        }
+
+        protected MeasureSettings Settings
+        {
+            get { return sweepData.Sweep.MeasureSettings; }
+        }
+
+        /// <summary>
+        /// Adds or drops children at the end until there is one per channel.
+        /// </summary>
+        public override void SettingsChanged()
+        {
+            while (children.Count > Settings.Channels)
+                children.RemoveAt(children.Count - 1);
+            while (children.Count < Settings.Channels)
+            {
+                SweepChild child = CreateChild();
+                child.Type = sweepData.Sweep.OriginalType;
+                child.NameHandler = new ChildTestModeNameHandler { Channel = children.Count + 1 };
+                child.Color = CurveColor.GetNext();
+                children.Add(child);
+            }
+        }
+
+        protected virtual SweepChild CreateChild()
+        {
+            return new DFRSweepChild();
+        }
+
+        /// <summary>
+        /// True when the point belongs to a part that measures the sweep itself.
+        /// </summary>
+        protected bool IsSweepPoint(MeasPoint point)
+        {
+            return Settings.Measurements[point.Index].Method != MeasureSettings.MeasureMethod.InitMeasurement;
+        }
+
+        public override void AddMeasurementData(MeasPoint point)
+        {
+            FDSMeasPoint p = point as FDSMeasPoint;
+            if (p == null || !IsSweepPoint(p))
+                return;
+            ((DFRSweepChild)children[0]).Points.Add(new DFRMeasPoint { Frequency = p.Frequency, Z = p.Z1 });
+            if (children.Count > 1 && p.Z3 != null)
+                ((DFRSweepChild)children[1]).Points.Add(new DFRMeasPoint { Frequency = p.Frequency, Z = p.Z3 });
+        }
+
+        public override void ClearMeasurementData()
+        {
+            foreach (DFRSweepChild child in children)
+                child.Points.Clear();
+        }
+
+        /// <summary>
+        /// Finished when every channel has a point for each frequency of the sweep parts.
+        /// </summary>
+        public override bool MeasurementFinished()
+        {
+            int expected = Settings.Measurements
+                .Where(m => m.Method != MeasureSettings.MeasureMethod.InitMeasurement && m.FrequencyList != null)
+                .Sum(m => MeasureSettings.ConvertFreqList(m.FrequencyList).Sum(f => f.Frequencies.Length));
+            foreach (DFRSweepChild child in children)
+                if (child.Points.Count < expected)
+                    return false;
+            return true;
+        }
+
+        /// <summary>
+        /// Runs the match routine on each channel.
+        /// </summary>
+        public override void MeasurementDone()
+        {
+            if (DFRSweepChild.DefaultRoutine != null)
+                foreach (DFRSweepChild child in children)
+                    DFRSweepChild.DefaultRoutine(child);
+        }
+    }
+
+    /// <summary>
+    /// Data of a frequency sweep (DFR, ITC, moisture).
+    /// </summary>
+    public class DFRSweepData : SweepData
+    {
+        protected override SweepProcessor CreateProcessor()
+        {
+            return new DFRSweepProcessor(this);
+        }
+
+        /// <summary>
+        /// Measured once a channel holds a point.
+        /// </summary>
+        protected override bool ConsideredMeasured()
+        {
+            foreach (DFRSweepChild child in Children)
+                if (child.Points.Count > 0)
+                    return true;
+            return false;
+        }
+
+        /// <summary>
+        /// A new empty sweep data with the children reset.
+        /// </summary>
+        public override SweepData Reset()
+        {
+            return ResetChildren(new DFRSweepData());
+        }
+    }
+}
