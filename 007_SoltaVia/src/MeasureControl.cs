@@ -229,13 +229,15 @@ namespace SoltaVia
         {
             this.measureState = MeasureState.Stopping;
 
-            if (null != this.measureThread && this.measureThread.IsAlive)
+            // The worker clears measureThread as it ends, so the thread is read once.
+            Thread worker = this.measureThread;
+            if (null != worker && worker.IsAlive)
             {
                 this.stopThreadEvent.Set();
                 // The wait runs in 100 ms slices, and Application.DoEvents runs between them. This
                 // keeps the UI message loop pumping while the worker finishes on this thread's
                 // behalf.
-                while (this.measureThread.IsAlive)
+                while (worker.IsAlive)
                 {
                     ManualResetEvent[] stopEvents = new ManualResetEvent[] { threadStoppedEvent };
                     if (WaitHandle.WaitAll(stopEvents, 100, true))

@@ -174,7 +174,9 @@ namespace InstrumentSimulator
                 case "#em2.1w?": return Ack("1");
                 case "#dsp.osctraceb64e?": return Ack();
                 case "#fds.freqlist=":
-                    freqList = Body(lines).Select(l => double.Parse(l, CultureInfo.InvariantCulture)).ToList();
+                    // An entry is "f" or a multi-tone group "f1+f2", each maybe with ":key=value" specials.
+                    freqList = Body(lines).SelectMany(l => l.Split(':')[0].Split('+'))
+                        .Select(f => double.Parse(f, CultureInfo.InvariantCulture)).ToList();
                     return Ack();
                 case "#fds.measure=":
                     if (running)

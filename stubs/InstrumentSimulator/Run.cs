@@ -1,7 +1,8 @@
 // Stand-in for the measuring instrument (a device that is not here): one measurement run on the
 // RC test object. Each point takes instrument time (a settling time plus two periods of its
 // frequency, or one second per DC reading), so points become ready as time passes; the
-// impedance of each point is computed from the capacitance C and parallel resistance R.
+// impedance of each point is computed from the capacitance C and parallel resistance R. The
+// initial measurement (method InitMeasurement) reports admittance and current instead.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -112,10 +113,13 @@ namespace InstrumentSimulator
             if (freqs.Length == 0)
                 return string.Format(Inv, "measpointdc:time={0} voltage0={1} current1={2} voltage2={1} current3={2}",
                     ends[k], amplitude, amplitude / r);
-            // Z = 1 / (1/R + j*2*pi*f*C)
+            // Y = 1/R + j*2*pi*f*C and Z = 1/Y
             double f = freqs[k % freqs.Length];
             double g = 1 / r, b = 2 * System.Math.PI * f * c, d = g * g + b * b;
             string z = Complex(g / d, -b / d), u = Complex(amplitude, 0);
+            if (Id == "InitMeasurement")
+                return string.Format(Inv, "initpoint:c={0} f={1} u={2} iac={3} y={4} idc=0 ihum=0",
+                    Get("c", "UST1"), f, u, Complex(amplitude * g, amplitude * b), Complex(g, b));
             return string.Format(Inv, "measpoint:c={0} t={1} f={2} sweep={3} dc0=0 dc1=0 dc2=0 dc3=0 u0[0]={4} u2[0]={4} z1[0]={5} z3[0]={5}",
                 Get("c", "UST1"), ends[k], f, k / freqs.Length, u, z);
         }
