@@ -5,9 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Belrilio.Controls;
 using Belrilio300.DataTypes;
-using Belrilio.Plugin;
-using Belrilio.Plugin.Browser;
-using Belrilio.Module.Settings;
 using Belrilio.ManualControl.TestBrowser;
 using Belrilio.ManualControl.TestBrowser.Browser;
 

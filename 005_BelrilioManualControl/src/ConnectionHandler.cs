@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Belrilio.Communication;
 using SoltaVia;
 using MixFirmware;
-using MODS;
-using MODS.Source;
 using System.Xml;
 using Belrilio300.DataTypes;
 using System.Threading;

@@ -19,7 +19,6 @@ using Belrilio.Oscilloscope;
 using Belrilio.Parser;
 using Belrilio300.DataTypes;
 using SoltaVia;
-using ReportGenerator;
 using Jalrera.Settings;
 using Point = System.Drawing.Point;
 using Bushings = Belrilio300.DataTypes.Bushings;

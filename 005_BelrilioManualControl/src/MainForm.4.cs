@@ -21,7 +21,6 @@ using Belrilio300.DataTypes;
 using Belrilio.ManualControl.MODS;
 using Jalrera.Settings;
 using Belrilio.Communication.Computer;
-using Belrilio.ManualControl.Report;
 using Belrilio.Math;
 
 

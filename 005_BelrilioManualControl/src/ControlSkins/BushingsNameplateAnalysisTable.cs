@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 
-using Belrilio.Data.Bushings;
 using Belrilio.Controls;
-using Belrilio.Data;
 
 namespace Belrilio.ManualControl.ControlSkins {
     public partial class BushingsNameplateAnalysisTable : UserControl {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Belrilio.Controls;
 using Belrilio.Math;
 using Belrilio.ManualControl.Settings;
-using ReportGenerator;
 using Belrilio300.DataTypes;
 
 namespace Belrilio.ManualControl.ControlSkins

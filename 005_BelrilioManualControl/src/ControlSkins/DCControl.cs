@@ -10,7 +10,6 @@ using SoltaVia;
 using Belrilio.Controls;
 using Belrilio.Math;
 using Belrilio300.DataTypes;
-using ReportGenerator;
 
 namespace Belrilio.ManualControl.ControlSkins {
     partial class DCControl : UserControl, IControlSkin {

@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Belrilio.DataTypes;
 using Belrilio.Popup;
-using Belrilio.Data.AbcCommands;
 using Belrilio.Communication;
 
 namespace Belrilio.ManualControl.ControlSkins

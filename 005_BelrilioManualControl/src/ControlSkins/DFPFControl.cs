@@ -10,7 +10,6 @@ using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
 
-using Belrilio.Rendering;
 using Belrilio.Controls;
 using Belrilio.ManualControl.ControlSkins;
 using Belrilio.ManualControl.Settings;

@@ -4,23 +4,15 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using Gettext.Cs;
-using GraphHelper = GraphClr.GraphHelper;
 using Belrilio.Communication;
-using Belrilio.Communication.Serial;
-using Belrilio.Communication.Common;
 using Belrilio.Controls;
-using Belrilio.Extensions;
-using Belrilio.Control;
 using Belrilio.Math;
 using Belrilio.Parser;
 using Belrilio.Popup;
 using Belrilio300.DataTypes;
-using Belrilio.SchemeInfo;
-using Belrilio.Settings;
 using SoltaVia;
 using Belrilio.ManualControl.ControlSkins;
 using Belrilio.Oscilloscope;
-using ReportGenerator;
 
 namespace Belrilio.ManualControl.ControlSkins
 {

@@ -6,7 +6,6 @@ using Belrilio300.DataTypes;
 using Belrilio.Controls;
 using SoltaVia;
 using Belrilio300;
-using ReportGenerator;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ using Belrilio300.DataTypes;
 using Belrilio.ManualControl;
 using Belrilio.ManualControl.ControlSkins;
 using SoltaVia;
-using ReportGenerator;
 
 namespace Belrilio.ManualControl.ControlSkins
 {

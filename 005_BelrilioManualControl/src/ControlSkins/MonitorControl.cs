@@ -11,7 +11,6 @@ using GraphClr;
 using Belrilio.Controls;
 using Belrilio.Math;
 using Belrilio.ManualControl.Settings;
-using Belrilio.ManualControl.Settings.Comparers;
 using Belrilio300.DataTypes;
 using Belrilio.ManualControl.ControlSkins.TemperatureDataSources;
 using Jalrera.Settings;

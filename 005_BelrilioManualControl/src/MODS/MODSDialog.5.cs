@@ -5,15 +5,9 @@ using System.Windows.Forms;
 
 using GraphClr;
 using Belrilio.Controls;
-using Belrilio.Data;
-using Belrilio.DataTypes.DataPoints;
-using Belrilio.DataTypes.Enums;
 using Belrilio.Math;
-using Belrilio.Mods;
 using Belrilio.Parser;
 using Belrilio.Popup;
-using MODSClr.Clr;
-using Oscilloscope.UI;
 
 namespace Belrilio.ManualControl.MODS
 {

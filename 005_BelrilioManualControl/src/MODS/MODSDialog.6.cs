@@ -1,15 +1,11 @@
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using EasyModbus;
 using Belrilio.Communication;
 using Belrilio.Controls;
-using Belrilio.Graph;
 using Belrilio.Parser;
 using Belrilio.Popup;
 using Belrilio.Math;
 using Jalrera.Settings;
-using TuesPechkin;
-using Mix;
 using Gettext;
 
 namespace Belrilio.ManualControl.MODS {

@@ -5,14 +5,8 @@ using MODSClr;
 using Gettext;
 using Belrilio300.DataTypes;
 using Belrilio.Controls;
-using Belrilio.Windows;
 using GraphClr;
-using Belrilio.ManualControl.Properties;
-using TuesPechkin;
-using HtmlHelpViewer;
-using ReportGenerator;
 using Jalrera.Settings;
-using Belrilio.ManualControl.Dialogs;
 using SoltaVia;
 
 namespace Belrilio.ManualControl.MODS

@@ -1,7 +1,5 @@
-using Belrilio.ManualUiElements;
 using Belrilio.Parser;
 using SoltaVia;
-using PageController = Belrilio.ManualControl.Base.PageController;
 
 
 namespace Belrilio.ManualControl.MeasInfo

@@ -3,7 +3,6 @@ using Belrilio.ManualControl.NewSweep;
 using System.IO;
 using Belrilio.Popup;
 using System.Collections.Generic;
-using Belrilio.ManualControl.DataViewControls;
 using Belrilio300.DataTypes;
 using Jalrera.Settings;
 

@@ -1,7 +1,6 @@
 namespace Belrilio.ManualControl.Settings
 {
     using System.Drawing.Printing;
-    using Belrilio300.DataTypes.Measure;
     
     using Belrilio300.DataTypes.MeasureSettings;
     

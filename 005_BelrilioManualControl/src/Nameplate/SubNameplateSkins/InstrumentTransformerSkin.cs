@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Belrilio.Controls;
 using Belrilio300.DataTypes;
-using ManualControl;
 
 namespace Belrilio.ManualControl.Nameplate.SubNameplateSkins
 {

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Belrilio.DataTypes;
 using Jalrera.Settings;
 
 namespace Belrilio.ManualControl.TestBrowser.Browser {

@@ -6,14 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Belrilio.Math;
 using Belrilio.Oscilloscope;
-using Oscilloscope;
 using Jalrera;
-using Jalrera.ImportExport;
-using Jalrera.ImportExport.Tdms;
 using Jalrera.Settings;
-using Translation;
 using Belrilio;
-using Belrilio.Data;
 using Belrilio.Controls;
 
 
