@@ -25,7 +25,7 @@ namespace Belrilio300.DataTypes
     {
         private List<DCChannelPoint> points = new List<DCChannelPoint>();
 
-        [XmlArray("DCPoints"), XmlArrayItem("Point")]
+        [XmlElement("DCPoint")]
         public new DCChannelPoint[] Points
         {
             get { return points.ToArray(); }

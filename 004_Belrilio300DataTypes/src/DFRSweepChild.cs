@@ -31,8 +31,19 @@ namespace Belrilio300.DataTypes
         /// </summary>
         public static MatchRoutineHandler DefaultRoutine;
 
-        [XmlArray("Points"), XmlArrayItem("Point")]
+        [XmlIgnore]
         public DFRMeasPoints Points { get; set; }
+
+        /// <summary>
+        /// Points in the XML; DCSweepChild hides Points with its own kind, which the serializer
+        /// allows only for a member it ignores.
+        /// </summary>
+        [XmlArray("Points"), XmlArrayItem("Point")]
+        public DFRMeasPoints XmlPoints
+        {
+            get { return Points; }
+            set { Points = value; }
+        }
 
         public DFRSweepChild()
         {

@@ -18,10 +18,13 @@ namespace Belrilio300.DataTypes
         }
 
         /// <summary>
-        /// Adds or drops children at the end until there is one per channel.
+        /// Adds or drops children at the end until there is one per channel; a locked sweep
+        /// (e.g. imported curves) keeps its children.
         /// </summary>
         public override void SettingsChanged()
         {
+            if (sweepData.Locked)
+                return;
             while (children.Count > Settings.Channels)
                 children.RemoveAt(children.Count - 1);
             while (children.Count < Settings.Channels)

@@ -166,12 +166,12 @@ namespace Belrilio300.DataTypes
         }
 
         /// <summary>
-        /// Unknown text gives Uninitialized.
+        /// Unknown text (also a number) gives Uninitialized.
         /// </summary>
         public static Configuration StringToConfig(string s)
         {
             Configuration config;
-            return Enum.TryParse(s, true, out config) ? config : Configuration.Uninitialized;
+            return Enum.TryParse(s, true, out config) && Enum.IsDefined(typeof(Configuration), config) ? config : Configuration.Uninitialized;
         }
 
         public static string ConfigToNiceString(Configuration config)
@@ -195,7 +195,7 @@ namespace Belrilio300.DataTypes
         public static MeasureMethod StringToMethod(string s)
         {
             MeasureMethod method;
-            return Enum.TryParse(s, true, out method) ? method : MeasureMethod.No;
+            return Enum.TryParse(s, true, out method) && Enum.IsDefined(typeof(MeasureMethod), method) ? method : MeasureMethod.No;
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace Belrilio300.DataTypes
         public static VoltageSource StringToSource(string s)
         {
             VoltageSource source;
-            return Enum.TryParse(s, true, out source) ? source : VoltageSource.NoSource;
+            return Enum.TryParse(s, true, out source) && Enum.IsDefined(typeof(VoltageSource), source) ? source : VoltageSource.NoSource;
         }
 
         /// <summary>

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using Belrilio300.DataTypes;
+
+namespace Belrilio.Tests.DataTypes
+{
+    /// <summary>
+    /// The catalogue files the program ships (005_BelrilioManualControl/data), loaded and the
+    /// known types registered as MainForm does at start.
+    /// </summary>
+    static class DataFiles
+    {
+        public static string Dir
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!Directory.Exists(Path.Combine(dir.FullName, "005_BelrilioManualControl")))
+                    dir = dir.Parent;
+                return Path.Combine(dir.FullName, "005_BelrilioManualControl", "data");
+            }
+        }
+
+        public static string Path2(string name)
+        {
+            return Path.Combine(Dir, name);
+        }
+
+        public static void Start()
+        {
+            Coolants.LoadCoolants(Path2("Coolants.xml"));
+            Coolant1s.LoadCoolant1s(Path2("Coolant1s.xml"));
+            MaterialRouter.LoadMaterials(Path2("Materials.xml"));
+            Geometrics.LoadGeometrics(Path2("Geometrics.xml"));
+            if (KnownTypes.Types.Count > 0)
+                return;
+            KnownTypes.Types.Add(typeof(SweepChildren));
+            KnownTypes.Types.Add(typeof(DFPFSettings));
+            KnownTypes.Types.Add(typeof(DFRSettings));
+            KnownTypes.Types.Add(typeof(MonitorSettings));
+            KnownTypes.Types.Add(typeof(MatchSettings));
+            KnownTypes.Types.Add(typeof(Belrilio.Math.Complex));
+            KnownTypes.Types.Add(typeof(Bushings));
+            KnownTypes.Types.Add(typeof(Bushing1s));
+            KnownTypes.Types.Add(typeof(Cable));
+            KnownTypes.Types.Add(typeof(PaperCable));
+            KnownTypes.Types.Add(typeof(PolymerCable));
+            KnownTypes.Types.Add(typeof(GeneralSpecimen));
+            KnownTypes.Types.Add(typeof(InstrumentTransformer));
+            KnownTypes.Types.Add(typeof(CurrentTransformer));
+            KnownTypes.Types.Add(typeof(CurrentTransformerWithTap));
+            KnownTypes.Types.Add(typeof(RotatingMachine));
+            KnownTypes.Types.Add(typeof(Transformer));
+            KnownTypes.Types.Add(typeof(TwoWindingTransformer));
+            KnownTypes.Types.Add(typeof(ThreeWindingTransformer));
+            KnownTypes.Types.Add(typeof(AutoTransformerWithTertiary));
+            KnownTypes.Types.Add(typeof(AutoTransformerWithoutTertiary));
+            KnownTypes.Types.Add(typeof(VoltageTransformer));
+            KnownTypes.Types.Add(typeof(Reactor));
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using Belrilio.Math;
+using Belrilio300.DataTypes;
+using Xunit;
+
+namespace Belrilio.Tests.DataTypes
+{
+    public class SweepProcessorTests
+    {
+        public SweepProcessorTests()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+        }
+
+        private static MeasureSettings Settings(MeasureSettings.Configuration config, string list)
+        {
+            return new MeasureSettings
+            {
+                Config = config,
+                FrequencyLine = 50,
+                Measurements = new[]
+                {
+                    MeasureSettings.MeasurePart.CreateInitMeasureZPart(930, 200),
+                    new MeasureSettings.MeasurePart { Method = MeasureSettings.MeasureMethod.ZMsGe, Amplitude = 200, FrequencyList = list }
+                }
+            };
+        }
+
+        [Fact]
+        public void DfrProcessorTurnsTwoChannelsIntoTwoChildren()
+        {
+            var sweep = new Sweep(MeasurementType.DFR, Settings(MeasureSettings.Configuration.UST12, "100 1"), new DFRSweepData(), new DFRSettings());
+            SweepProcessor processor = sweep.MeasureData.DataProcessor;
+            Assert.Equal(2, sweep.MeasureData.Children.Count);
+            Assert.False(sweep.MeasureData.IsMeasured);
+
+            // The initial impedance part gives no sweep points.
+            processor.AddMeasurementData(new FDSMeasPoint { Index = 0, Frequency = 930, Z1 = new Complex(1, -1), Z3 = new Complex(1, -1) });
+            processor.AddMeasurementData(new FDSMeasPoint { Index = 1, Frequency = 100, Z1 = new Complex(10, -1000), Z3 = new Complex(20, -2000) });
+            Assert.True(sweep.MeasureData.IsMeasured);
+            Assert.False(sweep.MeasureData.IsFinished);
+            processor.AddMeasurementData(new FDSMeasPoint { Index = 1, Frequency = 1, Z1 = new Complex(10, -1e5), Z3 = new Complex(20, -2e5) });
+            Assert.True(sweep.MeasureData.IsFinished);
+
+            var ch1 = (DFRSweepChild)sweep.MeasureData.Children[0];
+            var ch2 = (DFRSweepChild)sweep.MeasureData.Children[1];
+            Assert.Equal(new[] { 100.0, 1.0 }, ch1.Points.Select(p => p.Frequency));
+            Assert.Equal(new[] { -2000.0, -2e5 }, ch2.Points.Select(p => p.Z.Imag));
+            Assert.Equal(MeasurementType.DFR, ch2.Type);
+
+            // One channel less drops the second child; clearing empties the first.
+            sweep.MeasureSettings.Config = MeasureSettings.Configuration.UST1;
+            processor.SettingsChanged();
+            Assert.Equal(1, sweep.MeasureData.Children.Count);
+            sweep.MeasureData.Clear();
+            Assert.False(sweep.MeasureData.IsMeasured);
+        }
+
+        [Fact]
+        public void DfpfProcessorPairsThePointsBesideTheLineFrequency()
+        {
+            var sweep = new Sweep(MeasurementType.DFPF, Settings(MeasureSettings.Configuration.UST1, "47 54"), new PFSweepData(), new DFPFSettings { Frequency = 50 });
+            SweepProcessor processor = sweep.MeasureData.DataProcessor;
+            // 1 nF with tan delta 0.01 at both frequencies, 100 V peak.
+            foreach (double f in new[] { 47.0, 54.0 })
+                processor.AddMeasurementData(new FDSMeasPoint
+                {
+                    Index = 1, Frequency = f, U0 = new Complex(100, 0), Z1 = Formulas.CalculateZFromTanDeltaC(f, 1e-9, 0.01)
+                });
+
+            PFSweepChild.PFPointGroup group = ((PFSweepChild)sweep.MeasureData.Children[0]).Points.Single();
+            Assert.True(sweep.MeasureData.IsFinished);
+            PFSweepChild.PFPoint p = group.Calculate(1);
+            Assert.Equal(50, p.Frequency);
+            Assert.Equal(1e-9, p.Capacitance, 12);
+            Assert.Equal(0.01, p.DF, 6);
+            Assert.Equal(100 * 2 * System.Math.PI * 50 * 1e-9, p.Current, 7);
+        }
+    }
+}
