@@ -28,6 +28,14 @@ namespace Belrilio300.DataTypes
         public string FileName { get; set; }
 
         /// <summary>
+        /// When the file was created on disk.
+        /// </summary>
+        public DateTime CreationTime
+        {
+            get { return File.GetCreationTime(FileName); }
+        }
+
+        /// <summary>
         /// While set, Write leaves the file on disk alone.
         /// </summary>
         public bool ReadOnly { get; set; }

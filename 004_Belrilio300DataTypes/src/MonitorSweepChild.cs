@@ -75,13 +75,14 @@ namespace Belrilio300.DataTypes
 
         /// <summary>
         /// The values at freq, interpolated between the measured frequencies around it on a
-        /// logarithmic scale (the nearest end outside them).
+        /// logarithmic scale; null when freq lies outside them.
         /// </summary>
         public MonitorFreqPoint CalcPoint(double freq)
         {
-            var sorted = Points.OrderBy(p => p.Frequency).ToList();
-            MonitorMeasPoint low = sorted.LastOrDefault(p => p.Frequency <= freq) ?? sorted[0];
-            MonitorMeasPoint high = sorted.FirstOrDefault(p => p.Frequency >= freq) ?? sorted[sorted.Count - 1];
+            MonitorMeasPoint low = Points.Where(p => p.Frequency <= freq).OrderBy(p => p.Frequency).LastOrDefault();
+            MonitorMeasPoint high = Points.Where(p => p.Frequency >= freq).OrderBy(p => p.Frequency).FirstOrDefault();
+            if (low == null || high == null)
+                return null;
             double w = high.Frequency == low.Frequency ? 0
                 : (System.Math.Log(freq) - System.Math.Log(low.Frequency)) / (System.Math.Log(high.Frequency) - System.Math.Log(low.Frequency));
             MonitorFreqPoint a = Calc(low), b = Calc(high);

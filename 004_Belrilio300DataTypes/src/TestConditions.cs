@@ -39,6 +39,12 @@ namespace Belrilio300.DataTypes
         public string Tester { get; set; }
 
         /// <summary>
+        /// Resistance of test object and leads read from the BA311 before a DC sweep.
+        /// </summary>
+        [XmlElement]
+        public double TestObjectPlusLead { get; set; }
+
+        /// <summary>
         /// NaN marks "not entered", so unset readings can be told apart from a real zero.
         /// </summary>
         public TestConditions()
@@ -46,6 +52,7 @@ namespace Belrilio300.DataTypes
             AirTemp = Double.NaN;
             TopOilTemp = Double.NaN;
             RH = Double.NaN;
+            TestObjectPlusLead = Double.NaN;
         }
     }
 }

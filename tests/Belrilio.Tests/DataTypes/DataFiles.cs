@@ -6,7 +6,7 @@ namespace Belrilio.Tests.DataTypes
 {
     /// <summary>
     /// The catalogue files the program ships (005_BelrilioManualControl/data), loaded and the
-    /// known types registered as MainForm does at start.
+    /// known types registered, as MainForm does at start.
     /// </summary>
     static class DataFiles
     {
@@ -34,29 +34,11 @@ namespace Belrilio.Tests.DataTypes
             Geometrics.LoadGeometrics(Path2("Geometrics.xml"));
             if (KnownTypes.Types.Count > 0)
                 return;
+            // The types this suite's files hold, with SweepChildren as MainForm lists it.
             KnownTypes.Types.Add(typeof(SweepChildren));
-            KnownTypes.Types.Add(typeof(DFPFSettings));
-            KnownTypes.Types.Add(typeof(DFRSettings));
-            KnownTypes.Types.Add(typeof(MonitorSettings));
             KnownTypes.Types.Add(typeof(MatchSettings));
             KnownTypes.Types.Add(typeof(Belrilio.Math.Complex));
-            KnownTypes.Types.Add(typeof(Bushings));
-            KnownTypes.Types.Add(typeof(Bushing1s));
-            KnownTypes.Types.Add(typeof(Cable));
-            KnownTypes.Types.Add(typeof(PaperCable));
-            KnownTypes.Types.Add(typeof(PolymerCable));
-            KnownTypes.Types.Add(typeof(GeneralSpecimen));
-            KnownTypes.Types.Add(typeof(InstrumentTransformer));
-            KnownTypes.Types.Add(typeof(CurrentTransformer));
-            KnownTypes.Types.Add(typeof(CurrentTransformerWithTap));
-            KnownTypes.Types.Add(typeof(RotatingMachine));
-            KnownTypes.Types.Add(typeof(Transformer));
             KnownTypes.Types.Add(typeof(TwoWindingTransformer));
-            KnownTypes.Types.Add(typeof(ThreeWindingTransformer));
-            KnownTypes.Types.Add(typeof(AutoTransformerWithTertiary));
-            KnownTypes.Types.Add(typeof(AutoTransformerWithoutTertiary));
-            KnownTypes.Types.Add(typeof(VoltageTransformer));
-            KnownTypes.Types.Add(typeof(Reactor));
         }
     }
 }
