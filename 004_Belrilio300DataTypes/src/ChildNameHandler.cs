@@ -6,6 +6,7 @@ namespace Belrilio300.DataTypes
     //Whenever adding a class that inherits from ChildNameHandler or SweepChild, please update the list of XmlInclude-Attributes
     [XmlInclude (typeof(ChildConfigNameHandler))]
     [XmlInclude (typeof(BushingChildNameHandler))]
+    [XmlInclude (typeof(BushingChildNameHandler1))]
     [XmlInclude (typeof(ChildTestModeNameHandler))]
     public class ChildNameHandler
     {
