@@ -592,6 +592,7 @@ namespace Belrilio.ManualControl
             if(dlg.ShowDialog() != DialogResult.OK) return;            
 
             AppCore.testBrowser.browserController.SelectedFile.File.TestObject.Sequence.SweepList.NameplateChanged();
+            AppCore.testBrowser.browserController.SelectedFile.File.Write();
 
             RefreshUpdateSelected();
         }

@@ -276,6 +276,7 @@ namespace Belrilio.ManualControl
 			KnownTypes.Types.Add(typeof(AutoTransformerWithoutTertiary));
 			KnownTypes.Types.Add(typeof(VoltageTransformer));
 			KnownTypes.Types.Add(typeof(Reactor));
+			KnownTypes.Types.Add(typeof(DiranaSubNameplate));
 
 			tabViews.SelectedTab = tabControl;
 

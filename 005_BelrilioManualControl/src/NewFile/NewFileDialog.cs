@@ -157,45 +157,45 @@ namespace Belrilio.ManualControl.NewFile
 		}
 
 		/// <summary>
-		/// In the Single Test tab, Create is enabled only for the measurement types listed here.
+		/// In the Single Test tab, Create is disabled for the measurement types listed here.
 		/// </summary>
 		private void OnQuickTestClicked(object sender, SweepTypeControl.QuickTestClickedEventArgs e)
 		{
 			if (e.value == Belrilio300.DataTypes.MeasurementType.New)
 			{
-				btnOK.Enabled = true;
+				btnOK.Enabled = false;
 			}
 			else if (e.value == Belrilio300.DataTypes.MeasurementType.BELRILIO55ES)
 			{
-				btnOK.Enabled = true;
+				btnOK.Enabled = false;
 			}
 			else if (e.value == Belrilio300.DataTypes.MeasurementType.LCRMeter)
 			{
-				btnOK.Enabled = true;
+				btnOK.Enabled = false;
 			}
 			else if (e.value == Belrilio300.DataTypes.MeasurementType.TransformerTurnsRatio)
 			{
-				btnOK.Enabled = true;
+				btnOK.Enabled = false;
 			}
 			else if (e.value == Belrilio300.DataTypes.MeasurementType.Megger)
 			{
-				btnOK.Enabled = true;
+				btnOK.Enabled = false;
 			}
             else if (e.value == Belrilio300.DataTypes.MeasurementType.BC100)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == Belrilio300.DataTypes.MeasurementType.HipotTester)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == Belrilio300.DataTypes.MeasurementType.HipotDrillDown)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
 			else
 			{
-				btnOK.Enabled = false;
+				btnOK.Enabled = true;
 			}
 		}
 

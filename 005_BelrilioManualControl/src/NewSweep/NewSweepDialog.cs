@@ -53,45 +53,45 @@ namespace Belrilio.ManualControl.NewSweep
         }
 
         /// <summary>
-        /// Create is enabled only for the measurement types listed here; any other type disables
-        /// it.
+        /// Create is disabled for the measurement types listed here, which have no working
+        /// creator; any other type enables it.
         /// </summary>
         private void OnQuickTestClicked(object sender, SweepTypeControl.QuickTestClickedEventArgs e)
         {
             if (e.value == MeasurementType.TipUp)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.VoltageLevel)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.MotorCurrent)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.MotorCrank)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.Fuse)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.BushingCapGenScan)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.BushingCapSchufleton)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.BushingSchering)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else
-                btnOK.Enabled = false;
+                btnOK.Enabled = true;
         }
     }
 }

@@ -18,6 +18,8 @@ namespace Belrilio.ManualControl.NewSweep
         public RemakeSweepDialog(Sweep sweep)
         {
             InitializeComponent();
+            File = sweep.Sequence.TestObject.File;
+            Sweep = sweep;
             // The Remake tab starts from the sweep's OriginalType and its recorded test mode.
             this.sweepRemake.SweepType = sweep.OriginalType;
             this.sweepRemake.TestObject = MeasurementObject.ObjectFromId(sweep.ObjectTypeId);
@@ -99,8 +101,8 @@ namespace Belrilio.ManualControl.NewSweep
 
         /// <summary>
         /// Ignored while the Remake tab is shown, so a selection on the hidden tab cannot disable
-        /// Remake. This list is shorter than the new-test dialog's: VoltageLevel, BushingCapGenScan
-        /// and BushingSchering are not enabled here.
+        /// Remake. Create is disabled for the types listed here. This list is shorter than the
+        /// new-test dialog's: VoltageLevel, BushingCapGenScan and BushingSchering are not disabled here.
         /// </summary>
         private void sweepOther_QuickTestClicked(object sender, SweepTypeControl.QuickTestClickedEventArgs e)
         {
@@ -109,26 +111,26 @@ namespace Belrilio.ManualControl.NewSweep
 
             if (e.value == MeasurementType.TipUp)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.MotorCurrent)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.MotorCrank)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.Fuse)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else if (e.value == MeasurementType.BushingCapSchufleton)
             {
-                btnOK.Enabled = true;
+                btnOK.Enabled = false;
             }
             else
-                btnOK.Enabled = false;
+                btnOK.Enabled = true;
         }
     }
 }

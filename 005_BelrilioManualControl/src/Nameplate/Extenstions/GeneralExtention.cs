@@ -1,0 +1,15 @@
+using Belrilio300.DataTypes;
+
+namespace Belrilio.ManualControl.Nameplate.Extenstions
+{
+    /// <summary>
+    /// Company, division, location and notes of the nameplate.
+    /// </summary>
+    public class GeneralExtention : SweepExtention
+    {
+        protected override object Target(Sequence sequence, Sweep sweep, bool create)
+        {
+            return sequence.TestObject.Nameplate;
+        }
+    }
+}

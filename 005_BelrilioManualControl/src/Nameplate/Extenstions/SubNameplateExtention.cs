@@ -1,0 +1,24 @@
+using Belrilio300.DataTypes;
+
+namespace Belrilio.ManualControl.Nameplate.Extenstions
+{
+    /// <summary>
+    /// Fills the sub-nameplate keyed by the extension's name, adding it to the nameplate when
+    /// missing.
+    /// </summary>
+    public class SubNameplateExtention : SweepExtention
+    {
+        protected override object Target(Sequence sequence, Sweep sweep, bool create)
+        {
+            Belrilio300.DataTypes.Nameplate nameplate = sequence.TestObject.Nameplate;
+            SubNameplate sub = nameplate.GetSubNameplate(Definition.Name);
+            if (sub == null && create)
+            {
+                sub = (SubNameplate)AppCore.application.CreateSubNameplate(Definition.Name);
+                sub.Nameplate = nameplate;
+                nameplate.SubNameplates.Add(Definition.Name, sub);
+            }
+            return sub;
+        }
+    }
+}

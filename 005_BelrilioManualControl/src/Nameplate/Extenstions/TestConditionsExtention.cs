@@ -1,0 +1,15 @@
+using Belrilio300.DataTypes;
+
+namespace Belrilio.ManualControl.Nameplate.Extenstions
+{
+    /// <summary>
+    /// Temperatures, humidity, weather and tester of the sequence's test conditions.
+    /// </summary>
+    public class TestConditionsExtention : SweepExtention
+    {
+        protected override object Target(Sequence sequence, Sweep sweep, bool create)
+        {
+            return sequence.TestConditions;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Belrilio.ManualControl.Nameplate.Extenstions
+{
+    public class TransformerExtention : SubNameplateExtention
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Belrilio.ManualControl.Nameplate.SubNameplateSkins
+{
+    public class CableSkin : SubNameplateFieldsSkin
+    {
+        public CableSkin() : base("Cable", "Designation")
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Belrilio.ManualControl.Nameplate.SubNameplateSkins
+{
+    public class GeneralSpecimenSkin : SubNameplateFieldsSkin
+    {
+        public GeneralSpecimenSkin() : base("General Specimen", "Designation")
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Belrilio.ManualControl.Nameplate.SubNameplateSkins
+{
+    public class RotatingMachineSkin : SubNameplateFieldsSkin
+    {
+        public RotatingMachineSkin() : base("Rotating Machine", "Designation")
+        {
+        }
+    }
+}
