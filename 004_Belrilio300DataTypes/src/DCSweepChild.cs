@@ -29,7 +29,7 @@ namespace Belrilio300.DataTypes
         public new DCChannelPoint[] Points
         {
             get { return points.ToArray(); }
-            set { points = new List<DCChannelPoint>(value); }
+            set { points = value == null ? new List<DCChannelPoint>() : new List<DCChannelPoint>(value); }
         }
 
         internal void AddPoint(DCChannelPoint point)
