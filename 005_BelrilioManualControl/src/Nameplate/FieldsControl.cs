@@ -28,7 +28,7 @@ namespace Belrilio.ManualControl.Nameplate
             Height = 0;
         }
 
-        public TextBox AddField(string name, string label, bool bold)
+        public void AddField(string name, string label, bool bold)
         {
             Label l = new Label { Text = label, AutoSize = false, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
             if (bold)
@@ -40,13 +40,6 @@ namespace Belrilio.ManualControl.Nameplate
             fields[name] = tb;
             PopupInjector.InjectKeyboard(tb, ContentAlignment.BottomCenter, false);
             Height = fields.Count * RowHeight + Padding.Vertical;
-            return tb;
-        }
-
-        public string this[string name]
-        {
-            get { return fields[name].Text; }
-            set { fields[name].Text = value; }
         }
 
         public virtual bool ReadOnly

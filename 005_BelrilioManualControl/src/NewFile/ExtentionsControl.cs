@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using Belrilio.ManualControl.Nameplate.Extenstions;
 using Belrilio300.DataTypes;
@@ -136,12 +135,6 @@ namespace Belrilio.ManualControl.NewFile
             foreach (SweepExtention e in extentions)
                 exports.AddRange(e.GetExtentionExports());
             return exports.ToArray();
-        }
-
-        public void FocusFirstControl()
-        {
-            if (extentions.Count > 0)
-                extentions[0].SelectNextControl(extentions[0], true, true, true, false);
         }
     }
 }

@@ -103,6 +103,7 @@ namespace Belrilio.Tests.App.NewFile
         [InlineData(MeasurementType.DC, "newSweepDC", typeof(DCSettings), 200.0)]
         [InlineData(MeasurementType.DCMoisture, "newSweepDCMoisture", typeof(DCSettings), 200.0)]
         [InlineData(MeasurementType.DCITC1, "newSweepDCITC1", typeof(DCSettings), 200.0)]
+        [InlineData(MeasurementType.Monitor, "newSweepMonitor", typeof(MonitorSettings), 140.0)]
         public void ASweepAddedThroughNewSweepDialogHasTheMeasureSettingsOfItsType(MeasurementType type, string page, Type settings, double amplitude)
         {
             BelrilioFile file = OpenFile();
@@ -152,6 +153,16 @@ namespace Belrilio.Tests.App.NewFile
             {
                 AppCore.file.Close(file);
             }
+        }
+
+        [Fact]
+        public void TheShippedCataloguesOfNewFilesLoad()
+        {
+            string data = Path.Combine(NewFileSetup.Dir, "..", "..", "..", "..", "005_BelrilioManualControl", "data");
+            Assert.True(Belrilio.ManualControl.Settings.Standards.LoadStandards(Path.Combine(data, "Standards.xml")));
+            Assert.Contains("H1", Belrilio.ManualControl.Settings.Standards.Bushings.Find(b => b.Name == "ANSI").Names);
+            Assert.True(Belrilio.ManualControl.Settings.ExtensionLayout.LoadLayout(Path.Combine(data, "ExtensionLayouts.xml")));
+            Assert.Empty(MultipleSweepsControl.Selection.LoadSelection(Path.Combine(data, "TemplateSelection.xml")).Files);
         }
 
         [Fact]
