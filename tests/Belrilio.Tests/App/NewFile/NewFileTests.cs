@@ -133,6 +133,20 @@ namespace Belrilio.Tests.App.NewFile
         }
 
         [Fact]
+        public void CreateIsOfferedForTheTypesWithACreatorOnly()
+        {
+            using (NewSweepDialog dialog = new NewSweepDialog(new BelrilioFile().TestObject.Sequence))
+            {
+                SweepTypeControl types = NewFileSetup.Find<SweepTypeControl>(dialog, "sweepTypes");
+                Control create = NewFileSetup.Find<Control>(dialog, "btnOK");
+                types.SelectedSweepType = MeasurementType.TipUp;
+                Assert.False(create.Enabled);
+                types.SelectedSweepType = MeasurementType.DFR;
+                Assert.True(create.Enabled);
+            }
+        }
+
+        [Fact]
         public void ASweepIsNotCreatedWhileAMandatoryExtensionFieldIsEmpty()
         {
             BelrilioFile file = OpenFile();
