@@ -67,9 +67,11 @@ namespace Belrilio300.DataTypes
         HipotTester,
         HipotDrillDown,
         R21,
+        Spectrum,
         [XmlIgnore] CHARACTERISTICS = Moisture,
         [XmlIgnore] MONITOR = Monitor,
         [XmlIgnore] DCMOIST = DCMoisture,
         [XmlIgnore] DCmoisture = DCMoisture,
+        [XmlIgnore] DCR = DC,
     }
 }

@@ -180,6 +180,72 @@ namespace Belrilio.ManualControl
 
         public readonly object MODSLock = new object();
 
+        /// <summary>
+        /// The default analysis of a measured channel: fits the moisture model to its points
+        /// within the ranges of its match settings, and stores the fit in them.
+        /// </summary>
+        public void MatchRoutine(DFRSweepChild child)
+        {
+            MatchSettings settings = child.GetGeneric("MODS", new MatchSettings()) as MatchSettings;
+            if (settings == null || settings.Material2 == null)
+                return;
+            List<MODSClr.MeasureData> data = new List<MODSClr.MeasureData>();
+            foreach (DFRMeasPoint point in child.Points)
+            {
+                Belrilio.Math.Complex c = Belrilio.Math.Formulas.CalculateComplexCFromZ(point.Frequency, point.Z);
+                if (!(point.Frequency < settings.FreqRange.Min) && !(point.Frequency > settings.FreqRange.Max))
+                    data.Add(new MODSClr.MeasureData(point.Frequency, new MODSClr.ComplexC(c.Imag, -c.Real)));
+            }
+            if (data.Count <= 1)
+                return;
+            DCSweepChild dc = child as DCSweepChild;
+            List<MODSClr.MeasureTimeData> time = (dc == null ? null : Belrilio.ManualControl.MODS.MODSHelper.GetTimePointsForMatch(dc.Points)) ?? new List<MODSClr.MeasureTimeData>();
+
+            double c0 = settings.C0Range.Default, x = settings.XRange.Default, y = settings.YRange.Default;
+            double moisture = settings.MoistureRange.Default, conductivity = settings.ConductivityRange.Default;
+            MODSClr.MatchingInfo info = new MODSClr.MatchingInfo();
+            lock (MODSLock)
+            {
+                MODS.MatchInfo(data.ToArray(), time.ToArray(), 0.001, 0.1, (MODSClr.ErrorMethod)settings.Method, ref info,
+                    ref c0, ref x, ref y, MaterialRouter.MaterialIndex(settings.Material1), settings.Temperature, ref moisture,
+                    0, settings.Material2.Permitivity, ref conductivity,
+                    settings.C0Range.Min, settings.C0Range.Max, settings.XRange.Min, settings.XRange.Max,
+                    settings.YRange.Min, settings.YRange.Max, settings.MoistureRange.Min, settings.MoistureRange.Max,
+                    settings.ConductivityRange.Min, settings.ConductivityRange.Max);
+            }
+            settings.C0 = c0;
+            settings.X = x;
+            settings.Y = y;
+            settings.Moisture = moisture;
+            settings.Conductivity = conductivity;
+            settings.Error = info.error;
+            child.Generic["MODS"] = settings;
+        }
+
+        /// <summary>
+        /// Measure settings of one sweep over the frequency list of the settings (AC), or of one
+        /// DC step, at the given amplitude.
+        /// </summary>
+        public MeasureSettings GetMeasureSettings(double amplitude, bool ac)
+        {
+            MeasureSettings settings = new MeasureSettings();
+            settings.Source = Settings.Settings.GeneratorSel;
+            settings.FrequencyLine = Settings.Settings.NetFreq;
+            settings.TestLeads = TestLeads.GetTestLead(Settings.Settings.TestLead);
+            settings.Measurements = new MeasureSettings.MeasurePart[]
+            {
+                new MeasureSettings.MeasurePart
+                {
+                    Method = ac ? MeasureSettings.MeasureMethod.ZMsGe : MeasureSettings.MeasureMethod.DC,
+                    Amplitude = amplitude,
+                    FrequencyList = ac ? Settings.Settings.FrequencyList : "0",
+                    Repeat = 1,
+                    Standalone = true
+                }
+            };
+            return settings;
+        }
+
         public MODSClr.MODS MODS { get; } = MODSClr.MODSCore.CreateInstance();
 
         public void CopyFiles(string srcDir, string dstDir, string pattern, bool overwrite)

@@ -29,3 +29,4 @@ using System.Runtime.InteropServices;
 //      Revision
 //    
 [assembly: AssemblyVersion("1.0.0.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Belrilio.Tests")]

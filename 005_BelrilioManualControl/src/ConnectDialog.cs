@@ -88,11 +88,11 @@ namespace Belrilio.ManualControl
             // including for list clicks.
             if (IsValidCOM(textMediaAddress.Text))
             {
-                connection = new Belrilio.Communication.Connection(textMediaAddress.Text, Connection.ConnectionMedias.Serial);
+                connection = new Belrilio.Communication.Connection(textMediaAddress.Text, Connection.ConnectionMedias.SerialPortMedia);
             }
             else if (IsValidETH(textMediaAddress.Text))
             {
-                connection = new Belrilio.Communication.Connection(textMediaAddress.Text, Connection.ConnectionMedias.TCP);
+                connection = new Belrilio.Communication.Connection(textMediaAddress.Text, Connection.ConnectionMedias.EthernetMedia);
             }
 
             if (connection != null && connection.IsConnected == true)

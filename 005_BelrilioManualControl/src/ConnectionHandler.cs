@@ -76,12 +76,12 @@ namespace Belrilio.ManualControl
         #region OnStateMachineStopping
 
         /// <summary>
-        /// Stopping is allowed only while a MeasureControl exists and is idle. With no measurement
-        /// object at all, the answer is also no.
+        /// Stopping is allowed only while a MeasureControl exists and is measuring. With no
+        /// measurement object at all, the answer is also no.
         /// </summary>
         private void OnStateMachineStoppable(ref bool state)
         {
-            if (MeasureControl == null || MeasureControl.State != MeasureControl.MeasureState.Idle)
+            if (MeasureControl == null || MeasureControl.State != MeasureControl.MeasureState.Measuring)
                 state = false;                
         }
 
@@ -90,7 +90,7 @@ namespace Belrilio.ManualControl
         /// </summary>
         private void OnStateMachineStopping(ref bool state)
         {
-            if (MeasureControl == null || MeasureControl.State != MeasureControl.MeasureState.Aborting)
+            if (MeasureControl == null || MeasureControl.State != MeasureControl.MeasureState.Stopping)
                 state = false;
         }
         #endregion
@@ -193,7 +193,7 @@ namespace Belrilio.ManualControl
                     
                     // Replacement needs USB, so other media are closed and the user is sent back
                     // to the dialog.
-                    if (connection.ConnectionMedia != Connection.ConnectionMedias.USB)
+                    if (connection.ConnectionMedia != Connection.ConnectionMedias.SerialPortMedia)
                     {
                         MessageBox.Show(ParentForm, Translate.T("The firmware installed on the BELRILIO system must be replaced.\nThis requires a USB connection. Please reconnect using USB."), Translate.T("Firmware must be replaced"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         connection.Close();
@@ -400,7 +400,7 @@ namespace Belrilio.ManualControl
             Scope.ClearScopes();
             // The message box appears only when idle, so an active measurement reports the loss
             // through its own events.
-            if (MeasureControl != null && MeasureControl.State == MeasureControl.MeasureState.Idle)
+            if (MeasureControl != null && MeasureControl.State == MeasureControl.MeasureState.Stopped)
                 AppCore.application.MainForm.UIThread(delegate
                 {
                     MessageBox.Show(AppCore.application.MainForm, Translate.T("BELRILIO unit disconnected!"), Translate.T("Connection closed"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -419,7 +419,7 @@ namespace Belrilio.ManualControl
             connection = null;
             // Checked after KillFunction, so the message appears only if the measurement ended up
             // idle.
-            if (MeasureControl != null && MeasureControl.State == MeasureControl.MeasureState.Idle)
+            if (MeasureControl != null && MeasureControl.State == MeasureControl.MeasureState.Stopped)
                 AppCore.application.MainForm.UIThread(delegate{
                     MessageBox.Show(AppCore.application.MainForm, Translate.T("BELRILIO unit timeouted!"), Translate.T("Communication Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }); 

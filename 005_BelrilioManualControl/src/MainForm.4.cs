@@ -646,11 +646,11 @@ namespace Belrilio.ManualControl
             Sweep newSweep = sweep.Reset();
             
             //If spectrum sweep then DFR sweep else normal sweeping procedure
-            if (newSweep.OriginalType == SweepGroupTypes.Spectrum)
+            if (newSweep.OriginalType == MeasurementType.Spectrum)
             {
                 // A spectrum sweep is regenerated as a DFR sweep. Every other type is regenerated
                 // with its own creator.
-                NewSweep.Factory.SweepFactory.GetCreator(SweepGroupTypes.DFR).GenerateSweep(ref newSweep, file.TestObject.Sequence);
+                NewSweep.Factory.SweepFactory.GetCreator(MeasurementType.DFR).GenerateSweep(ref newSweep, file.TestObject.Sequence);
             }
             else
             {
@@ -670,7 +670,7 @@ namespace Belrilio.ManualControl
             // those already in the sequence.
             file.TestObject.Sequence.MakeUniqueText(ref newSweep);
 
-            if (newSweep.OriginalType == SweepGroupTypes.DCR && measInfo.EnforceInstrument && measInfo.BA311COMPort != "")
+            if (newSweep.OriginalType == MeasurementType.DCR && measInfo.EnforceInstrument && measInfo.BA311COMPort != "")
             {
                 try
                 {

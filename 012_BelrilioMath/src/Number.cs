@@ -155,7 +155,7 @@ namespace Belrilio.Math
         /// <summary>
         /// Represents the value with the symbol and remove numbers that are too small.
         /// </summary>
-        public static string ToString(double value, int significantDigits = 4)
+        public static string ToString(this double value, int significantDigits = 4)
         {
             // SIPrefixes is true and there is no limit on decimals, so only significantDigits
             // decides the rounding.

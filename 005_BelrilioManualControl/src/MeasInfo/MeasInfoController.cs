@@ -24,6 +24,20 @@ namespace Belrilio.ManualControl.MeasInfo
         internal string EM1Gain { get; private set; }
         internal string EM2Gain { get; private set; }
 
+        /// <summary>
+        /// Whether a remade DC sweep reads the test object's resistance from the BA311 meter, and
+        /// the serial port of that meter; both are user settings.
+        /// </summary>
+        internal bool EnforceInstrument
+        {
+            get { return bool.Parse(Jalrera.Settings.SettingsManager.UserSettings.Get("BA311", "EnforceInstrument", "false")); }
+        }
+
+        internal string BA311COMPort
+        {
+            get { return Jalrera.Settings.SettingsManager.UserSettings.Get("BA311", "COMPort", ""); }
+        }
+
 
         /// <summary>
         /// Subscribes for the controller's lifetime; nothing here unsubscribes.
