@@ -78,5 +78,36 @@ namespace Belrilio.Tests.DataTypes
             Assert.Equal(0.01, p.DF, 6);
             Assert.Equal(100 * 2 * System.Math.PI * 50 * 1e-9, p.Current, 7);
         }
+
+        [Fact]
+        public void MonitorProcessorKeepsOnePassPerSweepAndGivesTheTrendValues()
+        {
+            var sweep = new Sweep(MeasurementType.MONITOR, Settings(MeasureSettings.Configuration.UST1, "100 1"), new MonitorSweepData(), new MonitorSettings());
+            SweepProcessor processor = sweep.MeasureData.DataProcessor;
+            var start = new System.DateTime(2026, 1, 1, 8, 0, 0);
+            processor.MeasurementStarted(0, start);
+            // Two passes of 1 nF with tan delta 0.01 (then 0.02) at 100 Hz and 1 Hz.
+            for (int pass = 0; pass < 2; pass++)
+                foreach (double f in new[] { 100.0, 1.0 })
+                    processor.AddMeasurementData(new FDSMeasPoint
+                    {
+                        Index = 1, Sweep = pass, Frequency = f, Time = 600 * pass + 1,
+                        Z1 = Formulas.CalculateZFromTanDeltaC(f, 1e-9, 0.01 * (pass + 1))
+                    });
+
+            var child = (MonitorSweepChild)sweep.MeasureData.Children[0];
+            Assert.Equal(start, child.StartTime);
+            Assert.Equal(2, child.Measurements.Count);
+            Assert.Equal(601000, child.Measurements[1].Points[0].Time);
+            MonitorFreqPoint p = child.Measurements[1].CalcPoint(10);
+            Assert.Equal(1e-9, p.C, 12);
+            Assert.Equal(0.02, p.TanDelta, 6);
+            Assert.Null(child.Measurements[0].CalcPoint(1000));
+            // Measured at 40 °C, shown at 20 °C with 0.9 eV: 20 Hz at 20 °C is about 194 Hz at
+            // 40 °C, beyond the measured range; the other way round 10 Hz is about 1 Hz.
+            Assert.Null(child.Measurements[0].CalcPoint(20, 40, 20, 0.9));
+            Assert.NotNull(child.Measurements[0].CalcPoint(10, 20, 40, 0.9));
+            Assert.False(sweep.MeasureData.IsFinished);
+        }
     }
 }
