@@ -231,7 +231,7 @@ namespace Belrilio.ManualControl
             MeasureSettings settings = new MeasureSettings();
             settings.Source = Settings.Settings.GeneratorSel;
             settings.FrequencyLine = Settings.Settings.NetFreq;
-            settings.TestLeads = TestLeads.GetTestLead(Settings.Settings.TestLead);
+            settings.TestLeads = TestLeads.Items == null ? null : TestLeads.GetTestLead(Settings.Settings.TestLead);
             settings.Measurements = new MeasureSettings.MeasurePart[]
             {
                 new MeasureSettings.MeasurePart
