@@ -201,6 +201,7 @@ namespace Belrilio.ManualControl
             AppCore.application.RegisterSweepExtention("Reactor", typeof(TransformerExtention));
             AppCore.application.RegisterSweepExtention("FixedAnalysis", typeof(FixedAnalysisExtention));
 
+            Settings.Settings.Load();
             InitializeComponent();
 
             // The ITC1 graph tab is built by hand after InitializeComponent, so the designer does

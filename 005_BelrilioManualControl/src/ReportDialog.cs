@@ -699,7 +699,7 @@ namespace Belrilio.ManualControl
 
                                 // Dividing by √2 gives the RMS value of a sine with this
                                 // amplitude, so 14142 becomes 10000.
-                                var voltStr = Math.Number.ToString(point.Voltage / System.Math.Sqrt(2));
+                                var voltStr = Math.Number.ToString(point.Voltage / System.Math.Sqrt(2), 4);
                                 generator.AddParameter(string.Format(sTableNameTestMethod + "{0}.Voltage", iGroupCount), voltStr);
                                 Voltage = Voltage + voltStr + "\r\n";
 
@@ -712,7 +712,7 @@ namespace Belrilio.ManualControl
                                 // "---". Examples: 2.2E-9 F gives 2200 and 4.7E-11 F gives 47.
                                 var capStr = "---";
                                 if ((point.Capacitance * 1e12) > 1000)
-                                    capStr = Math.Number.ToString(point.Capacitance * 1E12);
+                                    capStr = Math.Number.ToString(point.Capacitance * 1E12, 4);
                                 else if (point.Capacitance >= 0)
                                     capStr = Math.Number.ToString(point.Capacitance * 1E12, 6);
                                 generator.AddParameter(string.Format(sTableNameTestMethod + "{0}.Cap", iGroupCount), capStr);
@@ -725,11 +725,11 @@ namespace Belrilio.ManualControl
                                 generator.AddParameter(string.Format(sTableNameTestMethod + "{0}.Inductance", iGroupCount), indStr);
                                 Inductance = Inductance + indStr + "\r\n";
 
-                                var dfStr = Math.Number.ToString(point.DF * 100);
+                                var dfStr = Math.Number.ToString(point.DF * 100, 4);
                                 generator.AddParameter(string.Format(sTableNameTestMethod + "{0}.DF", iGroupCount), dfStr);
                                 DF = DF + dfStr + "\r\n";
 
-                                var pfStr = Math.Number.ToString(point.PF * 100);
+                                var pfStr = Math.Number.ToString(point.PF * 100, 4);
                                 generator.AddParameter(string.Format(sTableNameTestMethod + "{0}.PF", iGroupCount), pfStr);
                                 PF = PF + pfStr + "\r\n";
 
@@ -740,10 +740,10 @@ namespace Belrilio.ManualControl
                                 {
                                     case "%DF":
                                     case "%TD":
-                                        dfpfStr = Math.Number.ToString(point.DF * 100);
+                                        dfpfStr = Math.Number.ToString(point.DF * 100, 4);
                                         break;
                                     case "%PF":
-                                        dfpfStr = Math.Number.ToString(point.PF * 100);
+                                        dfpfStr = Math.Number.ToString(point.PF * 100, 4);
                                         break;
                                     default:
                                         dfpfStr = "---";
@@ -753,13 +753,13 @@ namespace Belrilio.ManualControl
                                 DFPF = DFPF + dfpfStr + "\r\n";
 
                                 // Scaled by 1000, so 0.25 becomes 250.
-                                var wattsStr = Math.Number.ToString(point.Watts * 1000);
+                                var wattsStr = Math.Number.ToString(point.Watts * 1000, 4);
                                 generator.AddParameter(string.Format(sTableNameTestMethod + "{0}.Watts", iGroupCount), wattsStr);
                                 Watts = Watts + wattsStr + "\r\n";
 
                                 // Scaled by 1000 and divided by √2, so an amplitude of 0.01414
                                 // gives about 10.
-                                var crntStr = Math.Number.ToString((point.Current * 1000) / System.Math.Sqrt(2));
+                                var crntStr = Math.Number.ToString((point.Current * 1000) / System.Math.Sqrt(2), 4);
                                 generator.AddParameter(string.Format(sTableNameTestMethod + "{0}.Current", iGroupCount), crntStr);
                                 Current = Current + crntStr + "\r\n";
 

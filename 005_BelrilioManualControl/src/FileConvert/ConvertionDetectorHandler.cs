@@ -259,7 +259,7 @@ namespace Belrilio.ManualControl.FileConvert
 									{
 										SequenceAssign seqAssign = assign as SequenceAssign;
 
-										if (seqAssign.Section == SequenceSection.Conditions)
+										if (seqAssign.Section == SequenceSection.TestConditions)
 										{
 											PropertyInfo[] iPropInfo = theFile.TestObject.Sequence.TestConditions.GetType().GetProperties();
 

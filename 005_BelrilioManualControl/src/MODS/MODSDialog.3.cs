@@ -80,9 +80,9 @@ namespace Belrilio.ManualControl.MODS
 
         private double GetFreDepOnTemp(double freq1)
         {
-            // The activation energy is read from the cellulose file on every call, so a loop over
-            // measurement points reads that file once per point.
-            double energy = MODSClr.MODSCore.GetFileActivationEnergy(Helpers.GetAppDataPath() + "\\cellulose.mdf");
+            // The activation energy is read from the paper material file on every call, so a loop
+            // over measurement points reads that file once per point.
+            double energy = MODSClr.MODSCore.GetFileActivationEnergy(Helpers.GetAppDataPath() + "\\Paper.mpf");
             double tempUser = MatchSettings.Temperature;
             double temp20 = 20.0;
             // Arrhenius shift of a measured frequency from 20 °C to the user temperature:
@@ -406,7 +406,7 @@ namespace Belrilio.ManualControl.MODS
 
             Tuple<double, double>[] resultTime = CalculateTime(allTimepoint.ToArray());
 
-            MeasureTimeData[] measTimeData = MODSHelper.GetTimePointsForMatch(this.TimeData).ToArray();
+            MeasureTimeData[] measTimeData = (MODSHelper.GetTimePointsForMatch(this.TimeData) ?? new List<MeasureTimeData>()).ToArray();
             List<ModelData> modelData = new List<ModelData>();
             // Selects the model points whose frequency exactly matches each measured frequency.
             // This relies on generateFreqPointsForModel keeping the measured frequencies
@@ -802,7 +802,7 @@ namespace Belrilio.ManualControl.MODS
                 return;
             }
 
-            List<MeasureTimeData> measTimeData = MODSHelper.GetTimePointsForMatch(this.TimeData);
+            List<MeasureTimeData> measTimeData = MODSHelper.GetTimePointsForMatch(this.TimeData) ?? new List<MeasureTimeData>();
             
             try
             {

@@ -13,12 +13,6 @@ namespace Belrilio.ManualControl.MODS
 {
     public partial class MODSDialog : Form
     {
-        /// <summary>
-        /// This flag is set while the dialog fills its own controls, as its name implies; the code
-        /// that sets and checks it is not shown here.
-        /// </summary>
-        private bool mUpdating;
-
         public Color MeasureColor { get; set; }
 
         /// <summary>

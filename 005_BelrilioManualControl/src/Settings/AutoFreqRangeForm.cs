@@ -30,13 +30,13 @@ namespace Belrilio.ManualControl.Settings
       numberBox50.Text = autoFreqVals[6].ToString();
 
 
-      MixFirmware.PopupInjector.InjectNumpad(numberBox05);
-      MixFirmware.PopupInjector.InjectNumpad(numberBox510);
-      MixFirmware.PopupInjector.InjectNumpad(numberBox1015);
-      MixFirmware.PopupInjector.InjectNumpad(numberBox1525);
-      MixFirmware.PopupInjector.InjectNumpad(numberBox2535);
-      MixFirmware.PopupInjector.InjectNumpad(numberBox3550);
-      MixFirmware.PopupInjector.InjectNumpad(numberBox50);
+      PopupInjector.InjectNumpad(numberBox05);
+      PopupInjector.InjectNumpad(numberBox510);
+      PopupInjector.InjectNumpad(numberBox1015);
+      PopupInjector.InjectNumpad(numberBox1525);
+      PopupInjector.InjectNumpad(numberBox2535);
+      PopupInjector.InjectNumpad(numberBox3550);
+      PopupInjector.InjectNumpad(numberBox50);
       // Runs after InitializeComponent, which sets this.Name, the key the placement is stored
       // under.
       SettingsManager.AutoSaveLoadPlacement(this.Name, this);

@@ -385,10 +385,10 @@ namespace Belrilio.ManualControl.Settings
             comboBox1.Items.Clear();
             List<MeasurementObject> list = null;
             if (list == null)
-                list = MeasurementObject.ObjectsForSkin(MeasurementType.CoolanrKast1);
+                list = new List<MeasurementObject>(MeasurementObject.ObjectsForSkin(MeasurementType.CoolanrKast1));
             else
                 // filter list
-                list = MeasurementObject.ObjectsForSkin(list.ToArray(), MeasurementType.CoolanrKast1);
+                list = new List<MeasurementObject>(MeasurementObject.ObjectsForSkin(list.ToArray(), MeasurementType.CoolanrKast1));
             
             foreach (MeasurementObject obj in list)
             {

@@ -1,8 +1,9 @@
 namespace Belrilio.ManualControl.Settings
 {
     using System.Drawing.Printing;
+    using Belrilio300.DataTypes;
     
-    using Belrilio300.DataTypes.MeasureSettings;
+    using static Belrilio300.DataTypes.MeasureSettings;
     
     /// <summary>
     /// Global application settings.

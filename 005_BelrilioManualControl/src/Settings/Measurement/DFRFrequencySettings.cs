@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Belrilio.Controls;
 using Belrilio300.DataTypes;
-using Belrilio300.DataTypes.MeasurementObject;
+using static Belrilio300.DataTypes.MeasurementObject;
 
 namespace Belrilio.ManualControl.Settings.Measurement
 {
