@@ -32,7 +32,8 @@ namespace Belrilio.ManualControl
         {
             if (IsOpen(fileName))
                 return true;
-            BelrilioFile file = BelrilioFile.Read(fileName);
+            // A file that is no BELRILIO file is offered for conversion from the older format.
+            BelrilioFile file = BelrilioFile.Read(fileName) ?? FileConvert.Disco3FileConverter.Convert(fileName);
             if (file == null)
                 return false;
             Open(file);
