@@ -83,7 +83,6 @@ namespace Belrilio.ManualControl.Settings
 
             AddButton(Translate.T("Analysis limits..."), () => new EditAnalysisForm().ShowDialog());
             AddButton(Translate.T("DF/PF limits..."), () => new EditAnalysisForm1().ShowDialog());
-            AddButton(Translate.T("Single material limits..."), () => new EditAnalysisSingelMaterialForm().ShowDialog());
             AddButton(Translate.T("Materials and coolants..."), () => new Material1EditorDialog().ShowDialog());
             AddButton(Translate.T("Stop frequency by temperature..."), () => EditAutoFreq(Settings.AutoFreqVals, v => Settings.AutoFreqVals = v));
             AddButton(Translate.T("ITC1 stop frequency by temperature..."), () => EditAutoFreq(Settings.AutoFreqVals1, v => Settings.AutoFreqVals1 = v));

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using Belrilio.ManualControl.FileConvert;
+using Belrilio300.DataTypes;
+using Xunit;
+
+namespace Belrilio.Tests.App.Reports
+{
+    public class FileConvertTests
+    {
+        private const string OldFile =
+            "$ instrument 'DISCO3'\n" +
+            "[header]\n" +
+            "date = '2010-05-01'\n" +
+            "time = '12:30:00'\n" +
+            "oiltemp = '35,5'\n" +
+            "location = 'Plant A'\n" +
+            "[data]\n" +
+            "sweep(s1)\n" +
+            "property(s1 'sweeplabel' label 'Curve A')\n" +
+            "point(s1 1000 1.5e-9 -2e-12)\n" +
+            "point(s1 0.1 1.8e-9 -9e-11)\n";
+
+        [Fact]
+        public void AnOlderFileIsReadWithTheShippedRulesIntoATestForTheConvertDialog()
+        {
+            Assert.True(ConvertionTable.LoadTable(Path.Combine(MODSDialogTests.DataDir(), "ConvertRules.xml")));
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllText(path, OldFile);
+            try
+            {
+                BelrilioFile file = new BelrilioFile();
+                FileConvertDialog.FileInfo info = Disco3FileConverter.Read(path, file);
+
+                Assert.Equal("Curve A", Assert.Single(info.Data).Label);
+                Assert.Equal(2, info.Data[0].Points.Length);
+                Assert.Equal(new DateTime(2010, 5, 1, 12, 30, 0), info.TestTime);
+                Assert.Equal(path, info.Name);
+                Assert.Equal(35.5, file.TestObject.Sequence.TestConditions.TopOilTemp);
+                Assert.Equal("Plant A", file.TestObject.Nameplate.Location);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void AFileWithoutSweepsIsNoOlderMeasurementFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllText(path, "[header]\ndate = '2010-05-01'\n");
+            try
+            {
+                Assert.Null(Disco3FileConverter.Read(path, new BelrilioFile()));
+                Assert.Null(Disco3FileConverter.Convert(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
