@@ -44,6 +44,7 @@ namespace Belrilio.ManualControl
             Settings.Settings.ReportLogoFilename = textBoxLogo.Text;
             Settings.Settings.ReportGraphGeneral = checkGeneral.Checked;
             Settings.Settings.ReportGraphItc1 = checkITC1.Checked;
+            Settings.Settings.Save();
             Close();
         }
 

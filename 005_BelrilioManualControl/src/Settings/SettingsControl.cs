@@ -81,7 +81,7 @@ namespace Belrilio.ManualControl.Settings
             AddRow(Translate.T("Bushing names"), textBushingNames);
             ShowBushingNames();
 
-            AddButton(Translate.T("Analysis limits..."), () => new EditAnalysisForm().ShowDialog());
+            AddButton(Translate.T("Analysis limits..."), () => { if (new EditAnalysisForm().ShowDialog() == DialogResult.OK) Settings.Save(); });
             AddButton(Translate.T("DF/PF limits..."), () => new EditAnalysisForm1().ShowDialog());
             AddButton(Translate.T("Materials and coolants..."), () => new Material1EditorDialog().ShowDialog());
             AddButton(Translate.T("Stop frequency by temperature..."), () => EditAutoFreq(Settings.AutoFreqVals, v => Settings.AutoFreqVals = v));

@@ -30,8 +30,9 @@ namespace Belrilio.Tests.App.Reports
             Assert.True(Coolants.LoadCoolants(Path.Combine(data, "Coolants.xml")));
             AppCore.Application.MODS.UnloadMaterial1(0);
             int paper = AppCore.Application.MODS.LoadMaterial1(Path.Combine(data, MaterialRouter.Items[0].FileName));
+            Assert.Equal(MaterialRouter.MaterialIndex(MaterialRouter.Items[0]), paper);
 
-            MatchSettings match = new MatchSettings { Material1 = MaterialRouter.Items[0], Material2 = Coolants.Items[0], Temperature = Temp, C0 = C0 };
+            MatchSettings match = new MatchSettings { Material1 = MaterialRouter.Items[0], Material2 = Coolants.Items[0], Temperature = Temp };
             double[] freqs = Enumerable.Range(0, 19).Select(i => 1e-3 * System.Math.Pow(10, i / 3.0)).ToArray();
             ModelData[] model = AppCore.Application.MODS.CalculateModel(freqs, X, Y, paper, Temp, Moist, 0, match.Material2.Permitivity, Cond);
 
