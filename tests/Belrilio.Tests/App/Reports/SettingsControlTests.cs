@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using Belrilio.ManualControl.Settings;
 using Jalrera.Settings;
 using Xunit;
+using AppSettings = Belrilio.ManualControl.Settings.Settings;
 
 namespace Belrilio.Tests.App.Reports
 {
@@ -10,7 +11,7 @@ namespace Belrilio.Tests.App.Reports
         [Fact]
         public void ASettingChangedOnTheSettingsPageIsSavedAndRaisesItsChangedEvent()
         {
-            bool before = Settings.Oscilloscope;
+            bool before = AppSettings.Oscilloscope;
             bool? raised = null;
             System.EventHandler<BoolEventArgs> handler = (s, e) => raised = e.value;
             using (Form form = new Form())
@@ -20,18 +21,18 @@ namespace Belrilio.Tests.App.Reports
                 form.Show();
                 CheckBox check = (CheckBox)page.Controls.Find("checkOscilloscope", true)[0];
                 Assert.Equal(before, check.Checked);
-                Settings.OscilloscopeChanged += handler;
+                AppSettings.OscilloscopeChanged += handler;
                 try
                 {
                     check.Checked = !before;
 
                     Assert.Equal(!before, raised);
-                    Assert.Equal(!before, Settings.Oscilloscope);
+                    Assert.Equal(!before, AppSettings.Oscilloscope);
                     Assert.Equal((!before).ToString(), SettingsManager.UserSettings.Get("General", "Oscilloscope", ""));
                 }
                 finally
                 {
-                    Settings.OscilloscopeChanged -= handler;
+                    AppSettings.OscilloscopeChanged -= handler;
                     check.Checked = before;
                 }
             }
