@@ -20,6 +20,14 @@ namespace Belrilio300.DataTypes
     public class MonitorTemperatures : List<MonitorTemperature>
     {
         /// <summary>
+        /// Adds a reading at time (ms), kept in time order.
+        /// </summary>
+        public void Add(double time, double temperature)
+        {
+            Insert(FindLastIndex(t => t.Time <= time) + 1, new MonitorTemperature { Time = time, Temperature = temperature });
+        }
+
+        /// <summary>
         /// The temperature at time (ms), interpolated between the readings around it; before the
         /// first or after the last reading that reading holds.
         /// </summary>

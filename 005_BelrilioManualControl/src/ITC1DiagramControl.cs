@@ -614,7 +614,7 @@ namespace Belrilio.ManualControl
             }
         }
 
-        public static double GetTemperatureCompensationFactor(double fromTemperature, double toTemperature)
+        public static double GetTemperatureCompensationFactor(double fromTemperature, double toTemperature = 20.0)
         {
             //Get Active Insulation type for Activation Energy
             findCorrectInsulationTypeForActivationEnergy();

@@ -9,6 +9,7 @@ using Jalrera.Settings;
 using System.ComponentModel;
 using System.Drawing;
 using Belrilio.ManualControl.Settings;
+using Belrilio.ManualControl.Keypads;
 
 namespace Belrilio.ManualControl
 {

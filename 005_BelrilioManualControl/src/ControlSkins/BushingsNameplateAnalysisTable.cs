@@ -16,7 +16,7 @@ namespace Belrilio.ManualControl.ControlSkins {
 
         public BushingsNameplateAnalysisTable() {
             InitializeComponent();
-            Belrilio.Common.Translate.TranslateControls(this);
+            Translate.TranslateControls(this);
         }
 
         /// <summary>
@@ -106,9 +106,9 @@ namespace Belrilio.ManualControl.ControlSkins {
         /// </summary>
         public void SetMeasureTemperature(double temp) {
             this.temp = temp;
-            label50Hz20C.Text = Belrilio.Common.Translate.T("@ {0} Hz, {1}°C", freq, 20);
-            label50hz30c.Text = Belrilio.Common.Translate.T("@ {0} Hz, {1}°C", freq, temp);
-            label500hz30c.Text = Belrilio.Common.Translate.T("@ {0} Hz, {1}°C", 500, temp);
+            label50Hz20C.Text = Translate.T("@ {0} Hz, {1}°C", freq, 20);
+            label50hz30c.Text = Translate.T("@ {0} Hz, {1}°C", freq, temp);
+            label500hz30c.Text = Translate.T("@ {0} Hz, {1}°C", 500, temp);
         }
 
         /// <summary>
@@ -116,9 +116,9 @@ namespace Belrilio.ManualControl.ControlSkins {
         /// </summary>
         public void SetNetFrequency(double freq) {
             this.freq = freq;
-            label50Hz20C.Text = Belrilio.Common.Translate.T("@ {0} Hz, {1}°C", freq, 20);
-            label50hz30c.Text = Belrilio.Common.Translate.T("@ {0} Hz, {1}°C", freq, temp);
-            labelNameplate50Hz20C.Text = Belrilio.Common.Translate.T("@ {0} Hz, {1}°C", freq, 20);
+            label50Hz20C.Text = Translate.T("@ {0} Hz, {1}°C", freq, 20);
+            label50hz30c.Text = Translate.T("@ {0} Hz, {1}°C", freq, temp);
+            labelNameplate50Hz20C.Text = Translate.T("@ {0} Hz, {1}°C", freq, 20);
         }
 
         public Belrilio.Controls.BelrilioButton getAnalysisControl() {
@@ -132,7 +132,7 @@ namespace Belrilio.ManualControl.ControlSkins {
             belrilioLabelDF50.Text = text;
             belrilioLabelDF500.Text = text;
             belrilioLabelDFCorr50.Text = text;
-            belrilioLabelDFChange.Text = Common.Translate.T("{0} change (%)", text);
+            belrilioLabelDFChange.Text = Translate.T("{0} change (%)", text);
             belrilioLabelDFCorr1.Text = text;
 
         }

@@ -5,6 +5,7 @@ using Belrilio.Controls;
 using Belrilio.Math;
 using Belrilio.ManualControl.Settings;
 using Belrilio300.DataTypes;
+using ReportGenerator;
 
 namespace Belrilio.ManualControl.ControlSkins
 {

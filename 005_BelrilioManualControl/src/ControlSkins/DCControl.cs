@@ -10,6 +10,7 @@ using SoltaVia;
 using Belrilio.Controls;
 using Belrilio.Math;
 using Belrilio300.DataTypes;
+using ReportGenerator;
 
 namespace Belrilio.ManualControl.ControlSkins {
     partial class DCControl : UserControl, IControlSkin {
@@ -66,8 +67,8 @@ namespace Belrilio.ManualControl.ControlSkins {
 			  InitializeComponent();
             Translate.TranslateControls(this);
 
-            Belrilio.Popup.PopupInjector.InjectNumpad(mSettingsSkin.textTemperature, "", ContentAlignment.MiddleRight);
-            Belrilio.Popup.PopupInjector.InjectNumpad(mSettingsSkin.textVoltage, "", ContentAlignment.MiddleRight);
+            PopupInjector.InjectNumpad(mSettingsSkin.textTemperature, "", ContentAlignment.MiddleRight);
+            PopupInjector.InjectNumpad(mSettingsSkin.textVoltage, "", ContentAlignment.MiddleRight);
 
             // Preset stop times, in seconds. RefreshSelected matches stored sweep stop times
             // against these exact values.
@@ -238,7 +239,7 @@ namespace Belrilio.ManualControl.ControlSkins {
 
             // If a sweep is selected, store the measurement setting in the sweep
             if (mSelectedSweep != null) {
-                mSelectedSweep.Settings.StopTime = (mSettingsSkin.comboStopTime.SelectedItem as StopTime).Time;
+                ((DCSettings)mSelectedSweep.Settings).StopTime = (mSettingsSkin.comboStopTime.SelectedItem as StopTime).Time;
                 mSelectedSweep.MeasureSettings.MeasureTail.FrequencyList = mMeasureSettings.MeasureTail.FrequencyList;
             }
         }
@@ -286,7 +287,7 @@ namespace Belrilio.ManualControl.ControlSkins {
         }
 
         private void RefreshSelected(bool channelsChanged) {
-            DCSettings settings = mSelectedSweep.Settings;
+            DCSettings settings = (DCSettings)mSelectedSweep.Settings;
 
             mCurve.Color = (Color)mSelectedChild.Color;
             mDepolCurve.Color = (Color)MakeDepolColor(mSelectedChild.Color);
@@ -522,7 +523,7 @@ namespace Belrilio.ManualControl.ControlSkins {
         }
 
         public void RefreshSettings() {
-            DCSettings settings = mSelectedSweep.Settings;
+            DCSettings settings = (DCSettings)mSelectedSweep.Settings;
 
             // The mode flagged first becomes the Tag when no id matches. On a match, the loop also
             // sets the text and tooltip and stops.
@@ -554,7 +555,7 @@ namespace Belrilio.ManualControl.ControlSkins {
         }
 
         public void PopulateMeasureSettings(MeasCapabilities capabilities) {
-            DCSettings settings = mSelectedSweep.Settings;
+            DCSettings settings = (DCSettings)mSelectedSweep.Settings;
 
             mSelectedSweep.MeasureSettings.FrequencyLine = Settings.Settings.NetFreq;
             // Every MeasureTail read in this initializer comes from the old parts array, because
@@ -580,7 +581,7 @@ namespace Belrilio.ManualControl.ControlSkins {
         #endregion
 
         private void PopulateStopFrequency() {
-            double[] freqs = MeasureSettings.ConvertFreqList(Settings.Settings.GetStrippedFrequencyList(0.1));
+            MeasureSettings.FrequencySetting[] freqs = MeasureSettings.ConvertFreqList(Settings.Settings.GetStrippedFrequencyList(0.1));
             double selFreq = Double.NaN;
             if (mSettingsSkin.comboStopFreq.Items.Count > 0) {
                 selFreq = ((StopFreqItem)mSettingsSkin.comboStopFreq.SelectedItem).setting.Frequency;
@@ -592,9 +593,16 @@ namespace Belrilio.ManualControl.ControlSkins {
                 Frequencies = new[] { double.NaN },
                 Special = ""
             } });
+            foreach (MeasureSettings.FrequencySetting freq in freqs) {
+                StopFreqItem item = new StopFreqItem { setting = freq };
+                mSettingsSkin.comboStopFreq.Items.Add(item);
+                if (freq.Frequency == selFreq) {
+                    mSettingsSkin.comboStopFreq.SelectedItem = item;
+                }
+            }
 
-            // Items.Clear leaves SelectedIndex at -1, so after repopulating, "None" is always
-            // selected. This raises comboStopFreq_SelectedIndexChanged.
+            // Items.Clear leaves SelectedIndex at -1, so "None" is selected unless the earlier
+            // choice is still offered. This raises comboStopFreq_SelectedIndexChanged.
             if (mSettingsSkin.comboStopFreq.SelectedIndex == -1) {
                 mSettingsSkin.comboStopFreq.SelectedIndex = 0;
             }
@@ -646,7 +654,7 @@ namespace Belrilio.ManualControl.ControlSkins {
             if (mSelectedSweep == null || mSelectedSweep.MeasureData.IsMeasured) {
                 return;
             }
-            mSelectedSweep.Settings.StopFrequency = ((StopFreqItem)mSettingsSkin.comboStopFreq.SelectedItem).setting.Frequency;
+            ((DCSettings)mSelectedSweep.Settings).StopFrequency = ((StopFreqItem)mSettingsSkin.comboStopFreq.SelectedItem).setting.Frequency;
             mMeasureSettings.Measurements[1].FrequencyList = GetFrequencyList(Settings.Settings.NetFreq);
             mSelectedSweep.MeasureSettings.Measurements[1].FrequencyList = mMeasureSettings.Measurements[1].FrequencyList;
             mSelectedSweep.Sequence.TestObject.File.Write();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Gettext;
 using Belrilio.ManualControl.Settings;

@@ -302,7 +302,7 @@ namespace Belrilio.ManualControl.ControlSkins
             mMeasureSettings.MeasureTail.FrequencyList = (1.08 / (mSettingsSkin.comboStopTime.SelectedItem as StopTime).Time).ToString(CultureInfo.InvariantCulture);
             if (mSelectedSweep != null)
             {
-                mSelectedSweep.Settings.StopTime =
+                ((DCSettings)mSelectedSweep.Settings).StopTime =
                     (mSettingsSkin.comboStopTime.SelectedItem as StopTime).Time;
                 mSelectedSweep.MeasureSettings.MeasureTail.FrequencyList = mMeasureSettings.MeasureTail.FrequencyList;
             }
@@ -345,7 +345,7 @@ namespace Belrilio.ManualControl.ControlSkins
         }
 
         private void RefreshSelected(bool channelsChanged) {            
-            DCSettings settings = mSelectedSweep.Settings;
+            DCSettings settings = (DCSettings)mSelectedSweep.Settings;
 
             mCurve.Color = mSelectedChild.Color;
             mDepolCurve.Color = MakeDepolColor(mSelectedChild.Color);
@@ -585,7 +585,7 @@ namespace Belrilio.ManualControl.ControlSkins
 
         public void RefreshSettings()
         {
-            DCSettings settings = mSelectedSweep.Settings;
+            DCSettings settings = (DCSettings)mSelectedSweep.Settings;
             foreach (MeasurementObject.TestMode mode in MeasurementObject.ObjectFromId(mSelectedSweep.ObjectTypeId).Modes)
             {
                 // The mode flagged first is kept as a fallback Tag. A mode whose id matches the
@@ -613,7 +613,7 @@ namespace Belrilio.ManualControl.ControlSkins
 
         public void PopulateMeasureSettings(MeasCapabilities capabilities)
         {
-            DCSettings settings = mSelectedSweep.Settings;
+            DCSettings settings = (DCSettings)mSelectedSweep.Settings;
             mSelectedSweep.MeasureSettings.FrequencyLine = Settings.Settings.NetFreq;
             // The initializer reads the old MeasureTail amplitude and frequency list before
             // Measurements is replaced, so those values carry into the new parts.
@@ -635,7 +635,7 @@ namespace Belrilio.ManualControl.ControlSkins
         }
 
         private void PopulateStopFrequency() {
-            string[] freqList = Settings.Settings.GetStrippedFrequencyList(0.1);
+            string freqList = Settings.Settings.GetStrippedFrequencyList(0.1);
             Belrilio300.DataTypes.MeasureSettings.FrequencySetting[] settings =
                 Belrilio300.DataTypes.MeasureSettings.ConvertFreqList(freqList);
             double currentFreq = double.NaN;
@@ -645,7 +645,14 @@ namespace Belrilio.ManualControl.ControlSkins
             }
             mSettingsSkin.comboStopFreq.Items.Clear();
             mSettingsSkin.comboStopFreq.Items.Add(new StopFreqItem { setting = new Belrilio300.DataTypes.MeasureSettings.FrequencySetting { Frequency = double.NaN, Frequencies = new double[] { double.NaN }, Special = "" } });
-            // Clear leaves no selection, so the "None" item is selected. Setting the index raises
+            foreach (Belrilio300.DataTypes.MeasureSettings.FrequencySetting setting in settings) {
+                StopFreqItem item = new StopFreqItem { setting = setting };
+                mSettingsSkin.comboStopFreq.Items.Add(item);
+                if (setting.Frequency == currentFreq)
+                    mSettingsSkin.comboStopFreq.SelectedItem = item;
+            }
+            // Clear leaves no selection, so the "None" item is selected unless the earlier
+            // choice is still offered. Setting the index raises
             // comboStopFreq_SelectedIndexChanged, which does nothing without an unmeasured sweep.
             if (mSettingsSkin.comboStopFreq.SelectedIndex == -1)
                 mSettingsSkin.comboStopFreq.SelectedIndex = 0;
@@ -695,7 +702,7 @@ namespace Belrilio.ManualControl.ControlSkins
             if (mSelectedSweep == null || mSelectedSweep.MeasureData.IsMeasured)
                 return;
 
-            mSelectedSweep.Settings.StopFrequency = ((StopFreqItem)mSettingsSkin.comboStopFreq.SelectedItem).setting.Frequency;
+            ((DCSettings)mSelectedSweep.Settings).StopFrequency = ((StopFreqItem)mSettingsSkin.comboStopFreq.SelectedItem).setting.Frequency;
             mMeasureSettings.Measurements[1].FrequencyList = GetFrequencyList(Settings.Settings.NetFreq);
             mSelectedSweep.MeasureSettings.Measurements[1].FrequencyList = mMeasureSettings.Measurements[1].FrequencyList;
             mSelectedSweep.Sequence.TestObject.File.Write();

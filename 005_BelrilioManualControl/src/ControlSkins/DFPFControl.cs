@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using DevAge.Drawing;
 using SourceGrid;
 using SourceGrid.Cells;
-using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
 

@@ -13,6 +13,7 @@ using Belrilio300.DataTypes;
 using SoltaVia;
 using Belrilio.ManualControl.ControlSkins;
 using Belrilio.Oscilloscope;
+using ReportGenerator;
 
 namespace Belrilio.ManualControl.ControlSkins
 {

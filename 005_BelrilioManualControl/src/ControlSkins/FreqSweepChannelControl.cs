@@ -17,7 +17,7 @@ namespace Belrilio.ManualControl.ControlSkins
     /// </summary>
     public class FreqSweepChannelControl : UserControl
     {
-        private MODS mMODS = null;
+        private MODSClr.MODS mMODS = null;
         private Settings.AnalyzingSettings mAnalysisSetting = new Settings.AnalyzingSettings();
         /// <summary>
         /// Sentinel compared exactly with the value Helpers.CondToDisplay returns.
@@ -38,7 +38,7 @@ namespace Belrilio.ManualControl.ControlSkins
         public FreqSweepChannelControl()
         {
             InitializeComponent();
-            Jalrera.Translate.TranslateControls(this);
+            Translate.TranslateControls(this);
             // In the designer, skip the model instance, the material files and the static settings
             // events, so that only the layout is built.
             if (LicenseManager.UsageMode != LicenseUsageMode.Designtime)

@@ -8,6 +8,7 @@ using SoltaVia;
 using Belrilio300;
 using System.Drawing;
 using System.Windows.Forms;
+using ReportGenerator;
 
 namespace Belrilio.ManualControl.ControlSkins
 {
@@ -15,7 +16,7 @@ namespace Belrilio.ManualControl.ControlSkins
 	/// This control shows a frequency sweep and its settings. It keeps the settings and graph of
 	/// the selected DFR child in step with the test file.
 	/// </summary>
-	class FreqSweepControl : UserControl, IControlSkin
+	partial class FreqSweepControl : UserControl, IControlSkin
 	{
 		private GraphClr.GraphCurve mCurve;
 		private bool mLoadingSettings = false;

@@ -14,6 +14,12 @@ namespace Belrilio.ManualControl.ControlSkins.TemperatureDataSources
         /// 2011-6-28 11:59:31;54.2;29.9
         /// Tag start line = (Not used)
         /// </summary>
-        SemiColonSeparated
+        SemiColonSeparated,
+
+        /// <summary>
+        /// One reading a line: timestamp;temperature. Example:
+        /// 2011-6-8 11:54:51;34.2
+        /// </summary>
+        CodeMatrix
     };
 }
