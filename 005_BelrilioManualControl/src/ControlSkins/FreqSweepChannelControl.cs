@@ -120,7 +120,7 @@ namespace Belrilio.ManualControl.ControlSkins
             }
         }
 
-        Belrilio300.DataTypes.Coolant GetCurrentCoolant()
+        internal static Belrilio300.DataTypes.Coolant GetCurrentCoolant(Belrilio300.DataTypes.SweepChild SweepChild)
         {
             Belrilio300.DataTypes.Coolant found = null;
             if (SweepChild == null)
@@ -261,7 +261,7 @@ namespace Belrilio.ManualControl.ControlSkins
 
             Settings.AnalyzingSettings.AnalyzingLevels oilCondLevels;
 
-            Belrilio300.DataTypes.Coolant c = GetCurrentCoolant();
+            Belrilio300.DataTypes.Coolant c = GetCurrentCoolant(SweepChild);
             if (c != null)
             {
                 oilCondLevels = Helpers.CoolantToAnalyzingLevels(c);
@@ -359,7 +359,7 @@ namespace Belrilio.ManualControl.ControlSkins
         private void OnOilCondLevelChanged(object sender, Belrilio.ManualControl.Settings.AnalyserLevelEventArgs e)
         {
             // The event's value is not used. Levels are rebuilt from the current coolant.
-            mAnalysisSetting.OilCondat20C = Helpers.CoolantToAnalyzingLevels(GetCurrentCoolant());
+            mAnalysisSetting.OilCondat20C = Helpers.CoolantToAnalyzingLevels(GetCurrentCoolant(SweepChild));
             UpdateResults();
         }
 
