@@ -336,7 +336,7 @@ namespace Belrilio.ManualControl
 			// children are updated.
 			this.DisableRedrawGraph = true; // Wait with redrawing the graph until all measurements have been added.
 			foreach (Belrilio300.DataTypes.SweepChild child in children) {
-				if (child is Belrilio300.DataTypes.DFRSweepChild) {
+				if (child is Belrilio300.DataTypes.DFRSweepChild && !(child is Belrilio300.DataTypes.DCSweepChild)) {
 					UpdateCurveData(GetSweepCurves(e.Sweep, child), child as Belrilio300.DataTypes.DFRSweepChild);
 				} else if (child is Belrilio300.DataTypes.DCSweepChild) {
 					// Pol and depol are computed only for the flags as they are at this update.
@@ -359,7 +359,7 @@ namespace Belrilio.ManualControl
 			// right axes.
 			SetupGraph(gc.Graph);
 			foreach (Belrilio300.DataTypes.SweepChild child in children) {
-				if ( child is Belrilio300.DataTypes.DFRSweepChild)
+				if ( child is Belrilio300.DataTypes.DFRSweepChild && !(child is Belrilio300.DataTypes.DCSweepChild))
 				{
 					SweepCurves curves = GetSweepCurves(child.SweepData.Sweep, child, gc);
 					UpdateCurveData(curves, child as Belrilio300.DataTypes.DFRSweepChild);

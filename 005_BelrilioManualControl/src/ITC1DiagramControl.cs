@@ -474,7 +474,7 @@ namespace Belrilio.ManualControl
             bool doUpdateTable = false;
             foreach (SweepChild child in children)
             {
-                if (child is DFRSweepChild)
+                if (child is DFRSweepChild && !(child is DCSweepChild))
                 {
                     SweepCurves item = GetSweepCurves(e.Sweep, child);
                     UpdateCurveData(item, child as DFRSweepChild);

@@ -1,0 +1,46 @@
+using System.Linq;
+using System.Windows.Forms;
+using Belrilio.ManualControl;
+using Belrilio.Popup;
+using Xunit;
+
+namespace Belrilio.Tests.App.Skins
+{
+    public class KeypadTests
+    {
+        private static Control Find(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button && c.Text == text)
+                    return c;
+                Control found = Find(c, text);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void InjectedNumpadTypesIntoTheFieldAndCancelRestoresIt()
+        {
+            using (var form = new Form())
+            {
+                var text = new TextBox { Text = "12" };
+                form.Controls.Add(text);
+                PopupInjector.InjectNumpad(text);
+                form.Show();
+
+                PopupInjector.Activate(text);
+                PopupForm popup = Application.OpenForms.OfType<PopupForm>().Single(p => p.Visible);
+                ((Button)Find(popup, "5")).PerformClick();
+                ((Button)Find(popup, "0")).PerformClick();
+                Assert.Equal("50", text.Text);
+
+                popup.Cancel();
+                Assert.Equal("12", text.Text);
+                PopupInjector.Remove(text);
+            }
+        }
+    }
+}
