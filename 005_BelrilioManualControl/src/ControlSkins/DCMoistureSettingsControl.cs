@@ -16,9 +16,7 @@ namespace Belrilio.ManualControl.ControlSkins
             Translate.TranslateControls(this);
 
             ControlSettingsSkinHelper.SetAnalysisOptions(comboAnalysisView);
-			
-			PopupInjector.InjectNumpad(textVoltage, "", ContentAlignment.MiddleRight);
-            PopupInjector.InjectNumpad(textTemperature, "", ContentAlignment.MiddleRight);
+            // The DC skins on this panel inject the numpads of its voltage and temperature fields.
 
             // Trims the designer height (266) to the frame's (234), leaving no blank strip below.
             Height = belrilioSquare1.Height;
