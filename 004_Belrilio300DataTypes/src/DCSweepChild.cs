@@ -29,7 +29,7 @@ namespace Belrilio300.DataTypes
         public new DCChannelPoint[] Points
         {
             get { return points.ToArray(); }
-            set { points = new List<DCChannelPoint>(value); }
+            set { points = new List<DCChannelPoint>(value ?? new DCChannelPoint[0]); }
         }
 
         internal void AddPoint(DCChannelPoint point)

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Belrilio.ManualControl;
 using Belrilio.Popup;
@@ -37,8 +39,10 @@ namespace Belrilio.Tests.App.Skins
                 ((Button)Find(popup, "0")).PerformClick();
                 Assert.Equal("50", text.Text);
 
-                popup.Cancel();
+                // Leaving the popup cancels it.
+                typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(popup, new object[] { EventArgs.Empty });
                 Assert.Equal("12", text.Text);
+                Assert.False(popup.Visible);
                 PopupInjector.Remove(text);
             }
         }

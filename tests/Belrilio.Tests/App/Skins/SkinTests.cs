@@ -86,7 +86,7 @@ namespace Belrilio.Tests.App.Skins
             var curves = workspace.Values.Cast<DiagramControl.SweepCurves>().Where(c => c.sweep == sweep).ToList();
             Assert.Equal(2, curves.Count);
             Assert.All(curves, c => Assert.Equal(2, c.df.Count()));
-            Assert.Equal(sweep.MeasureData.Children.Select(ch => ch.Color), curves.Select(c => (System.Drawing.Color)c.df.Color));
+            Assert.Equal(sweep.MeasureData.Children.Cast<SweepChild>().Select(ch => ch.Color), curves.Select(c => (System.Drawing.Color)c.df.Color));
         }
 
         private static void Raise<T>(string name, T args)
