@@ -38,6 +38,8 @@ namespace Belrilio.ManualControl.ControlSkins
             BelrilioLabel title = new BelrilioLabel();
             title.Text = "Settings";
             title.Font = new Font("Microsoft Sans Serif", 14.91842F, FontStyle.Bold);
+            title.MaxFontScaleSize = title.OptimalFontSize = 15F;
+            title.MinFontScaleSize = 12F;
             title.Dock = DockStyle.Fill;
             table.Controls.Add(title, 0, 0);
             table.SetColumnSpan(title, 2);

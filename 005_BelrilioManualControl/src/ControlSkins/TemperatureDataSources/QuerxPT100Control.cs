@@ -21,7 +21,7 @@ namespace Belrilio.ManualControl.ControlSkins.TemperatureDataSources
             comboRegister.Items.AddRange(new object[] { QuerxPT100Setup.RegisterRange.Input, QuerxPT100Setup.RegisterRange.Holding });
             comboRegister.SelectedIndex = 0;
 
-            TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Fill, ColumnCount = 2 };
+            TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
             string[] labels = { "Host", "Port", "Register", "Offset", "Multiplier", "Additive", "Interval (s)" };
             Control[] fields = { textHostname, numPort, comboRegister, numOffset, textMultiplier, textAdditive, numInterval };
             for (int i = 0; i < fields.Length; i++)

@@ -20,7 +20,7 @@ namespace Belrilio.ManualControl.ControlSkins.TemperatureDataSources
             comboFormat.SelectedIndex = 0;
             buttonBrowse.Click += buttonBrowse_Click;
 
-            TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Fill, ColumnCount = 3 };
+            TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 3 };
             table.Controls.Add(new Label() { Text = "File", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
             table.Controls.Add(textFilename, 1, 0);
             table.Controls.Add(buttonBrowse, 2, 0);
