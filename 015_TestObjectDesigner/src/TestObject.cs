@@ -24,7 +24,7 @@ namespace TestObjectDesigner
       public List<MeasurementType> MeasurementTypes { get { return measurementTypes; } set { measurementTypes = value; } }
 
       List<ExtentionPair> functionExtentions = new List<ExtentionPair>();
-      public ExtentionPair[] Extentions { get { return functionExtentions.ToArray();} }
+      public ExtentionPair[] Extentions { get { return functionExtentions.ToArray();} set { functionExtentions = new List<ExtentionPair>(value); } }
 
 
       /// <summary>
@@ -100,7 +100,7 @@ namespace TestObjectDesigner
                   string n = (subext.Attribute("name") == null ? "" : subext.Attribute("name").Value);
                   string s = (subext.Attribute("settings") == null ? "" : subext.Attribute("settings").Value);
                   string m = (subext.Attribute("mandatory") == null ? "" : subext.Attribute("mandatory").Value);
-                  string i = (ext.Attribute("important") == null ? "" : ext.Attribute("important").Value);
+                  string i = (subext.Attribute("important") == null ? "" : subext.Attribute("important").Value);
                   if (_ext.First == null)
                   {
                      _ext.First = new Extention(n, s, m, i);
@@ -159,7 +159,7 @@ namespace TestObjectDesigner
             // accept that same form.
             _mode.config = MeasureSettings.StringToConfig(mode.Attribute("config").Value);
 
-            if (mode.Attribute("hookup") != null)
+            if (mode.Attribute("hookup") != null && mode.Attribute("hookup").Value.Length > 0)
             {
                string x = mode.Attribute("hookup").Value;
                // A mode whose hookup names a picture not loaded above gets an error box and is
@@ -235,6 +235,11 @@ namespace TestObjectDesigner
                   {
                      ext.Add(new XAttribute("mandatory", s));
                   }
+                  s = string.Join(",", extp.First.Important);
+                  if (s.Length > 0)
+                  {
+                     ext.Add(new XAttribute("important", s));
+                  }
                   XElement func = new XElement("Extention", ext.ToArray());
                   tstObj.Add(func);
                }
@@ -257,6 +262,11 @@ namespace TestObjectDesigner
                   {
                      extA.Add(new XAttribute("mandatory", s));
                   }
+                  s = string.Join(",", extp.First.Important);
+                  if (s.Length > 0)
+                  {
+                     extA.Add(new XAttribute("important", s));
+                  }
                   XElement funcA = new XElement("Extention", extA.ToArray());
                   func.Add(funcA);
                }
@@ -273,6 +283,11 @@ namespace TestObjectDesigner
                   if (s.Length > 0)
                   {
                      extB.Add(new XAttribute("mandatory", s));
+                  }
+                  s = string.Join(",", extp.Second.Important);
+                  if (s.Length > 0)
+                  {
+                     extB.Add(new XAttribute("important", s));
                   }
                   XElement funcB = new XElement("Extention", extB.ToArray());
                   func.Add(funcB);
