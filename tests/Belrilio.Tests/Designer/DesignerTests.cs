@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Belrilio300.DataTypes;
 using Xunit;
 
@@ -56,6 +58,67 @@ namespace Belrilio.Tests.Designer
                 Assert.Equal(2, after.Modes.Length);
                 Assert.Equal(before.Modes.Select(mode), after.Modes.Select(mode));
                 Assert.Equal(16, after.GetTestMode("a3f1c9e2-5b6d-4e7f-8a9b-0c1d2e3f4a5b").picture.Width);
+            }
+            finally
+            {
+                File.Delete(saved);
+            }
+        }
+
+        private static T Field<T>(TestObjectDesigner.Designer designer, string name)
+        {
+            return (T)typeof(TestObjectDesigner.Designer).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(designer);
+        }
+
+        private static void Click(TestObjectDesigner.Designer designer, string button)
+        {
+            // PerformClick does nothing on a form that is not shown, so the button's handler is called.
+            typeof(TestObjectDesigner.Designer).GetMethod(button + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void EditsMadeInTheFormAreSavedIntoTheDefinition()
+        {
+            string saved = Path.Combine(Path.GetTempPath(), "designer-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                using (var designer = new TestObjectDesigner.Designer())
+                {
+                    designer.OpenFile(RepoPath("tests/Belrilio.Tests/Designer/TestSpecimen.xml"));
+                    Field<TextBox>(designer, "textName").Text = "Edited";
+                    CheckedListBox types = Field<CheckedListBox>(designer, "checkedListTypes");
+                    types.SetItemChecked(types.Items.IndexOf("Tip-up"), false);
+                    types.SetItemChecked(types.Items.IndexOf("DC"), true);
+
+                    Field<ListBox>(designer, "listExtentions").SelectedIndex = 0;
+                    Field<TextBox>(designer, "textFirstImportant").Text = "Serial,Year";
+                    Click(designer, "btnApplyExtention");
+
+                    ListBox pictures = Field<ListBox>(designer, "listPictures");
+                    pictures.SelectedItem = "Box";
+                    Field<TextBox>(designer, "textPictureName").Text = "Bushing";
+                    Click(designer, "btnRenamePicture");
+
+                    Click(designer, "btnAddMode");
+                    Field<TextBox>(designer, "textModeName").Text = "GST";
+                    Field<ComboBox>(designer, "comboConfig").SelectedItem = MeasureSettings.Configuration.GSTg1;
+                    Field<ComboBox>(designer, "comboPicture").SelectedItem = "Bushing";
+                    Field<TextBox>(designer, "textChannel1").Text = "CH";
+                    designer.SaveFile(saved);
+                }
+                MeasurementObject obj = new MeasurementObject();
+                obj.Load(saved);
+
+                Assert.Equal("Edited", obj.Name);
+                Assert.Equal(new[] { MeasurementType.DFR, MeasurementType.DC }, obj.MeasurementTypes);
+                Assert.Equal(new[] { "Serial", "Year" }, obj.Extentions[0].First.Important);
+                // The mode that showed the renamed picture follows it.
+                Assert.Equal(new[] { "UST:Bushing:True", "Two channels::False", "GST:Bushing:False" }, obj.Modes.Select(m => m.name + ":" + m.hookup + ":" + m.first));
+                MeasurementObject.TestMode added = obj.Modes[2];
+                Assert.Equal(MeasureSettings.Configuration.GSTg1, added.config);
+                Assert.Equal("CH", added.channel1);
+                Assert.Equal("GST", added.channel2);
+                Assert.NotNull(added.picture);
             }
             finally
             {
