@@ -222,7 +222,7 @@ namespace TestObjectDesigner
                {
                   List<Object> ext = new List<object>();
                   ext.Add(new XAttribute("name", extp.First.Name));
-                  // Settings and mandatory values are joined with commas, and the attribute is
+                  // Settings, mandatory and important values are joined with commas, and the attribute is
                   // left out when the joined text is empty. For example, {"a","b"} is written as
                   // "a,b".
                   string s = string.Join(",", extp.First.Settings);
