@@ -587,7 +587,7 @@ namespace Belrilio.ManualControl
             curves.pf.Color = child.Color;
 
             //Get temperature from meassure
-            double celsius = GetTemperatureCompensationFactor((child.GetGeneric("MODS") as MatchSettings).Temperature, 20);
+            double celsius = GetTemperatureCompensationFactor(((MatchSettings)child.GetGeneric("MODS", MatchSettings.CreateDefault())).Temperature, 20);
 
             
             // The factor comes from the sweep's MODS temperature with a 20 °C target. It is a

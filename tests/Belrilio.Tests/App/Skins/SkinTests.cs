@@ -29,6 +29,7 @@ namespace Belrilio.Tests.App.Skins
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Directory.CreateDirectory(dir);
             DataFiles.Start();
+            TestLeads.LoadTestLeads(DataFiles.Path2("TestLeads.xml"));
         }
 
         public void Dispose()
