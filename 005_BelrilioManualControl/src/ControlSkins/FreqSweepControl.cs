@@ -248,7 +248,7 @@ namespace Belrilio.ManualControl.ControlSkins
             mSettingsSkin.textVoltage.Text =
                 ( mSelectedSweep.MeasureSettings.MeasureTail.Amplitude / System.Math.Sqrt(2.0) ).ToString("0.##");
 
-            MatchSettings coupler = mSelectedChild.GetGeneric("MODS") as MatchSettings;
+            MatchSettings coupler = mSelectedChild.GetGeneric("MODS", MatchSettings.CreateDefault()) as MatchSettings;
             mSettingsSkin.textTemperature.Text =
                 coupler.Temperature != coupler.Temperature ? "" : coupler.Temperature.ToString();
 
