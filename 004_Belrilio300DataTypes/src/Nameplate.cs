@@ -83,6 +83,7 @@ namespace Belrilio300.DataTypes
         {
             SubNameplates = new Dynamic<SubNameplate>();
             Attachments = new FileAttachments();
+            Notes = string.Empty;
         }
 
         /// <summary>

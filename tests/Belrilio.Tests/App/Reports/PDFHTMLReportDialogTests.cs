@@ -18,8 +18,8 @@ namespace Belrilio.Tests.App.Reports
     {
         private const string Location = "North substation T1";
         private readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        private readonly BrowserController browser = new BrowserController(new Belrilio.ManualControl.TestBrowser.Browser.TestContainer());
-        private readonly DFRSweepChild child = new DFRSweepChild { Type = MeasurementType.DFRFDSE, Text = "CHL" };
+        private readonly BrowserController browser = AppCore.testBrowser.browserController ?? (AppCore.testBrowser.browserController = new BrowserController(new Belrilio.ManualControl.TestBrowser.Browser.TestContainer()));
+        private readonly DFRSweepChild child;
 
         public PDFHTMLReportDialogTests()
         {
@@ -27,13 +27,15 @@ namespace Belrilio.Tests.App.Reports
             // A file with one DFR sweep of a 1 nF object with 1 % loss, opened as the program opens it.
             BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, "T1.belrilio") };
             file.TestObject.Nameplate.Location = Location;
-            Sweep sweep = new Sweep(MeasurementType.DFR, new MeasureSettings(), new DFRSweepData(), new DFRSettings());
+            Sweep sweep = new Sweep(MeasurementType.DFR, new MeasureSettings { Config = MeasureSettings.Configuration.UST1 }, new DFRSweepData(), new DFRSettings());
+            child = (DFRSweepChild)sweep.MeasureData.Children[0];
+            child.Type = MeasurementType.DFRFDSE;
+            child.Text = "CHL";
             foreach (double f in new[] { 1000, 100, 10, 1, 0.1 })
             {
                 double b = 2 * System.Math.PI * f * 1e-9, g = 0.01 * b;
                 child.Points.Add(new DFRMeasPoint { Frequency = f, Z = new Complex(g / (g * g + b * b), -b / (g * g + b * b)) });
             }
-            sweep.MeasureData.Children.Add(child);
             file.TestObject.Sequence.SweepList.Add(sweep);
             file.Write();
             Assert.True(AppCore.file.Open(file.FileName));
