@@ -168,7 +168,10 @@ namespace Belrilio.ManualControl
             // cannot keep the process alive after the main thread ends.
             Thread SplashThread = new Thread(new ThreadStart(SplashScreen.ShowSplashScreen));
             SplashThread.IsBackground = true;
-            SplashThread.Start();
+            // Under Mono the X11 Windows Forms of a second UI thread takes the main thread's X events and
+            // hangs it, so there is no splash there.
+            if (Type.GetType("Mono.Runtime") == null)
+                SplashThread.Start();
             // register sub nameplates 
             AppCore.application.RegisterSubNameplateSkin("Bushings", typeof(BushingSkin));
             AppCore.application.RegisterSubNameplateSkin("PaperCable", typeof(CableSkin));
