@@ -19,7 +19,7 @@ namespace Belrilio.Tests.DataTypes
         public void EachCatalogueLoads()
         {
             Assert.True(TestLeads.LoadTestLeads(DataFiles.Path2("TestLeads.xml")));
-            Assert.Equal(0.4, TestLeads.GetTestLead("Standard 18 m").Rlu);
+            Assert.Equal(0.4, TestLeads.GetTestLead("Single red/blue 18m/60ft").Rlu);
 
             Assert.True(Coolants.LoadCoolants(DataFiles.Path2("Coolants.xml")));
             Assert.Equal("Mineral oil", Coolants.Default(Coolants.Items).Name);
