@@ -119,5 +119,34 @@ namespace Belrilio300.DataTypes
         {
             return ResetChildren(new DFRSweepData());
         }
+
+        public override string GetExportFormats()
+        {
+            return "Text file (*.txt)|*.txt|Comma separated values (*.csv)|*.csv";
+        }
+
+        /// <summary>
+        /// Writes the points of the named channel: frequency, capacitance C' and C'', and tan
+        /// delta; tab separated (format 1) or comma separated (format 2).
+        /// </summary>
+        public override bool Export(string fileName, int exportIndex, string childName)
+        {
+            DFRSweepChild child = Children.OfType<DFRSweepChild>().FirstOrDefault(c => c.Name == childName);
+            if (child == null || exportIndex < 1 || exportIndex > 2)
+                return false;
+            string separator = exportIndex == 1 ? "\t" : ",";
+            System.Globalization.CultureInfo invariant = System.Globalization.CultureInfo.InvariantCulture;
+            using (System.IO.StreamWriter writer = new System.IO.StreamWriter(fileName))
+            {
+                writer.WriteLine(string.Join(separator, "Frequency (Hz)", "C' (F)", "C'' (F)", "tan delta"));
+                foreach (DFRMeasPoint point in child.Points.OrderByDescending(p => p.Frequency))
+                {
+                    Belrilio.Math.Complex c = Belrilio.Math.Formulas.CalculateComplexCFromZ(point.Frequency, point.Z);
+                    writer.WriteLine(string.Join(separator, point.Frequency.ToString("R", invariant), c.Imag.ToString("R", invariant),
+                        c.Real.ToString("R", invariant), Belrilio.Math.Formulas.CalculateTanDeltaFromComplexC(c).ToString("R", invariant)));
+                }
+            }
+            return true;
+        }
     }
 }

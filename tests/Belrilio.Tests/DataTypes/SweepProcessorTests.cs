@@ -59,6 +59,38 @@ namespace Belrilio.Tests.DataTypes
         }
 
         [Fact]
+        public void DfrSweepExportsTheNamedChannelAsTextOrCsv()
+        {
+            var sweep = new Sweep(MeasurementType.DFR, Settings(MeasureSettings.Configuration.UST1, "100 1"), new DFRSweepData(), new DFRSettings());
+            foreach (double f in new[] { 1.0, 100.0 })
+                sweep.MeasureData.DataProcessor.AddMeasurementData(new FDSMeasPoint { Index = 1, Frequency = f, Z1 = Formulas.CalculateZFromTanDeltaC(f, 1e-9, 0.01) });
+            string name = sweep.MeasureData.Children[0].Name;
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                Assert.Equal(2, sweep.MeasureData.GetExportFormats().Split('|').Length / 2);
+                Assert.True(sweep.MeasureData.Export(file, 2, name));
+                string[] lines = System.IO.File.ReadAllLines(file);
+                Assert.Equal(3, lines.Length);
+                double[] row = lines[1].Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                Assert.Equal(new[] { 100, 1e-9, 1e-11, 0.01 }, row, new Tolerance());
+                Assert.True(sweep.MeasureData.Export(file, 1, name));
+                Assert.Contains("\t", System.IO.File.ReadAllLines(file)[1]);
+                Assert.False(sweep.MeasureData.Export(file, 1, "no such channel"));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
+        {
+            public bool Equals(double a, double b) { return System.Math.Abs(a - b) <= 1e-6 * System.Math.Abs(b); }
+            public int GetHashCode(double d) { return 0; }
+        }
+
+        [Fact]
         public void DfpfProcessorPairsThePointsBesideTheLineFrequency()
         {
             var sweep = new Sweep(MeasurementType.DFPF, Settings(MeasureSettings.Configuration.UST1, "47 54"), new PFSweepData(), new DFPFSettings { Frequency = 50 });
