@@ -65,11 +65,13 @@ namespace Belrilio300.DataTypes
         HipotTester,
         HipotDrillDown,
         R21,
+        Spectrum,
         [XmlIgnore] Frequency = DFR,
         [XmlIgnore] FrequencySweep = DFR,
         [XmlIgnore] CHARACTERISTICS = Moisture,
         [XmlIgnore] MONITOR = Monitor,
         [XmlIgnore] DCMOIST = DCMoisture,
         [XmlIgnore] DCmoisture = DCMoisture,
+        [XmlIgnore] DCR = DC,
     }
 }

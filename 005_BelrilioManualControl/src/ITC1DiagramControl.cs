@@ -474,7 +474,7 @@ namespace Belrilio.ManualControl
             bool doUpdateTable = false;
             foreach (SweepChild child in children)
             {
-                if (child is DFRSweepChild)
+                if (child is DFRSweepChild && !(child is DCSweepChild))
                 {
                     SweepCurves item = GetSweepCurves(e.Sweep, child);
                     UpdateCurveData(item, child as DFRSweepChild);
@@ -587,7 +587,7 @@ namespace Belrilio.ManualControl
             curves.pf.Color = child.Color;
 
             //Get temperature from meassure
-            double celsius = GetTemperatureCompensationFactor((child.GetGeneric("MODS") as MatchSettings).Temperature, 20);
+            double celsius = GetTemperatureCompensationFactor(((MatchSettings)child.GetGeneric("MODS", MatchSettings.CreateDefault())).Temperature, 20);
 
             
             // The factor comes from the sweep's MODS temperature with a 20 °C target. It is a
@@ -614,7 +614,7 @@ namespace Belrilio.ManualControl
             }
         }
 
-        public static double GetTemperatureCompensationFactor(double fromTemperature, double toTemperature)
+        public static double GetTemperatureCompensationFactor(double fromTemperature, double toTemperature = 20.0)
         {
             //Get Active Insulation type for Activation Energy
             findCorrectInsulationTypeForActivationEnergy();

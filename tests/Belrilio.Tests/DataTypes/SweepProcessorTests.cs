@@ -59,6 +59,38 @@ namespace Belrilio.Tests.DataTypes
         }
 
         [Fact]
+        public void DfrSweepExportsTheNamedChannelAsTextOrCsv()
+        {
+            var sweep = new Sweep(MeasurementType.DFR, Settings(MeasureSettings.Configuration.UST1, "100 1"), new DFRSweepData(), new DFRSettings());
+            foreach (double f in new[] { 1.0, 100.0 })
+                sweep.MeasureData.DataProcessor.AddMeasurementData(new FDSMeasPoint { Index = 1, Frequency = f, Z1 = Formulas.CalculateZFromTanDeltaC(f, 1e-9, 0.01) });
+            string name = sweep.MeasureData.Children[0].Name;
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                Assert.Equal(2, sweep.MeasureData.GetExportFormats().Split('|').Length / 2);
+                Assert.True(sweep.MeasureData.Export(file, 2, name));
+                string[] lines = System.IO.File.ReadAllLines(file);
+                Assert.Equal(3, lines.Length);
+                double[] row = lines[1].Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                Assert.Equal(new[] { 100, 1e-9, 1e-11, 0.01 }, row, new Tolerance());
+                Assert.True(sweep.MeasureData.Export(file, 1, name));
+                Assert.Contains("\t", System.IO.File.ReadAllLines(file)[1]);
+                Assert.False(sweep.MeasureData.Export(file, 1, "no such channel"));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
+        {
+            public bool Equals(double a, double b) { return System.Math.Abs(a - b) <= 1e-6 * System.Math.Abs(b); }
+            public int GetHashCode(double d) { return 0; }
+        }
+
+        [Fact]
         public void DfpfProcessorPairsThePointsBesideTheLineFrequency()
         {
             var sweep = new Sweep(MeasurementType.DFPF, Settings(MeasureSettings.Configuration.UST1, "47 54"), new PFSweepData(), new DFPFSettings { Frequency = 50 });
@@ -77,6 +109,37 @@ namespace Belrilio.Tests.DataTypes
             Assert.Equal(1e-9, p.Capacitance, 12);
             Assert.Equal(0.01, p.DF, 6);
             Assert.Equal(100 * 2 * System.Math.PI * 50 * 1e-9, p.Current, 7);
+        }
+
+        [Fact]
+        public void MonitorProcessorKeepsOnePassPerSweepAndGivesTheTrendValues()
+        {
+            var sweep = new Sweep(MeasurementType.MONITOR, Settings(MeasureSettings.Configuration.UST1, "100 1"), new MonitorSweepData(), new MonitorSettings());
+            SweepProcessor processor = sweep.MeasureData.DataProcessor;
+            var start = new System.DateTime(2026, 1, 1, 8, 0, 0);
+            processor.MeasurementStarted(0, start);
+            // Two passes of 1 nF with tan delta 0.01 (then 0.02) at 100 Hz and 1 Hz.
+            for (int pass = 0; pass < 2; pass++)
+                foreach (double f in new[] { 100.0, 1.0 })
+                    processor.AddMeasurementData(new FDSMeasPoint
+                    {
+                        Index = 1, Sweep = pass, Frequency = f, Time = 600 * pass + 1,
+                        Z1 = Formulas.CalculateZFromTanDeltaC(f, 1e-9, 0.01 * (pass + 1))
+                    });
+
+            var child = (MonitorSweepChild)sweep.MeasureData.Children[0];
+            Assert.Equal(start, child.StartTime);
+            Assert.Equal(2, child.Measurements.Count);
+            Assert.Equal(601000, child.Measurements[1].Points[0].Time);
+            MonitorFreqPoint p = child.Measurements[1].CalcPoint(10);
+            Assert.Equal(1e-9, p.C, 12);
+            Assert.Equal(0.02, p.TanDelta, 6);
+            Assert.Null(child.Measurements[0].CalcPoint(1000));
+            // Measured at 40 °C, shown at 20 °C with 0.9 eV: 20 Hz at 20 °C is about 194 Hz at
+            // 40 °C, beyond the measured range; the other way round 10 Hz is about 1 Hz.
+            Assert.Null(child.Measurements[0].CalcPoint(20, 40, 20, 0.9));
+            Assert.NotNull(child.Measurements[0].CalcPoint(10, 20, 40, 0.9));
+            Assert.False(sweep.MeasureData.IsFinished);
         }
     }
 }
