@@ -9,6 +9,11 @@ namespace Belrilio.ManualControl.Nameplate.Extenstions
     /// </summary>
     public class BushingExtention : SweepExtention
     {
+        protected override string[] DefaultSettings
+        {
+            get { return new[] { "Name", "Manufacturer", "Type", "Serial", "Year", "KV", "C1", "PF1", "C2", "PF2" }; }
+        }
+
         protected override object Target(Sequence sequence, Sweep sweep, bool create)
         {
             Belrilio300.DataTypes.Nameplate nameplate = sequence.TestObject.Nameplate;

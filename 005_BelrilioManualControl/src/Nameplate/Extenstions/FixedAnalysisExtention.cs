@@ -8,6 +8,11 @@ namespace Belrilio.ManualControl.Nameplate.Extenstions
     /// </summary>
     public class FixedAnalysisExtention : SweepExtention
     {
+        protected override string[] DefaultSettings
+        {
+            get { return new[] { "Temperature" }; }
+        }
+
         protected override object Target(Sequence sequence, Sweep sweep, bool create)
         {
             if (sweep == null || sweep.MeasureData.Children.Count == 0)

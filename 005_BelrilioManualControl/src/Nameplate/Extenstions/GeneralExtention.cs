@@ -7,6 +7,11 @@ namespace Belrilio.ManualControl.Nameplate.Extenstions
     /// </summary>
     public class GeneralExtention : SweepExtention
     {
+        protected override string[] DefaultSettings
+        {
+            get { return new[] { "Company", "Division", "Location", "Notes" }; }
+        }
+
         protected override object Target(Sequence sequence, Sweep sweep, bool create)
         {
             return sequence.TestObject.Nameplate;

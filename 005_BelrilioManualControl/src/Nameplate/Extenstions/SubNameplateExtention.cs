@@ -1,3 +1,4 @@
+using System.Linq;
 using Belrilio300.DataTypes;
 
 namespace Belrilio.ManualControl.Nameplate.Extenstions
@@ -8,6 +9,18 @@ namespace Belrilio.ManualControl.Nameplate.Extenstions
     /// </summary>
     public class SubNameplateExtention : SweepExtention
     {
+        /// <summary>
+        /// The text properties of the sub-nameplate type the extension is named after.
+        /// </summary>
+        protected override string[] DefaultSettings
+        {
+            get
+            {
+                return KnownTypes.Types.Where(t => t.Name == Definition.Name).SelectMany(t => t.GetProperties())
+                    .Where(p => p.PropertyType == typeof(string) && p.CanWrite).Select(p => p.Name).ToArray();
+            }
+        }
+
         protected override object Target(Sequence sequence, Sweep sweep, bool create)
         {
             Belrilio300.DataTypes.Nameplate nameplate = sequence.TestObject.Nameplate;

@@ -13,10 +13,15 @@ namespace Belrilio.ManualControl.Nameplate.Extenstions
     {
         public Extention Definition { get; private set; }
 
+        /// <summary>
+        /// The fields offered when the definition lists no settings.
+        /// </summary>
+        protected abstract string[] DefaultSettings { get; }
+
         public void Setup(Extention definition)
         {
             Definition = definition;
-            foreach (string setting in definition.Settings)
+            foreach (string setting in definition.Settings.Length > 0 ? definition.Settings : DefaultSettings)
             {
                 bool mandatory = Array.IndexOf(definition.Mandatory, setting) >= 0;
                 AddField(setting, Translate.T(setting) + (mandatory ? " *" : ""), Array.IndexOf(definition.Important, setting) >= 0);

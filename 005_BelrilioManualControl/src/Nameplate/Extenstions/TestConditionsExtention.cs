@@ -7,6 +7,11 @@ namespace Belrilio.ManualControl.Nameplate.Extenstions
     /// </summary>
     public class TestConditionsExtention : SweepExtention
     {
+        protected override string[] DefaultSettings
+        {
+            get { return new[] { "TopOilTemp", "AirTemp", "RH", "Weather", "Tester" }; }
+        }
+
         protected override object Target(Sequence sequence, Sweep sweep, bool create)
         {
             return sequence.TestConditions;

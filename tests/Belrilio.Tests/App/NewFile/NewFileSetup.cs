@@ -48,7 +48,7 @@ namespace Belrilio.Tests.App.NewFile
             AppCore.application.RegisterSweepExtention("TestConditions", typeof(TestConditionsExtention));
             AppCore.application.RegisterSweepExtention("TwoWindingTransformer", typeof(TransformerExtention));
 
-            MeasurementObject.LoadTestObjects(new[] { Path.Combine(Dir, "Transformer.xml") });
+            MeasurementObject.LoadTestObjects(new[] { Path.Combine(Dir, "Transformer.xml"), Path.Combine(data, "TestObjects", "TwoWindingTransformer.xml") });
         }
 
         public static string Dir

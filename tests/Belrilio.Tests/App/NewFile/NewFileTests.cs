@@ -147,6 +147,23 @@ namespace Belrilio.Tests.App.NewFile
         }
 
         [Fact]
+        public void AnExtensionThatListsNoSettingsOffersTheFieldsOfItsKind()
+        {
+            BelrilioFile file = new BelrilioFile();
+            MeasurementObject shipped = MeasurementObject.ObjectFromId("972a5ab9-3124-45d7-988b-5ff6ceae0695");
+            using (ExtentionsControl control = new ExtentionsControl())
+            {
+                control.LoadExtentions(file.TestObject.Sequence, shipped, null);
+                Fill(control, "Designation", "T3");
+                Fill(control, "VectorGroup", "YNd11");
+                Fill(control, "TopOilTemp", "35");
+                Assert.True(control.SaveExtensions(file.TestObject.Sequence, new Sweep()));
+            }
+            Assert.Equal("YNd11", ((TwoWindingTransformer)file.TestObject.Nameplate.GetSubNameplate("TwoWindingTransformer")).VectorGroup);
+            Assert.Equal(35, file.TestObject.Sequence.TestConditions.TopOilTemp);
+        }
+
+        [Fact]
         public void ASweepIsNotCreatedWhileAMandatoryExtensionFieldIsEmpty()
         {
             BelrilioFile file = OpenFile();
