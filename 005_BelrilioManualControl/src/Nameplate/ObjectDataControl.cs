@@ -78,7 +78,7 @@ namespace Belrilio.ManualControl.Nameplate
 
         private void PlaceViews()
         {
-            int width = panel.ClientSize.Width - 6;
+            int width = panel.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 6;
             int top = panel.AutoScrollPosition.Y + 3;
             general.SetBounds(3, top, width, general.Height);
             top += general.Height + 6;

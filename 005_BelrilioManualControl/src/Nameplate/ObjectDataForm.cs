@@ -19,7 +19,7 @@ namespace Belrilio.ManualControl.Nameplate
         {
             this.nameplate = nameplate;
             this.objectDataControl = objectDataControl;
-            ClientSize = new Size(640, 560);
+            ClientSize = new Size(640, 680);
             objectDataControl.SortSubNameplates();
             Jalrera.Settings.SettingsManager.AutoSaveLoadPlacement("ObjectDataForm", this);
             Translate.TranslateControls(this);

@@ -24,6 +24,7 @@ namespace Belrilio.ManualControl.NewSweep
 
         public NewSweepControl()
         {
+            Size = new System.Drawing.Size(428, 300);
             labelObject.Text = "Test object";
             labelObject.SetBounds(8, 11, 110, 20);
             comboObject.SetBounds(120, 8, 300, 24);
