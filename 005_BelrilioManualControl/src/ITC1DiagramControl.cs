@@ -734,7 +734,7 @@ namespace Belrilio.ManualControl
             curves.pol.Color = child.Color;
             curves.depol.Color = child.Color;
 
-            double toTemperature = (child.GetGeneric("MODS") as MatchSettings).Temperature;
+            double toTemperature = (child.GetGeneric("MODS", new MatchSettings()) as MatchSettings).Temperature;
 
             bool isDepol = false;
             double lastTime = 0.0;

@@ -420,7 +420,7 @@ namespace Belrilio.ManualControl.ControlSkins
                 return;
 
             // ITC1
-            double temperature = (child.GetGeneric("MODS") as MatchSettings).Temperature;
+            double temperature = (child.GetGeneric("MODS", new MatchSettings()) as MatchSettings).Temperature;
 
             bool depol = false;
             double lastTime = 0;
