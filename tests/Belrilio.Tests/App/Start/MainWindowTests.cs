@@ -30,6 +30,7 @@ namespace Belrilio.Tests.App.Start
         private Instrument instrument;
         private readonly List<string> answered = new List<string>();
         private readonly HashSet<object> windowParts = new HashSet<object>();
+        private readonly List<Type> knownTypes = new List<Type>(KnownTypes.Types);
 
         public MainWindowTests()
         {
@@ -85,8 +86,10 @@ namespace Belrilio.Tests.App.Start
             AppCore.testBrowser.browserController = null;
             AppCore.application.MainForm = null;
             AppCore.application.ConnectionHandler.Disconnect();
-            // The window loaded the test objects from the test host's folder; the shipped ones
-            // are those next to the tests.
+            // The window registered its known types, and loaded the test objects from the test
+            // host's folder; the shipped ones are those next to the tests.
+            KnownTypes.Types.Clear();
+            KnownTypes.Types.AddRange(knownTypes);
             MeasurementObject.LoadTestObjects(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestObjects"), "*.xml"));
             user.Dispose();
             instrument?.Dispose();
