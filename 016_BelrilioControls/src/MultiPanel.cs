@@ -14,6 +14,9 @@ namespace Belrilio.Controls
             get { return mSelectedPage; }
             set
             {
+                // One page is always shown: a null page leaves the shown one.
+                if (value == null)
+                    return;
                 mSelectedPage = value;
                 foreach (Control c in Controls)
                 {
