@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Serialization;
 
 namespace Belrilio300.DataTypes
@@ -13,11 +14,16 @@ namespace Belrilio300.DataTypes
     [XmlRoot]
     public class MeasureSettings
     {
+        /// <summary>
+        /// The parts name the grounded configurations differently; the names of one share its value.
+        /// </summary>
         public enum Configuration
         {
-            Uninitialized, UST1, UST2, UST12, GST, GST1, GST2, GST12, GSTg1, GSTg2, GSTg12,
-            GST_G1, GST_G2, GST_G12, GST_Guarded, GSTgChoice_Doble, GSTg_Calibration,
-            GSTg_CalibrationC2_IVTOC1, GSTg_Doble, UST_CapC1_C2, UST_Ground
+            Uninitialized, UST1, UST2, UST12, GST, GSTg1, GSTg2, GSTg12,
+            GST_Guarded, GSTgChoice_Doble, GSTg_Calibration,
+            GSTg_CalibrationC2_IVTOC1, GSTg_Doble, UST_CapC1_C2, UST_Ground,
+            [XmlIgnore] GST1 = GSTg1, [XmlIgnore] GST2 = GSTg2, [XmlIgnore] GST12 = GSTg12,
+            [XmlIgnore] GST_G1 = GSTg1, [XmlIgnore] GST_G2 = GSTg2, [XmlIgnore] GST_G12 = GSTg12
         }
 
         /// <summary>
@@ -160,9 +166,13 @@ namespace Belrilio300.DataTypes
         }
 
         #region Statics
+        /// <summary>
+        /// The first name declared for the value (ToString picks any of the names a value shares).
+        /// </summary>
         public static string ConfigToString(Configuration config)
         {
-            return config.ToString();
+            FieldInfo named = typeof(Configuration).GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => config.Equals(f.GetValue(null)));
+            return named == null ? config.ToString() : named.Name;
         }
 
         /// <summary>
@@ -176,7 +186,7 @@ namespace Belrilio300.DataTypes
 
         public static string ConfigToNiceString(Configuration config)
         {
-            return config.ToString().Replace('_', ' ');
+            return ConfigToString(config).Replace('_', ' ');
         }
 
         public static string ConfigToNiceString(Configuration config, int channel)

@@ -172,7 +172,7 @@ namespace InstrumentSimulator
                 case "#sys.getserial?": return Ack(Serial);
                 case "#buf200.1w?": return Ack("1");
                 case "#em2.1w?": return Ack("1");
-                case "#dsp.osctraceb64e?": return Ack();
+                case "#dsp.osctraceb64e?": return running ? Ack(run.ScopeTrace()) : Ack();
                 case "#fds.freqlist=":
                     // An entry is "f" or a multi-tone group "f1+f2", each maybe with ":key=value" specials.
                     freqList = Body(lines).SelectMany(l => l.Split(':')[0].Split('+'))

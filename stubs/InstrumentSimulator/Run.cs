@@ -2,15 +2,17 @@
 // RC test object. Each point takes instrument time (a settling time plus two periods of its
 // frequency, or one second per DC reading), so points become ready as time passes; the
 // impedance of each point is computed from the capacitance C and parallel resistance R. The
-// initial measurement (method InitMeasurement) reports admittance and current instead.
+// initial measurement (method InitMeasurement) reports admittance and current instead, one line
+// for each configuration the init data holds.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
+using System.Linq;
 
 namespace InstrumentSimulator
 {
-    class Run
+    partial class Run
     {
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -93,8 +95,8 @@ namespace InstrumentSimulator
             {
                 double f = freqs.Length > 0 ? freqs[ready % freqs.Length] : 0;
                 double i = amplitude / Magnitude(f);
-                lines.Add(string.Format(Inv, "measinfo:a={0} r={1} t={2} f={3} c={4} u0={0} u2={0} i1={5} i3={5}",
-                    amplitude, ends.Length - ready, ends.Length, f, Get("c", "UST1"), i));
+                lines.Add(string.Format(Inv, "measinfo:a={0} r={1} t={2} f={3} c={4} u0={0} u2={0} i1={5} i3={5} em1={6} em2={6}",
+                    amplitude, ends.Length - ready, ends.Length, f, Get("c", "UST1"), i, Gain(f)));
             }
             for (; reported < ready; reported++)
                 lines.Add(Point(reported));
@@ -118,8 +120,8 @@ namespace InstrumentSimulator
             double g = 1 / r, b = 2 * System.Math.PI * f * c, d = g * g + b * b;
             string z = Complex(g / d, -b / d), u = Complex(amplitude, 0);
             if (Id == "InitMeasurement")
-                return string.Format(Inv, "initpoint:c={0} f={1} u={2} iac={3} y={4} idc=0 ihum=0",
-                    Get("c", "UST1"), f, u, Complex(amplitude * g, amplitude * b), Complex(g, b));
+                return string.Join("\r\n", InitConfigs.Select(config => string.Format(Inv, "initpoint:c={0} f={1} u={2} iac={3} y={4} idc=0 ihum=0",
+                    config, f, u, Complex(amplitude * g, amplitude * b), Complex(g, b))));
             return string.Format(Inv, "measpoint:c={0} t={1} f={2} sweep={3} dc0=0 dc1=0 dc2=0 dc3=0 u0[0]={4} u2[0]={4} z1[0]={5} z3[0]={5}",
                 Get("c", "UST1"), ends[k], f, k / freqs.Length, u, z);
         }

@@ -77,8 +77,9 @@ namespace Belrilio.Tests.Comm
             Assert.True(finished.WaitOne(10000));
 
             Assert.Equal(new[] { "started 0", "started 1", "finished" }, events);
-            MeasInitPointData init = Assert.Single(initPoints);
-            Assert.Equal(MeasureSettings.Configuration.UST1, init.config);
+            // One point for each configuration the init data holds.
+            Assert.Equal(new[] { "UST1", "UST2", "UST12", "GST", "GSTg1", "GSTg2", "GSTg12" }, initPoints.Select(p => MeasureSettings.ConfigToString(p.config)));
+            MeasInitPointData init = initPoints[4];
             Assert.Equal(930.0, init.point.Frequency);
             Assert.InRange(Complex.Parse(init.point.Y).Imag / (2 * System.Math.PI * 930.0) / C, 0.999, 1.001);
             Assert.Equal(100.0, Assert.IsType<FDSMeasPoint>(Assert.Single(points)).Frequency);

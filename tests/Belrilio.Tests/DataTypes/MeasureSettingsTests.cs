@@ -72,7 +72,8 @@ namespace Belrilio.Tests.DataTypes
 
             Assert.Equal(1, MeasureSettings.GetChannels(MeasureSettings.Configuration.GST));
             Assert.Equal("UST12 Ch2", MeasureSettings.ConfigToNiceString(MeasureSettings.Configuration.UST12, 2));
-            Assert.Equal("GST G1", MeasureSettings.ConfigToNiceString(MeasureSettings.Configuration.GST_G1, 1));
+            // The parts' names of one configuration are one value, shown by its first name.
+            Assert.Equal("GSTg1", MeasureSettings.ConfigToNiceString(MeasureSettings.StringToConfig("GST_G1"), 1));
         }
 
         [Fact]
