@@ -10,6 +10,12 @@ namespace InstrumentSimulator
         /// <summary>The configurations the init data holds (InitMeasureData).</summary>
         static readonly string[] InitConfigs = { "UST1", "UST2", "UST12", "GST", "GSTg1", "GSTg2", "GSTg12" };
 
+        /// <summary>Samples of the 100 kHz converter in a time, as the measinfo line counts those of a point.</summary>
+        static long Samples(double seconds)
+        {
+            return (long)System.Math.Round(System.Math.Max(0, seconds) * 100000);
+        }
+
         /// <summary>
         /// The gain "r{0}c{1}" of an electrometer: the decades below 1 A of the resistive and of the
         /// capacitive current at frequency f.

@@ -96,7 +96,7 @@ namespace InstrumentSimulator
                 double f = freqs.Length > 0 ? freqs[ready % freqs.Length] : 0;
                 double i = amplitude / Magnitude(f);
                 lines.Add(string.Format(Inv, "measinfo:a={0} r={1} t={2} f={3} c={4} u0={0} u2={0} i1={5} i3={5} em1={6} em2={6}",
-                    amplitude, ends.Length - ready, ends.Length, f, Get("c", "UST1"), i, Gain(f)));
+                    amplitude, Samples(ends[ready] - clock.Elapsed.TotalSeconds), Samples(ends[ready] - (ready > 0 ? ends[ready - 1] : 0)), f, Get("c", "UST1"), i, Gain(f)));
             }
             for (; reported < ready; reported++)
                 lines.Add(Point(reported));

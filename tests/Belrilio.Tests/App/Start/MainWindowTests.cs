@@ -128,6 +128,10 @@ namespace Belrilio.Tests.App.Start
             AppCore.measureEventRouter.MeasFailedEvent += (s, e) => events.Add("failed " + e.ErrorNumber + " " + e.ErrorName + " " + e.ErrorInfo);
             AppCore.measureEventRouter.MeasStartedEvent += started;
             AppCore.measureEventRouter.MeasFinishedEvent += finished;
+            // The measurement info view's gains while measuring (r8: 140 V through 10 GOhm).
+            var info = new ManualControl.MeasInfo.MeasInfoController();
+            List<string> gains = new List<string>();
+            AppCore.measureEventRouter.MeasInfoEvent += (s, e) => gains.Add(info.EM1Gain);
             using (MainForm window = new MainForm())
             {
                 window.Show();
@@ -138,7 +142,7 @@ namespace Belrilio.Tests.App.Start
                 BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, "T1.belrilio") };
                 ISweepCreator creator = SweepFactory.GetCreator(MeasurementType.DFR);
                 Sweep sweep = creator.CreateSweepInstance();
-                sweep.MeasureSettings.Config = MeasureSettings.Configuration.UST1;
+                sweep.MeasureSettings.Config = MeasureSettings.Configuration.GSTg1;
                 sweep.MeasureData.DataProcessor.SettingsChanged();
                 creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
                 ((DFRSettings)sweep.Settings).StopFrequency = 10;
@@ -159,6 +163,16 @@ namespace Belrilio.Tests.App.Start
                     AppCore.measureEventRouter.MeasStartedEvent -= started;
                     AppCore.measureEventRouter.MeasFinishedEvent -= finished;
                 }
+                Assert.NotEmpty(gains);
+                Assert.All(gains, g => Assert.StartsWith("r8 c", g));
+                // The oscilloscope's voltage and current traces swing both ways.
+                short[] trace = (short[])typeof(Belrilio.Oscilloscope.Scope).GetField("mScopeData", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                foreach (int channel in new[] { 0, 1 })
+                    Assert.True(trace.Where((v, k) => k % 3 == channel).Min() < 0 && trace.Where((v, k) => k % 3 == channel).Max() > 0);
+                // Graph > Table lists the init data of each configuration.
+                Control diagram = window.Controls.Find("diagramControl1", true)[0];
+                typeof(DiagramControl).GetMethod("OnViewClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, new object[] { diagram.Controls.Find("btnTable", true)[0], EventArgs.Empty });
+                Assert.Matches(@"UST1\s+---\s+---\s+1\.0 nF", diagram.Controls.Find("textTable", true)[0].Text);
                 Stack<Control> controls = new Stack<Control>(new[] { window });
                 while (controls.Count > 0)
                 {
