@@ -31,6 +31,7 @@ namespace Belrilio.Communication
             }
 
             Thread thread = new Thread(new ThreadStart(Reader));
+            thread.IsBackground = true;
             thread.Start();
 
             return true;
@@ -106,13 +107,15 @@ namespace Belrilio.Communication
 
         /// <summary>
         /// MediaClosed is raised on every call, whether or not the socket was still connected.
-        /// Disconnect(true) keeps the socket usable for a later Connect.
+        /// Shutdown wakes the reader's blocked receive; Disconnect(true) keeps the socket usable
+        /// for a later Connect.
         /// </summary>
         public override void Close()
         {
             mTerminate = true;
             if (mSocket.Connected)
             {
+                mSocket.Shutdown(SocketShutdown.Both);
                 mSocket.Disconnect(true);
             }
 

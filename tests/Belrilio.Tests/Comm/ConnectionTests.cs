@@ -1,4 +1,5 @@
 using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Belrilio.Communication;
 using Xunit;
@@ -54,6 +55,33 @@ namespace Belrilio.Tests.Comm
             Assert.NotNull(found);
             Assert.Equal("SIM001", found.serial);
             Assert.Equal("127.0.0.1", found.Address.ToString());
+        }
+    }
+
+    /// <summary>The instrument end of a link the program closes.</summary>
+    [Collection("Instrument")]
+    public class ConnectionCloseTests
+    {
+        [Fact]
+        public void ClosingTheConnectionEndsTheLinkAtTheInstrument()
+        {
+            TcpListener instrument = new TcpListener(IPAddress.Loopback, 23);
+            instrument.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            instrument.Start();
+            try
+            {
+                Connection connection = new Connection("127.0.0.1", Connection.ConnectionMedias.EthernetMedia);
+                using (Socket link = instrument.AcceptSocket())
+                {
+                    connection.Close();
+                    link.ReceiveTimeout = 5000;
+                    Assert.Equal(0, link.Receive(new byte[1]));
+                }
+            }
+            finally
+            {
+                instrument.Stop();
+            }
         }
     }
 }
