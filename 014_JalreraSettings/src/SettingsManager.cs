@@ -156,8 +156,11 @@ namespace Jalrera.Settings
             UserSettings.Set("Placement", info.Setting, placement);
             UserSettings.Save();
 
-            // Releases the form reference so closed forms are not kept alive by the static map.
+            // Releases the form reference so closed forms are not kept alive by the static map, and
+            // later moves and resizes of the closed form are no longer recorded.
             formMap.Remove(f);
+            f.Resize -= OnFormResize;
+            f.LocationChanged -= OnLocationChanged;
         }
 
         private static void OnFormLoad(object sender, EventArgs e)

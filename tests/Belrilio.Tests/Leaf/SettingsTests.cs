@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Jalrera.Settings;
 using Xunit;
 
@@ -48,6 +50,21 @@ namespace Belrilio.Tests.Leaf
 
             SettingsManager.OpenUserSettingsFile(user);
             Assert.Equal("2", SettingsManager.UserSettings.Get("Jalrera.Settings", "Reset", ""));
+        }
+
+        [Fact]
+        public void AFormMovedAfterItClosedKeepsItsSavedPlacement()
+        {
+            SettingsManager.OpenUserSettingsFile(Path.Combine(dir, "user.ini"));
+            using (Form form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(10, 20) })
+            {
+                SettingsManager.AutoSaveLoadPlacement("Dialog", form);
+                form.Shown += (s, e) => form.Close();
+                form.ShowDialog();
+                // As a message box opening while the form closes moves it.
+                form.Location = new Point(40, 30);
+            }
+            Assert.StartsWith("10,20:", SettingsManager.UserSettings.Get("Placement", "Dialog", ""));
         }
     }
 }
