@@ -134,6 +134,7 @@ namespace Belrilio.ManualControl
 
 
                 connection = d.Connection;             
+                d.Dispose();
                 if (connection == null)
                 {
                     return;
@@ -395,6 +396,8 @@ namespace Belrilio.ManualControl
 
         void connection_ConnectionClosed(Connection c)
         {
+            // A late close of a connection already let go (Disconnect, timeout) leaves the current one.
+            if (c != connection) return;
             idnInfo = null;
             if (ConnectionChangedEvent != null) ConnectionChangedEvent(this, new ConnectionChangedArgs(false));
             Scope.ClearScopes();

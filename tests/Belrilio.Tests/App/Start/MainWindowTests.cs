@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Belrilio.Communication;
 using Belrilio.ManualControl;
 using Belrilio.ManualControl.NewSweep.Factory;
 using Belrilio.ManualControl.NewSweep.Factory.Creators;
@@ -29,6 +30,7 @@ namespace Belrilio.Tests.App.Start
         private readonly System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 300 };
         private Instrument instrument;
         private readonly List<string> answered = new List<string>();
+        private readonly List<Form> dialogs = new List<Form>();
         private readonly HashSet<object> windowParts = new HashSet<object>();
         private readonly List<Type> knownTypes = new List<Type>(KnownTypes.Types);
 
@@ -41,6 +43,7 @@ namespace Belrilio.Tests.App.Start
                 {
                     if (form is ConnectDialog)
                     {
+                        dialogs.Add(form);
                         form.Controls.Find("textMediaAddress", true)[0].Text = "127.0.0.1";
                         ((Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
                     }
@@ -148,6 +151,12 @@ namespace Belrilio.Tests.App.Start
 
                 AppCore.application.ConnectionHandler.Connect(window);
                 Assert.True(AppCore.application.ConnectionHandler.IsConnected);
+                // A reconnect, the first link's close reaching the program late, as when its reader wakes.
+                Connection first = (Connection)typeof(ConnectionHandler).GetField("connection", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppCore.application.ConnectionHandler);
+                AppCore.application.ConnectionHandler.Disconnect();
+                AppCore.application.ConnectionHandler.Connect(window);
+                typeof(Connection).GetMethod("OnMediaClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { null });
+                Assert.All(dialogs, d => Assert.True(d.IsDisposed));
 
                 try
                 {
