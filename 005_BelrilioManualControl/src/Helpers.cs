@@ -8,6 +8,8 @@ using Belrilio300.DataTypes;
 using Belrilio.ManualControl.Settings;
 using System.Globalization;
 using System.Text;
+using System.Diagnostics;
+using System.IO;
 
 namespace Belrilio.ManualControl {
 	static class Helpers
@@ -184,6 +186,25 @@ namespace Belrilio.ManualControl {
 		public static string GetAppDataPath()
 		{
 			return string.Format("{0}\\Dalleno\\BELRILIO5",Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
+		}
+		#endregion
+		#region OpenWithDesktop
+		/// <summary>
+		/// Opens a document, or the folder holding it, with the desktop's opener (xdg-open), as
+		/// Process.Start of a path does not under Mono; backslashes become the system's separator.
+		/// A failure to start the opener is shown as a message.
+		/// </summary>
+		public static void OpenWithDesktop(string path, bool containingFolder = false)
+		{
+			string file = path.Replace('\\', Path.DirectorySeparatorChar);
+			try
+			{
+				Process.Start(new ProcessStartInfo("xdg-open", "\"" + (containingFolder ? Path.GetDirectoryName(file) : file) + "\"") { UseShellExecute = false });
+			}
+			catch (Exception e)
+			{
+				MessageBox.Show(Translate.T("{0} could not be opened: {1}", path, e.Message), Translate.T("Open"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
 		}
 		#endregion
 		#region MyDocuments

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Diagnostics;
 using System.Linq;
 using Belrilio.ManualControl.ControlSkins;
 using Belrilio.ManualControl.TestBrowser;
@@ -551,7 +550,7 @@ namespace Belrilio.ManualControl
 
             this.Cursor = orgCursor;
 
-            Process.Start(saveptFileName);
+            Helpers.OpenWithDesktop(saveptFileName);
         }
 
         /// <summary>
@@ -860,7 +859,7 @@ namespace Belrilio.ManualControl
 
             if( HTMLtoWordHardcoded(saveptFileName))
             {
-                 Process.Start(saveptFileName);
+                 Helpers.OpenWithDesktop(saveptFileName);
             }
         }
 
@@ -932,7 +931,7 @@ namespace Belrilio.ManualControl
 
             GenerateHTML(saveptFileName, true);
 
-            Process.Start(saveptFileName);
+            Helpers.OpenWithDesktop(saveptFileName);
         }
 
         private System.Xml.XmlWriter GenerateHTML(string filename, bool includeLogo)

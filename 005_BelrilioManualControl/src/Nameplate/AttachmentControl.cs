@@ -3,7 +3,6 @@ using Belrilio300.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -136,9 +135,8 @@ namespace Belrilio.ManualControl.Nameplate
                     continue;
                 }
 
-                // Given a file path, Process.Start opens the file with the program associated with
-                // its extension.
-                Process.Start(filepath);
+                // The desktop opens the file with the program associated with its extension.
+                Helpers.OpenWithDesktop(filepath);
             }
         }
 

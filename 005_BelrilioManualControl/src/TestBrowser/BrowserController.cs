@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Diagnostics;
 namespace Belrilio.ManualControl.TestBrowser
 {
     class BrowserController
@@ -255,22 +254,7 @@ namespace Belrilio.ManualControl.TestBrowser
          void View_OpenFolderClick(object sender, EventArgs e)
         {
             if (File == null) return;
-            try
-            {
-                var info = new ProcessStartInfo();
-                info.FileName = "explorer";
-                // The path is quoted so names with spaces reach explorer as one argument, and
-                // /select highlights the file in its folder.
-                info.Arguments = string.Format(@"""{0}"",/select", File.FileName);
-                info.UseShellExecute = true;
-                var p = new Process();
-                p.StartInfo = info;
-                p.Start();
-            }
-            catch (Exception exception){ 
-                // The original error is kept as the inner exception.
-                throw new Exception("Failed to open measurement folder", exception); 
-            }
+            Helpers.OpenWithDesktop(File.FileName, true);
         }
 
         void View_SendEMailClick(object sender, EventArgs e)
