@@ -181,10 +181,11 @@ namespace MODSClr
         }
 
         /// <summary>
-        /// The bounded fit: searches C0, X, Y, moisture and conductivity within their limits for
-        /// the least error (a parameter with min == max stays fixed). Each parameter is scaled to
-        /// 0..1 over its limits (C0 and conductivity on a log scale when their lower limit is
-        /// positive). A pattern search: it moves one parameter at a time by ±step, keeps moves
+        /// The bounded fit: searches X, Y, moisture and conductivity within their limits for the
+        /// least error (a parameter with min == max stays fixed). C0 (F) is not searched: unless
+        /// fixed, each model takes the C0 of CalculateC0, held within its limits. Each searched
+        /// parameter is scaled to 0..1 over its limits (conductivity on a log scale when its lower
+        /// limit is positive). A pattern search: it moves one parameter at a time by ±step, keeps moves
         /// that lower the error and then goes on in their direction, halves the step when no move
         /// helps, and ends when the step falls below delta (or after maxEvaluations models). A
         /// minimum counts as found when it ended on the step with no free parameter at a limit.
@@ -196,9 +197,10 @@ namespace MODSClr
         {
             const int maxEvaluations = 20000;
             Stopwatch watch = Stopwatch.StartNew();
+            bool fitC0 = min_c0 != max_c0;
             double[] min = { min_c0, min_x, min_y, min_moist, min_cond };
-            double[] max = { max_c0, max_x, max_y, max_moist, max_cond };
-            bool[] log = { min_c0 > 0, false, false, false, min_cond > 0 };
+            double[] max = { min_c0, max_x, max_y, max_moist, max_cond };
+            bool[] log = { false, false, false, false, min_cond > 0 };
             double[] start = { c0, x, y, moist, cond };
             double[] u = new double[5];
             for (int k = 0; k < 5; k++)
@@ -233,6 +235,10 @@ namespace MODSClr
                 foreach (ModelData m in model)
                 {
                     m.epsilon.im = -m.epsilon.im;
+                }
+                if (fitC0)
+                {
+                    p[0] = System.Math.Min(max_c0, System.Math.Max(min_c0, CalculateC0(measData, model)));
                 }
                 ModelTimeData[] modelTime = useTime ? TransformModel(measTimeData, p[0], p[1], p[2], mat1, temp, p[3], mat2, perm, p[4]) : null;
                 return CalculateError(measData, measTimeData, model, modelTime, p[0], e);
@@ -302,6 +308,8 @@ namespace MODSClr
                 atLimit |= max[k] != min[k] && (u[k] == 0 || u[k] == 1);
             }
             double[] found = Values(u);
+            Error(found);
+            atLimit |= fitC0 && (found[0] == min_c0 || found[0] == max_c0);
             c0 = found[0];
             x = found[1];
             y = found[2];
