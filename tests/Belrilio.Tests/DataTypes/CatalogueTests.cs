@@ -23,7 +23,7 @@ namespace Belrilio.Tests.DataTypes
 
             Assert.True(Coolants.LoadCoolants(DataFiles.Path2("Coolants.xml")));
             Assert.Equal("Mineral oil", Coolants.Default(Coolants.Items).Name);
-            Assert.Single(Coolants.GetCoolantByType("bushing"));
+            Assert.Equal(2, Coolants.GetCoolantByType("twowindingtransformer").Length);
 
             Assert.True(Coolant1s.LoadCoolant1s(DataFiles.Path2("Coolant1s.xml")));
             Assert.Equal(2, Coolant1s.GetCoolant1ByType("Bushings").Length);

@@ -62,6 +62,18 @@ namespace Belrilio.Tests.Mods
         }
 
         [Fact]
+        public void AFittedC0BeyondItsLimitsStaysAtTheLimit()
+        {
+            double c0 = 1, x = X, y = Y, moist = Moist, cond = Cond;
+            MatchingInfo info = new MatchingInfo();
+            mods.MatchInfo(Measurement(), new MeasureTimeData[0], 0.001, 0.1, ErrorMethod.EmTanDelta, ref info,
+                ref c0, ref x, ref y, paper, Temp, ref moist, 0, Perm, ref cond, 0, 5e-10, X, X, Y, Y, Moist, Moist, Cond, Cond);
+
+            Assert.Equal(5e-10, c0);
+            Assert.False(info.foundmin);
+        }
+
+        [Fact]
         public void ErrorIsZeroForTheModelAndGrowsAsMoistureMovesAway()
         {
             MeasureData[] meas = Measurement();

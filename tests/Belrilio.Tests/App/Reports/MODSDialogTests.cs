@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Belrilio.ManualControl.ControlSkins;
 using Belrilio.ManualControl.MODS;
 using Belrilio300.DataTypes;
 using MODSClr;
@@ -20,8 +21,10 @@ namespace Belrilio.Tests.App.Reports
             return Path.Combine(dir, "005_BelrilioManualControl", "data");
         }
 
-        [Fact]
-        public void MatchOnASweepMadeFromTheModelReturnsItsMoisture()
+        [Theory]
+        [InlineData(0)] // %DF
+        [InlineData(1)] // C & C''
+        public void MatchOnASweepMadeFromTheModelReturnsItsParameters(int method)
         {
             const double C0 = 1e-9, X = 0.3, Y = 0.2, Temp = 30, Moist = 2.0, Cond = 1e-12;
             // The materials as MainForm loads them: the database list, then each file into MODS.
@@ -32,12 +35,12 @@ namespace Belrilio.Tests.App.Reports
             int paper = AppCore.Application.MODS.LoadMaterial1(Path.Combine(data, MaterialRouter.Items[0].FileName));
             Assert.Equal(MaterialRouter.MaterialIndex(MaterialRouter.Items[0]), paper);
 
-            MatchSettings match = new MatchSettings { Material1 = MaterialRouter.Items[0], Material2 = Coolants.Items[0], Temperature = Temp };
+            MatchSettings match = new MatchSettings { Material1 = MaterialRouter.Items[0], Material2 = Coolants.Items[0], Temperature = Temp, Method = method };
             double[] freqs = Enumerable.Range(0, 19).Select(i => 1e-3 * System.Math.Pow(10, i / 3.0)).ToArray();
             ModelData[] model = AppCore.Application.MODS.CalculateModel(freqs, X, Y, paper, Temp, Moist, 0, match.Material2.Permitivity, Cond);
 
             MeasurementObject obj = new MeasurementObject();
-            typeof(MeasurementObject).GetProperty("Type").SetValue(obj, "Transformer");
+            typeof(MeasurementObject).GetProperty("Type").SetValue(obj, "TwoWindingTransformer");
             DFRSweepChild child = new DFRSweepChild { Type = MeasurementType.DFR };
             Sweep sweep = new Sweep(MeasurementType.DFR, new MeasureSettings(), new DFRSweepData(), new DFRSettings());
             sweep.MeasureData.Children.Add(child);
@@ -51,9 +54,22 @@ namespace Belrilio.Tests.App.Reports
 
                 typeof(MODSDialog).GetMethod("buttonMatch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
 
+                // The shipped oils of a transformer kind, none "(Temporary)".
+                Assert.Equal(new[] { "Mineral oil", "Natural ester" }, dialog.comboMaterial2.Items.Cast<object>().Select(o => o.ToString()));
                 Assert.InRange(dialog.MatchSettings.Moisture, Moist - 0.35, Moist + 0.35);
+                Assert.InRange(dialog.MatchSettings.C0 / C0, 0.95, 1.05);
+                Assert.InRange(dialog.MatchSettings.X, X - 0.05, X + 0.05);
+                Assert.InRange(dialog.MatchSettings.Y, Y - 0.05, Y + 0.05);
                 Assert.True(dialog.MatchSettings.Error < 0.05, "error " + dialog.MatchSettings.Error);
             }
+        }
+
+        [Fact]
+        public void TheShippedOilLimitsReadInPicoSiemensPerMetre()
+        {
+            Assert.True(Coolants.LoadCoolants(Path.Combine(DataDir(), "Coolants.xml")));
+            var levels = MoistureControl.GetAnalyzingLevelsForCoolant(Coolants.Default(Coolants.Items));
+            Assert.Equal(new[] { 1.0, 2.0, 3.0 }, new[] { levels.GreenValue, levels.YellowValue, levels.OrangeValue }.Select(v => System.Math.Round(v, 9)));
         }
     }
 }
