@@ -184,11 +184,12 @@ namespace MODSClr
         /// The bounded fit: searches X, Y, moisture and conductivity within their limits for the
         /// least error (a parameter with min == max stays fixed). C0 (F) is not searched: unless
         /// fixed, each model takes the C0 of CalculateC0, held within its limits. Each searched
-        /// parameter is scaled to 0..1 over its limits (conductivity on a log scale when its lower
-        /// limit is positive). A pattern search: it moves one parameter at a time by ±step, keeps moves
-        /// that lower the error and then goes on in their direction, halves the step when no move
-        /// helps, and ends when the step falls below delta (or after maxEvaluations models). A
-        /// minimum counts as found when it ended on the step with no free parameter at a limit.
+        /// parameter is scaled to 0..1 over its limits (conductivity on a log scale when its
+        /// lower limit is positive). A pattern search: it moves one parameter at a time by ±step,
+        /// keeps moves that lower the error and then goes on in their direction, halves the step
+        /// when no move helps, and ends when the step falls below delta (or after maxEvaluations
+        /// models). A minimum counts as found when it ended on the step with no free parameter at
+        /// a limit.
         /// </summary>
         public double MatchInfo(MeasureData[] measData, MeasureTimeData[] measTimeData, double delta, double step, ErrorMethod e, ref MatchingInfo info,
             ref double c0, ref double x, ref double y, int mat1, double temp, ref double moist, int mat2, double perm, ref double cond,
@@ -199,8 +200,9 @@ namespace MODSClr
             Stopwatch watch = Stopwatch.StartNew();
             bool fitC0 = min_c0 != max_c0;
             double[] min = { min_c0, min_x, min_y, min_moist, min_cond };
+            // C0 stays out of the search (max == min); Error sets it when it is free.
             double[] max = { min_c0, max_x, max_y, max_moist, max_cond };
-            bool[] log = { false, false, false, false, min_cond > 0 };
+            bool[] log = { min_c0 > 0, false, false, false, min_cond > 0 };
             double[] start = { c0, x, y, moist, cond };
             double[] u = new double[5];
             for (int k = 0; k < 5; k++)
@@ -308,6 +310,7 @@ namespace MODSClr
                 atLimit |= max[k] != min[k] && (u[k] == 0 || u[k] == 1);
             }
             double[] found = Values(u);
+            // The found model's C0 (found[0] is set by Error).
             Error(found);
             atLimit |= fitC0 && (found[0] == min_c0 || found[0] == max_c0);
             c0 = found[0];
