@@ -181,13 +181,15 @@ namespace MODSClr
         }
 
         /// <summary>
-        /// The bounded fit: searches C0, X, Y, moisture and conductivity within their limits for
-        /// the least error (a parameter with min == max stays fixed). Each parameter is scaled to
-        /// 0..1 over its limits (C0 and conductivity on a log scale when their lower limit is
-        /// positive). A pattern search: it moves one parameter at a time by ±step, keeps moves
-        /// that lower the error and then goes on in their direction, halves the step when no move
-        /// helps, and ends when the step falls below delta (or after maxEvaluations models). A
-        /// minimum counts as found when it ended on the step with no free parameter at a limit.
+        /// The bounded fit: searches X, Y, moisture and conductivity within their limits for the
+        /// least error (a parameter with min == max stays fixed). C0 (F) is not searched: unless
+        /// fixed, each model takes the C0 of CalculateC0, held within its limits. Each searched
+        /// parameter is scaled to 0..1 over its limits (conductivity on a log scale when its
+        /// lower limit is positive). A pattern search: it moves one parameter at a time by ±step,
+        /// keeps moves that lower the error and then goes on in their direction, halves the step
+        /// when no move helps, and ends when the step falls below delta (or after maxEvaluations
+        /// models). A minimum counts as found when it ended on the step with no free parameter at
+        /// a limit.
         /// </summary>
         public double MatchInfo(MeasureData[] measData, MeasureTimeData[] measTimeData, double delta, double step, ErrorMethod e, ref MatchingInfo info,
             ref double c0, ref double x, ref double y, int mat1, double temp, ref double moist, int mat2, double perm, ref double cond,
@@ -196,8 +198,10 @@ namespace MODSClr
         {
             const int maxEvaluations = 20000;
             Stopwatch watch = Stopwatch.StartNew();
+            bool fitC0 = min_c0 != max_c0;
             double[] min = { min_c0, min_x, min_y, min_moist, min_cond };
-            double[] max = { max_c0, max_x, max_y, max_moist, max_cond };
+            // C0 stays out of the search (max == min); Error sets it when it is free.
+            double[] max = { min_c0, max_x, max_y, max_moist, max_cond };
             bool[] log = { min_c0 > 0, false, false, false, min_cond > 0 };
             double[] start = { c0, x, y, moist, cond };
             double[] u = new double[5];
@@ -233,6 +237,10 @@ namespace MODSClr
                 foreach (ModelData m in model)
                 {
                     m.epsilon.im = -m.epsilon.im;
+                }
+                if (fitC0)
+                {
+                    p[0] = System.Math.Min(max_c0, System.Math.Max(min_c0, CalculateC0(measData, model)));
                 }
                 ModelTimeData[] modelTime = useTime ? TransformModel(measTimeData, p[0], p[1], p[2], mat1, temp, p[3], mat2, perm, p[4]) : null;
                 return CalculateError(measData, measTimeData, model, modelTime, p[0], e);
@@ -302,6 +310,9 @@ namespace MODSClr
                 atLimit |= max[k] != min[k] && (u[k] == 0 || u[k] == 1);
             }
             double[] found = Values(u);
+            // The found model's C0 (found[0] is set by Error).
+            Error(found);
+            atLimit |= fitC0 && (found[0] == min_c0 || found[0] == max_c0);
             c0 = found[0];
             x = found[1];
             y = found[2];
