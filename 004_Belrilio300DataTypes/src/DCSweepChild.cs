@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace Belrilio300.DataTypes
 {
     /// <summary>
-    /// One reading of a channel during a DC measurement; Time in seconds from its start.
+    /// One reading of a channel during a DC measurement; Time in milliseconds from its start.
     /// </summary>
     public class DCChannelPoint
     {
@@ -51,11 +51,11 @@ namespace Belrilio300.DataTypes
         }
 
         /// <summary>
-        /// The first reading at or after time; null when the measurement did not get that far.
+        /// The first reading at or after time (s); null when the measurement did not get that far.
         /// </summary>
         public static DCChannelPoint GetPoint(DCChannelPoint[] pts, double time)
         {
-            return pts.FirstOrDefault(p => p.Time >= time);
+            return pts.FirstOrDefault(p => p.Time >= time * 1000);
         }
 
         public override SweepChild Reset(SweepChild source)

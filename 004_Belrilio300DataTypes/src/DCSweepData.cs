@@ -61,7 +61,7 @@ namespace Belrilio300.DataTypes
             foreach (DCSweepChild child in children)
             {
                 DCChannelPoint last = child.Points.LastOrDefault();
-                if (last == null || last.Time < Settings.MeasureTail.StopTime)
+                if (last == null || last.Time < Settings.MeasureTail.StopTime * 1000)
                     return false;
             }
             return true;

@@ -1,3 +1,5 @@
+using System.Globalization;
+using Belrilio.ManualControl.ControlSkins;
 using Belrilio.Math;
 using Belrilio300.DataTypes;
 
@@ -20,7 +22,8 @@ namespace Belrilio.ManualControl.NewSweep.Factory.Creators
                 SweepType,
                 AppCore.application.GetMeasureSettings(200.0, false),
                 new DCSweepData(),
-                new DCSettings());
+                new DCSettings { StopTime = 600.0 });
+            GenerateMeasureSettings(ref instance);
 
             return instance;
         }
@@ -48,6 +51,35 @@ namespace Belrilio.ManualControl.NewSweep.Factory.Creators
                     child.Generic["MODS"] = mSettings;
                 }
             }
+        }
+
+        public virtual void GenerateMeasureSettings(ref Sweep instance)
+        {
+            // The three parts the DC skin reads: an initial Z part at 930.0, the Rs part around the
+            // line frequency (index 1), then the standalone current part over the stop time, whose
+            // list is 1.08 divided by the stop time.
+            double amplitude = instance.MeasureSettings.MeasureTail.Amplitude;
+            double netFreq = instance.MeasureSettings.FrequencyLine;
+            double stopTime = ((DCSettings)instance.Settings).StopTime;
+            instance.MeasureSettings.Measurements = new MeasureSettings.MeasurePart[]
+            {
+                MeasureSettings.MeasurePart.CreateInitMeasureZPart(930.0, amplitude),
+                new MeasureSettings.MeasurePart
+                {
+                    Method = MeasureSettings.MeasureMethod.Rs,
+                    Amplitude = amplitude,
+                    FrequencyList = (netFreq + 4) + " " + (netFreq - 3),
+                    Repeat = 1
+                },
+                new MeasureSettings.MeasurePart
+                {
+                    Method = MeasureSettings.MeasureMethod.IPERC,
+                    Amplitude = amplitude,
+                    FrequencyList = (DCConstants.DC_FREQUENCY_MULTIPLIER / stopTime).ToString(CultureInfo.InvariantCulture),
+                    StopTime = stopTime,
+                    Standalone = true
+                }
+            };
         }
 
         public Sweep CopySweep(Sweep instance, Sequence sequence)
