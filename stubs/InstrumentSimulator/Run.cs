@@ -25,7 +25,8 @@ namespace InstrumentSimulator
 
         /// <summary>
         /// parameters is the text after "#fds.measure=", e.g. "m:fds,a:10,f:50,c:UST1,...,r:1".
-        /// Without a frequency list the single f: value is swept; f:0 gives a DC run of t: seconds.
+        /// Without a frequency list the single f: value is swept; f:0 or a DC method gives a DC run
+        /// of t: seconds.
         /// </summary>
         public Run(string parameters, List<double> freqList, double c, double r)
         {
@@ -40,7 +41,7 @@ namespace InstrumentSimulator
             this.c = c;
             this.r = r;
             double f = double.Parse(Get("f", "0"), Inv);
-            freqs = freqList.Count > 0 ? freqList.ToArray() : f > 0 ? new[] { f } : new double[0];
+            freqs = IsDC(Id) ? new double[0] : freqList.Count > 0 ? freqList.ToArray() : f > 0 ? new[] { f } : new double[0];
             int repeat = int.Parse(Get("r", "1"), Inv);
             // A negative repeat count measures until stopped; many sweeps stand in for that.
             int count = freqs.Length > 0
@@ -111,8 +112,7 @@ namespace InstrumentSimulator
         string Point(int k)
         {
             if (freqs.Length == 0)
-                return string.Format(Inv, "measpointdc:time={0} voltage0={1} current1={2} voltage2={1} current3={2}",
-                    ends[k], amplitude, amplitude / r);
+                return DCPoint(k);
             // Y = 1/R + j*2*pi*f*C and Z = 1/Y
             double f = freqs[k % freqs.Length];
             double g = 1 / r, b = 2 * System.Math.PI * f * c, d = g * g + b * b;
@@ -122,6 +122,25 @@ namespace InstrumentSimulator
                     Get("c", "UST1"), f, u, Complex(amplitude * g, amplitude * b), Complex(g, b));
             return string.Format(Inv, "measpoint:c={0} t={1} f={2} sweep={3} dc0=0 dc1=0 dc2=0 dc3=0 u0[0]={4} u2[0]={4} z1[0]={5} z3[0]={5}",
                 Get("c", "UST1"), ends[k], f, k / freqs.Length, u, z);
+        }
+
+        /// <summary>
+        /// A DC part (method IPERC, PDC or DC) applies the voltage for its t: seconds; its
+        /// frequency list (1.08 / t) only serves the client's time estimate.
+        /// </summary>
+        static bool IsDC(string method)
+        {
+            return method == "IPERC" || method == "PDC" || method == "DC";
+        }
+
+        /// <summary>
+        /// DC reading k: its time in ms since the voltage was applied, and the current through R
+        /// (C is charged by the first reading).
+        /// </summary>
+        string DCPoint(int k)
+        {
+            return string.Format(Inv, "measpointdc:time={0} voltage0={1} current1={2} voltage2={1} current3={2}",
+                ends[k] * 1000, amplitude, amplitude / r);
         }
 
         static string Complex(double re, double im)
