@@ -64,7 +64,7 @@ namespace Belrilio.Tests.DataTypes
                 new DCSweepData(), new DCSettings { StopTime = 60 });
             to.Sequence.SweepList.Add(dc);
             for (int t = 10; t <= 80; t += 10)
-                dc.MeasureData.DataProcessor.AddMeasurementData(new DCMeasPoint { Index = 1, Time = t, Voltage0 = t <= 60 ? 200 : 0, Current1 = 1e-9 * 60 / t });
+                dc.MeasureData.DataProcessor.AddMeasurementData(new DCMeasPoint { Index = 1, Time = t * 1000, Voltage0 = t <= 60 ? 200 : 0, Current1 = 1e-9 * 60 / t });
             return file;
         }
 

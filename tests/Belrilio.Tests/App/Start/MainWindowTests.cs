@@ -106,8 +106,15 @@ namespace Belrilio.Tests.App.Start
             }
         }
 
-        [Fact]
-        public void TheMainWindowMeasuresASweepAgainstTheInstrumentIntoItsFile()
+        private static void Click(MainForm window, string handler)
+        {
+            typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The program's window, connected to the instrument, as work finds it; closed afterwards.
+        /// </summary>
+        private void InWindow(Action<MainForm> work)
         {
             for (int tries = 0; instrument == null; tries++)
             {
@@ -121,44 +128,16 @@ namespace Belrilio.Tests.App.Start
             SettingsManager.UserSettings.Set("General", "Generator", "Internal200vpeak");
             SettingsManager.UserSettings.Set("General", "BetaRelease", "false");
             SettingsManager.UserSettings.Set("Connection", "MulticastIP", "127.0.0.1");
-            List<string> events = new List<string>();
-            EventHandler<SoltaVia.MeasStartedEventArgs> started = (s, e) => events.Add("started");
-            EventHandler<SoltaVia.MeasFinishedEventArgs> finished = (s, e) => events.Add("finished");
-
-            AppCore.measureEventRouter.MeasFailedEvent += (s, e) => events.Add("failed " + e.ErrorNumber + " " + e.ErrorName + " " + e.ErrorInfo);
-            AppCore.measureEventRouter.MeasStartedEvent += started;
-            AppCore.measureEventRouter.MeasFinishedEvent += finished;
             using (MainForm window = new MainForm())
             {
                 window.Show();
                 Pump(() => false, 1);
                 Assert.True(window.Visible);
-
-                // A file with a DFR sweep down to 10 Hz.
-                BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, "T1.belrilio") };
-                ISweepCreator creator = SweepFactory.GetCreator(MeasurementType.DFR);
-                Sweep sweep = creator.CreateSweepInstance();
-                sweep.MeasureSettings.Config = MeasureSettings.Configuration.UST1;
-                sweep.MeasureData.DataProcessor.SettingsChanged();
-                creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
-                ((DFRSettings)sweep.Settings).StopFrequency = 10;
-                file.TestObject.Sequence.SweepList.Add(sweep);
-                file.Write();
-                Assert.True(AppCore.file.Open(file.FileName));
-
                 AppCore.application.ConnectionHandler.Connect(window);
                 Assert.True(AppCore.application.ConnectionHandler.IsConnected);
 
-                try
-                {
-                    typeof(MainForm).GetMethod("btnStartStartable_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
-                    Pump(() => events.Contains("finished"), 60);
-                }
-                finally
-                {
-                    AppCore.measureEventRouter.MeasStartedEvent -= started;
-                    AppCore.measureEventRouter.MeasFinishedEvent -= finished;
-                }
+                work(window);
+
                 Stack<Control> controls = new Stack<Control>(new[] { window });
                 while (controls.Count > 0)
                 {
@@ -169,13 +148,96 @@ namespace Belrilio.Tests.App.Start
                 }
                 window.Close();
             }
+        }
 
-            Assert.True(events.SequenceEqual(new[] { "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
-            DFRSweepChild child = (DFRSweepChild)BelrilioFile.Read(Path.Combine(dir, "T1.belrilio")).TestObject.Sequence.SweepList[0].MeasureData.Children[0];
+        /// <summary>
+        /// Opens a file name with the sweep that the creator of type makes (then setup), and runs
+        /// it with the start button until it finishes; the stop button is pressed once stop says
+        /// so of the measuring sweep. Gives the measurement events and the message boxes answered.
+        /// </summary>
+        private string Measure(MainForm window, string name, MeasurementType type, Action<Sweep> setup, Func<Sweep, bool> stop)
+        {
+            BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, name) };
+            ISweepCreator creator = SweepFactory.GetCreator(type);
+            Sweep sweep = creator.CreateSweepInstance();
+            sweep.MeasureSettings.Config = MeasureSettings.Configuration.UST1;
+            sweep.MeasureData.DataProcessor.SettingsChanged();
+            creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
+            setup(sweep);
+            file.TestObject.Sequence.SweepList.Add(sweep);
+            file.Write();
+            Assert.True(AppCore.file.Open(file.FileName));
+
+            List<string> events = new List<string>();
+            EventHandler<SoltaVia.MeasStartedEventArgs> started = (s, e) => events.Add("started");
+            EventHandler<SoltaVia.MeasFinishedEventArgs> finished = (s, e) => events.Add("finished");
+            EventHandler<SoltaVia.MeasFailedEventArgs> failed = (s, e) => events.Add("failed " + e.ErrorNumber + " " + e.ErrorName + " " + e.ErrorInfo);
+            AppCore.measureEventRouter.MeasFailedEvent += failed;
+            AppCore.measureEventRouter.MeasStartedEvent += started;
+            AppCore.measureEventRouter.MeasFinishedEvent += finished;
+            try
+            {
+                Click(window, "btnStartStartable_Click");
+                bool stopping = false;
+                Pump(() =>
+                {
+                    if (!stopping && (stopping = stop(AppCore.file.MeasuringNode?.Sweep)))
+                        Click(window, "btnStartStoppable_Click");
+                    return events.Contains("finished");
+                }, 60);
+            }
+            finally
+            {
+                AppCore.measureEventRouter.MeasFailedEvent -= failed;
+                AppCore.measureEventRouter.MeasStartedEvent -= started;
+                AppCore.measureEventRouter.MeasFinishedEvent -= finished;
+            }
+            return string.Join(", ", events) + " / boxes: " + string.Join(", ", answered);
+        }
+
+        private Sweep ReadBack(string name)
+        {
+            return BelrilioFile.Read(Path.Combine(dir, name)).TestObject.Sequence.SweepList[0];
+        }
+
+        [Fact]
+        public void TheMainWindowMeasuresASweepAgainstTheInstrumentIntoItsFile()
+        {
+            string events = null;
+            // A file with a DFR sweep down to 10 Hz.
+            InWindow(window => events = Measure(window, "T1.belrilio", MeasurementType.DFR, s => ((DFRSettings)s.Settings).StopFrequency = 10, s => false));
+
+            Assert.True(events.StartsWith("started, finished / "), events);
+            DFRSweepChild child = (DFRSweepChild)ReadBack("T1.belrilio").MeasureData.Children[0];
             Assert.Equal(new[] { 1000.0, 470, 220, 110, 70, 40, 20, 10 }, child.Points.Select(p => p.Frequency));
             Assert.Equal(1e-9, Belrilio.Math.Formulas.CalculateCFromZ(child.Points[3].Frequency, child.Points[3].Z), 11);
-            Assert.True(events.SequenceEqual(new[] { "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
+        }
 
+        [Fact]
+        public void TheMainWindowMeasuresPdcSweepsOverTheirStopTimeOrUntilStopped()
+        {
+            string full = null, stopped = null;
+            InWindow(window =>
+            {
+                // PDC with its shortest stop time, run to the end; PDC-ITC1 with the longest, stopped
+                // after two readings.
+                full = Measure(window, "D1.belrilio", MeasurementType.DC, s => ((DCSettings)s.Settings).StopTime = 10, s => false);
+                stopped = Measure(window, "D2.belrilio", MeasurementType.DCITC1, s => ((DCSettings)s.Settings).StopTime = 10000,
+                    s => s != null && ((DCSweepChild)s.MeasureData.Children[0]).Points.Length >= 2);
+            });
+
+            Assert.True(full.StartsWith("started, started, started, finished / "), full);
+            Sweep sweep = ReadBack("D1.belrilio");
+            DCChannelPoint[] points = ((DCSweepChild)sweep.MeasureData.Children[0]).Points;
+            // A reading each second (in ms) of 200 V through the instrument's 10 GOhm.
+            Assert.Equal(Enumerable.Range(1, 10).Select(t => t * 1000.0), points.Select(p => p.Time));
+            Assert.All(points, p => { Assert.Equal(200, p.Voltage); Assert.Equal(2e-8, p.Current, 15); });
+            Assert.True(sweep.MeasureData.IsFinished);
+
+            Assert.Contains("failed 50", stopped);
+            sweep = ReadBack("D2.belrilio");
+            Assert.InRange(((DCSweepChild)sweep.MeasureData.Children[0]).Points.Length, 2, 5);
+            Assert.False(sweep.MeasureData.IsFinished);
         }
     }
 }
