@@ -4,32 +4,25 @@ namespace Belrilio300.DataTypes
 {
     /// <summary>
     /// Kind of a skin, a sweep, a sweep child or a test object filter. Differently written names
-    /// of one kind share its value; they are left out of the XML names.
+    /// of one kind share its value; they are left out of the XML names. A value's ToString gives
+    /// one of its names (callers compare ITC1 by name; this order gives "ITC1").
     /// </summary>
     public enum MeasurementType
     {
         All,
-        None,
         New,
         Manual,
         Import,
         Raw,
         Unprocessed,
         Valid,
-        ValidQuick,
         DFR,
-        DFRFDSE,
-        DFRFDOVS,
-        DfrOnly,
-        Both,
-        Current,
         DF1C,
         DF2C,
         FrequencyDomain,
         Moisture,
         ITC,
         ITC1,
-        ITC1FDSE,
         ITC3,
         Monitor,
         DFPF,
@@ -37,15 +30,12 @@ namespace Belrilio300.DataTypes
         DC,
         DCMoisture,
         DCITC1,
-        DCSpectralAnal,
-        DCSkinEffect,
         PDC,
         Time,
         TimeDomain,
         MODS,
         Excitation,
         Skin,
-        SkinE,
         SkinK,
         Polar,
         BELRILIOControl,
@@ -73,5 +63,16 @@ namespace Belrilio300.DataTypes
         [XmlIgnore] DCMOIST = DCMoisture,
         [XmlIgnore] DCmoisture = DCMoisture,
         [XmlIgnore] DCR = DC,
+        [XmlIgnore] None = DFR,
+        [XmlIgnore] Both = DFR,
+        [XmlIgnore] DFRFDSE = DFR,
+        [XmlIgnore] SkinE = DFR,
+        [XmlIgnore] Current = ITC1,
+        [XmlIgnore] ITC1FDSE = ITC1,
+        [XmlIgnore] DfrOnly = Moisture,
+        [XmlIgnore] DFRFDOVS = Moisture,
+        [XmlIgnore] ValidQuick = Moisture,
+        [XmlIgnore] DCSpectralAnal = DC,
+        [XmlIgnore] DCSkinEffect = DCITC1,
     }
 }
