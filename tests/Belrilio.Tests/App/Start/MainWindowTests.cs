@@ -82,6 +82,8 @@ namespace Belrilio.Tests.App.Start
             object[] sources = { AppCore.file, AppCore.testBrowser, AppCore.measureEventRouter, AppCore.application, AppCore.stateMachineRouter,
                 AppCore.application.ConnectionHandler, typeof(ManualControl.Settings.Settings), typeof(ManualControl.Settings.SettingsControl), typeof(BelrilioFile) };
             windowParts.Add(AppCore.testBrowser.browserController);
+            // The next window joins the router to the connection again.
+            windowParts.Add(AppCore.measureEventRouter);
             Unsubscribe(windowParts, sources);
             AppCore.testBrowser.browserController = null;
             AppCore.application.MainForm = null;
@@ -226,7 +228,7 @@ namespace Belrilio.Tests.App.Start
                     s => s != null && ((DCSweepChild)s.MeasureData.Children[0]).Points.Length >= 2);
             });
 
-            Assert.True(full.StartsWith("started, started, started, finished / "), full);
+            Assert.True(full.StartsWith("started, finished / "), full);
             Sweep sweep = ReadBack("D1.belrilio");
             DCChannelPoint[] points = ((DCSweepChild)sweep.MeasureData.Children[0]).Points;
             // A reading each second (in ms) of 200 V through the instrument's 10 GOhm.
@@ -234,7 +236,7 @@ namespace Belrilio.Tests.App.Start
             Assert.All(points, p => { Assert.Equal(200, p.Voltage); Assert.Equal(2e-8, p.Current, 15); });
             Assert.True(sweep.MeasureData.IsFinished);
 
-            Assert.Contains("failed 50", stopped);
+            Assert.True(stopped.StartsWith("started, failed 50 AbortedByUser"), stopped);
             sweep = ReadBack("D2.belrilio");
             Assert.InRange(((DCSweepChild)sweep.MeasureData.Children[0]).Points.Length, 2, 5);
             Assert.False(sweep.MeasureData.IsFinished);
