@@ -66,9 +66,10 @@ namespace Belrilio.Parser.Presentation
 			label.Text = text;
 			label.AutoEllipsis = true;
 			label.Location = new Point(3, mTop + 3);
-			label.Size = new Size(width, RowHeight - 6);
+			// At least a line of the panel's font: Mono draws no text in a shorter label.
+			label.Size = new Size(width, System.Math.Max(RowHeight - 6, mPanel.Font.Height + 2));
 			mPanel.Controls.Add(label);
-			mTop += RowHeight;
+			mTop += label.Height + 6;
 			return label;
 		}
 

@@ -194,6 +194,14 @@ namespace Belrilio.ManualControl.ControlSkins
 
         public void RefreshSettings()
         {
+            // With no sweep selected (no file open) the view is emptied.
+            if (mSelectedSweep == null)
+            {
+                channelControl.SweepChild = null;
+                channelControl.Populate();
+                GenerateMeasureCurve();
+                return;
+            }
             // Setting the combo boxes and text boxes below raises their change handlers. This flag
             // makes those handlers return early, so loading a sweep does not write the file back
             // or call RefreshSelected again.
@@ -252,7 +260,7 @@ namespace Belrilio.ManualControl.ControlSkins
             mSettingsSkin.textTemperature.Text =
                 coupler.Temperature != coupler.Temperature ? "" : coupler.Temperature.ToString();
 
-            mSettingsSkin.comboAnalysisView.SelectedIndex = 0;
+            mSettingsSkin.comboAnalysisView.SelectedIndex = mSelectedChild.Type == MeasurementType.Moisture ? 2 : 0;
 
             mLoadingSettings = false;
         }
