@@ -551,7 +551,7 @@ namespace Belrilio.ManualControl.ControlSkins {
             // Setting Text raises textVoltage_TextChanged, which writes the value, rounded to two
             // decimals, back into the sweep. For example, 1000.456 is stored again as 1000.46.
             mSettingsSkin.textVoltage.Text = mSelectedSweep.MeasureSettings.MeasureTail.Amplitude.ToString("0.##");
-            mSettingsSkin.comboAnalysisView.SelectedIndex = 0;
+            mSettingsSkin.comboAnalysisView.SelectedIndex = mSelectedChild.Type == MeasurementType.DCMoisture ? 2 : 0;
         }
 
         public void PopulateMeasureSettings(MeasCapabilities capabilities) {

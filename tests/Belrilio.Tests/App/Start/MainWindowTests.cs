@@ -82,6 +82,8 @@ namespace Belrilio.Tests.App.Start
             object[] sources = { AppCore.file, AppCore.testBrowser, AppCore.measureEventRouter, AppCore.application, AppCore.stateMachineRouter,
                 AppCore.application.ConnectionHandler, typeof(ManualControl.Settings.Settings), typeof(ManualControl.Settings.SettingsControl), typeof(BelrilioFile) };
             windowParts.Add(AppCore.testBrowser.browserController);
+            // The router's hooks on the connection, which the next window's start makes again.
+            windowParts.Add(AppCore.measureEventRouter);
             Unsubscribe(windowParts, sources);
             AppCore.testBrowser.browserController = null;
             AppCore.application.MainForm = null;
@@ -94,6 +96,19 @@ namespace Belrilio.Tests.App.Start
             user.Dispose();
             instrument?.Dispose();
             Directory.Delete(dir, true);
+        }
+
+        /// <summary>The window's controls, to be taken off the shared events after the test.</summary>
+        private void Forget(Control window)
+        {
+            Stack<Control> controls = new Stack<Control>(new[] { window });
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                windowParts.Add(control);
+                foreach (Control inner in control.Controls)
+                    controls.Push(inner);
+            }
         }
 
         private static void Pump(Func<bool> until, int seconds)
@@ -159,14 +174,7 @@ namespace Belrilio.Tests.App.Start
                     AppCore.measureEventRouter.MeasStartedEvent -= started;
                     AppCore.measureEventRouter.MeasFinishedEvent -= finished;
                 }
-                Stack<Control> controls = new Stack<Control>(new[] { window });
-                while (controls.Count > 0)
-                {
-                    Control control = controls.Pop();
-                    windowParts.Add(control);
-                    foreach (Control inner in control.Controls)
-                        controls.Push(inner);
-                }
+                Forget(window);
                 window.Close();
             }
 
@@ -176,6 +184,45 @@ namespace Belrilio.Tests.App.Start
             Assert.Equal(1e-9, Belrilio.Math.Formulas.CalculateCFromZ(child.Points[3].Frequency, child.Points[3].Z), 11);
             Assert.True(events.SequenceEqual(new[] { "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
 
+        }
+
+        [Fact]
+        public void EachAnalysisChoiceOfAFrequencyAndADcSweepHasASkinAndClosingTheLastFileShowsNoErrorBox()
+        {
+            using (MainForm window = new MainForm())
+            {
+                window.Show();
+                Pump(() => false, 1);
+                var choices = new Dictionary<MeasurementType, MeasurementType[]>
+                {
+                    { MeasurementType.Moisture, new[] { MeasurementType.DFR, MeasurementType.ITC1, MeasurementType.Moisture } },
+                    { MeasurementType.DC, new[] { MeasurementType.DC, MeasurementType.DCITC1, MeasurementType.DCMoisture } },
+                };
+                foreach (var choice in choices)
+                {
+                    BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, choice.Key + ".belrilio") };
+                    ISweepCreator creator = SweepFactory.GetCreator(choice.Key);
+                    Sweep sweep = creator.CreateSweepInstance();
+                    creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
+                    file.TestObject.Sequence.SweepList.Add(sweep);
+                    file.Write();
+                    Assert.True(AppCore.file.Open(file.FileName));
+                    Pump(() => false, 1);
+                    for (int i = 0; i < 3; i++)
+                    {
+                        ((ComboBox)window.Controls.Find("settingsHostPanel", true)[0].Controls.Find("comboAnalysisView", true)[0]).SelectedIndex = i;
+                        Pump(() => false, 1);
+                        Assert.Equal(choice.Value[i], AppCore.testBrowser.browserController.SelectedNode.SelectedChild.Type);
+                    }
+                    Assert.Equal(choice.Value[2], BelrilioFile.Read(file.FileName).TestObject.Sequence.SweepList[0].MeasureData.Children[0].Type);
+                }
+                foreach (BelrilioFile file in AppCore.testBrowser.browserController.Files.Select(f => f.File).ToArray())
+                    AppCore.file.Close(file);
+                Pump(() => false, 1);
+                Forget(window);
+                window.Close();
+            }
+            Assert.DoesNotContain(answered, box => box == "Invalid Skin" || box.StartsWith("Failed"));
         }
     }
 }
