@@ -85,6 +85,8 @@ namespace Belrilio.Tests.App.Start
             object[] sources = { AppCore.file, AppCore.testBrowser, AppCore.measureEventRouter, AppCore.application, AppCore.stateMachineRouter,
                 AppCore.application.ConnectionHandler, typeof(ManualControl.Settings.Settings), typeof(ManualControl.Settings.SettingsControl), typeof(BelrilioFile) };
             windowParts.Add(AppCore.testBrowser.browserController);
+            // The router's hooks on the connection, which the next window's start makes again.
+            windowParts.Add(AppCore.measureEventRouter);
             Unsubscribe(windowParts, sources);
             AppCore.testBrowser.browserController = null;
             AppCore.application.MainForm = null;
@@ -99,6 +101,19 @@ namespace Belrilio.Tests.App.Start
             Directory.Delete(dir, true);
         }
 
+        /// <summary>The window's controls, to be taken off the shared events after the test.</summary>
+        private void Forget(Control window)
+        {
+            Stack<Control> controls = new Stack<Control>(new[] { window });
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                windowParts.Add(control);
+                foreach (Control inner in control.Controls)
+                    controls.Push(inner);
+            }
+        }
+
         private static void Pump(Func<bool> until, int seconds)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -109,8 +124,15 @@ namespace Belrilio.Tests.App.Start
             }
         }
 
-        [Fact]
-        public void TheMainWindowMeasuresASweepAgainstTheInstrumentIntoItsFile()
+        private static void Click(MainForm window, string handler)
+        {
+            typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The program's window, connected to the instrument, as work finds it; closed afterwards.
+        /// </summary>
+        private void InWindow(Action<MainForm> work)
         {
             for (int tries = 0; instrument == null; tries++)
             {
@@ -124,35 +146,11 @@ namespace Belrilio.Tests.App.Start
             SettingsManager.UserSettings.Set("General", "Generator", "Internal200vpeak");
             SettingsManager.UserSettings.Set("General", "BetaRelease", "false");
             SettingsManager.UserSettings.Set("Connection", "MulticastIP", "127.0.0.1");
-            List<string> events = new List<string>();
-            EventHandler<SoltaVia.MeasStartedEventArgs> started = (s, e) => events.Add("started");
-            EventHandler<SoltaVia.MeasFinishedEventArgs> finished = (s, e) => events.Add("finished");
-
-            AppCore.measureEventRouter.MeasFailedEvent += (s, e) => events.Add("failed " + e.ErrorNumber + " " + e.ErrorName + " " + e.ErrorInfo);
-            AppCore.measureEventRouter.MeasStartedEvent += started;
-            AppCore.measureEventRouter.MeasFinishedEvent += finished;
-            // The measurement info view's gains while measuring (r8: 140 V through 10 GOhm).
-            var info = new ManualControl.MeasInfo.MeasInfoController();
-            List<string> gains = new List<string>();
-            AppCore.measureEventRouter.MeasInfoEvent += (s, e) => gains.Add(info.EM1Gain);
             using (MainForm window = new MainForm())
             {
                 window.Show();
                 Pump(() => false, 1);
                 Assert.True(window.Visible);
-
-                // A file with a DFR sweep down to 10 Hz.
-                BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, "T1.belrilio") };
-                ISweepCreator creator = SweepFactory.GetCreator(MeasurementType.DFR);
-                Sweep sweep = creator.CreateSweepInstance();
-                sweep.MeasureSettings.Config = MeasureSettings.Configuration.GSTg1;
-                sweep.MeasureData.DataProcessor.SettingsChanged();
-                creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
-                ((DFRSettings)sweep.Settings).StopFrequency = 10;
-                file.TestObject.Sequence.SweepList.Add(sweep);
-                file.Write();
-                Assert.True(AppCore.file.Open(file.FileName));
-
                 AppCore.application.ConnectionHandler.Connect(window);
                 Assert.True(AppCore.application.ConnectionHandler.IsConnected);
                 // A reconnect, the first link's close reaching the program late, as when its reader wakes.
@@ -162,16 +160,77 @@ namespace Belrilio.Tests.App.Start
                 typeof(Connection).GetMethod("OnMediaClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { null });
                 Assert.All(dialogs, d => Assert.True(d.IsDisposed));
 
-                try
+                work(window);
+
+                Forget(window);
+                window.Close();
+            }
+        }
+
+        /// <summary>
+        /// Opens a file name with the sweep that the creator of type makes in config (then setup), and runs
+        /// it with the start button until it finishes; the stop button is pressed once stop says
+        /// so of the measuring sweep. Gives the measurement events and the message boxes answered.
+        /// </summary>
+        private string Measure(MainForm window, string name, MeasurementType type, MeasureSettings.Configuration config, Action<Sweep> setup, Func<Sweep, bool> stop)
+        {
+            BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, name) };
+            ISweepCreator creator = SweepFactory.GetCreator(type);
+            Sweep sweep = creator.CreateSweepInstance();
+            sweep.MeasureSettings.Config = config;
+            sweep.MeasureData.DataProcessor.SettingsChanged();
+            creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
+            setup(sweep);
+            file.TestObject.Sequence.SweepList.Add(sweep);
+            file.Write();
+            Assert.True(AppCore.file.Open(file.FileName));
+
+            List<string> events = new List<string>();
+            EventHandler<SoltaVia.MeasStartedEventArgs> started = (s, e) => events.Add("started");
+            EventHandler<SoltaVia.MeasFinishedEventArgs> finished = (s, e) => events.Add("finished");
+            EventHandler<SoltaVia.MeasFailedEventArgs> failed = (s, e) => events.Add("failed " + e.ErrorNumber + " " + e.ErrorName + " " + e.ErrorInfo);
+            AppCore.measureEventRouter.MeasFailedEvent += failed;
+            AppCore.measureEventRouter.MeasStartedEvent += started;
+            AppCore.measureEventRouter.MeasFinishedEvent += finished;
+            try
+            {
+                Click(window, "btnStartStartable_Click");
+                bool stopping = false;
+                Pump(() =>
                 {
-                    typeof(MainForm).GetMethod("btnStartStartable_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
-                    Pump(() => events.Contains("finished"), 60);
-                }
-                finally
-                {
-                    AppCore.measureEventRouter.MeasStartedEvent -= started;
-                    AppCore.measureEventRouter.MeasFinishedEvent -= finished;
-                }
+                    if (!stopping && (stopping = stop(AppCore.file.MeasuringNode?.Sweep)))
+                        Click(window, "btnStartStoppable_Click");
+                    return events.Contains("finished");
+                }, 60);
+            }
+            finally
+            {
+                AppCore.measureEventRouter.MeasFailedEvent -= failed;
+                AppCore.measureEventRouter.MeasStartedEvent -= started;
+                AppCore.measureEventRouter.MeasFinishedEvent -= finished;
+            }
+            return string.Join(", ", events) + " / boxes: " + string.Join(", ", answered);
+        }
+
+        private Sweep ReadBack(string name)
+        {
+            return BelrilioFile.Read(Path.Combine(dir, name)).TestObject.Sequence.SweepList[0];
+        }
+
+        [Fact]
+        public void TheMainWindowMeasuresASweepAgainstTheInstrumentIntoItsFile()
+        {
+            string events = null;
+            // The measurement info view's gains while measuring (r8: 140 V through 10 GOhm).
+            var info = new ManualControl.MeasInfo.MeasInfoController();
+            List<string> gains = new List<string>();
+            EventHandler<SoltaVia.MeasInfoEventArgs> measInfo = (s, e) => gains.Add(info.EM1Gain);
+            AppCore.measureEventRouter.MeasInfoEvent += measInfo;
+            // A file with a DFR sweep in GSTg1 down to 10 Hz.
+            InWindow(window =>
+            {
+                events = Measure(window, "T1.belrilio", MeasurementType.DFR, MeasureSettings.Configuration.GSTg1, s => ((DFRSettings)s.Settings).StopFrequency = 10, s => false);
+                AppCore.measureEventRouter.MeasInfoEvent -= measInfo;
                 Assert.NotEmpty(gains);
                 Assert.All(gains, g => Assert.StartsWith("r8 c", g));
                 // The oscilloscope's voltage and current traces swing both ways.
@@ -182,23 +241,78 @@ namespace Belrilio.Tests.App.Start
                 Control diagram = window.Controls.Find("diagramControl1", true)[0];
                 typeof(DiagramControl).GetMethod("OnViewClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, new object[] { diagram.Controls.Find("btnTable", true)[0], EventArgs.Empty });
                 Assert.Matches(@"UST1\s+---\s+---\s+1\.0 nF", diagram.Controls.Find("textTable", true)[0].Text);
-                Stack<Control> controls = new Stack<Control>(new[] { window });
-                while (controls.Count > 0)
-                {
-                    Control control = controls.Pop();
-                    windowParts.Add(control);
-                    foreach (Control inner in control.Controls)
-                        controls.Push(inner);
-                }
-                window.Close();
-            }
+            });
 
-            Assert.True(events.SequenceEqual(new[] { "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
-            DFRSweepChild child = (DFRSweepChild)BelrilioFile.Read(Path.Combine(dir, "T1.belrilio")).TestObject.Sequence.SweepList[0].MeasureData.Children[0];
+            Assert.True(events.StartsWith("started, finished / "), events);
+            DFRSweepChild child = (DFRSweepChild)ReadBack("T1.belrilio").MeasureData.Children[0];
             Assert.Equal(new[] { 1000.0, 470, 220, 110, 70, 40, 20, 10 }, child.Points.Select(p => p.Frequency));
             Assert.Equal(1e-9, Belrilio.Math.Formulas.CalculateCFromZ(child.Points[3].Frequency, child.Points[3].Z), 11);
-            Assert.True(events.SequenceEqual(new[] { "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
+        }
 
+        [Fact]
+        public void TheMainWindowMeasuresPdcSweepsOverTheirStopTimeOrUntilStopped()
+        {
+            string full = null, stopped = null;
+            InWindow(window =>
+            {
+                // PDC with its shortest stop time, run to the end; PDC-ITC1 with the longest, stopped
+                // after two readings.
+                full = Measure(window, "D1.belrilio", MeasurementType.DC, MeasureSettings.Configuration.UST1, s => ((DCSettings)s.Settings).StopTime = 10, s => false);
+                stopped = Measure(window, "D2.belrilio", MeasurementType.DCITC1, MeasureSettings.Configuration.UST1, s => ((DCSettings)s.Settings).StopTime = 10000,
+                    s => s != null && ((DCSweepChild)s.MeasureData.Children[0]).Points.Length >= 2);
+            });
+
+            Assert.True(full.StartsWith("started, finished / "), full);
+            Sweep sweep = ReadBack("D1.belrilio");
+            DCChannelPoint[] points = ((DCSweepChild)sweep.MeasureData.Children[0]).Points;
+            // A reading each second (in ms) of 200 V through the instrument's 10 GOhm.
+            Assert.Equal(Enumerable.Range(1, 10).Select(t => t * 1000.0), points.Select(p => p.Time));
+            Assert.All(points, p => { Assert.Equal(200, p.Voltage); Assert.Equal(2e-8, p.Current, 15); });
+            Assert.True(sweep.MeasureData.IsFinished);
+
+            Assert.True(stopped.StartsWith("started, failed 50 AbortedByUser"), stopped);
+            sweep = ReadBack("D2.belrilio");
+            Assert.InRange(((DCSweepChild)sweep.MeasureData.Children[0]).Points.Length, 2, 5);
+            Assert.False(sweep.MeasureData.IsFinished);
+        }
+
+        [Fact]
+        public void EachAnalysisChoiceOfAFrequencyAndADcSweepHasASkinAndClosingTheLastFileShowsNoErrorBox()
+        {
+            using (MainForm window = new MainForm())
+            {
+                window.Show();
+                Pump(() => false, 1);
+                var choices = new Dictionary<MeasurementType, MeasurementType[]>
+                {
+                    { MeasurementType.Moisture, new[] { MeasurementType.DFR, MeasurementType.ITC1, MeasurementType.Moisture } },
+                    { MeasurementType.DC, new[] { MeasurementType.DC, MeasurementType.DCITC1, MeasurementType.DCMoisture } },
+                };
+                foreach (var choice in choices)
+                {
+                    BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, choice.Key + ".belrilio") };
+                    ISweepCreator creator = SweepFactory.GetCreator(choice.Key);
+                    Sweep sweep = creator.CreateSweepInstance();
+                    creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
+                    file.TestObject.Sequence.SweepList.Add(sweep);
+                    file.Write();
+                    Assert.True(AppCore.file.Open(file.FileName));
+                    Pump(() => false, 1);
+                    for (int i = 0; i < 3; i++)
+                    {
+                        ((ComboBox)window.Controls.Find("settingsHostPanel", true)[0].Controls.Find("comboAnalysisView", true)[0]).SelectedIndex = i;
+                        Pump(() => false, 1);
+                        Assert.Equal(choice.Value[i], AppCore.testBrowser.browserController.SelectedNode.SelectedChild.Type);
+                    }
+                    Assert.Equal(choice.Value[2], BelrilioFile.Read(file.FileName).TestObject.Sequence.SweepList[0].MeasureData.Children[0].Type);
+                }
+                foreach (BelrilioFile file in AppCore.testBrowser.browserController.Files.Select(f => f.File).ToArray())
+                    AppCore.file.Close(file);
+                Pump(() => false, 1);
+                Forget(window);
+                window.Close();
+            }
+            Assert.DoesNotContain(answered, box => box == "Invalid Skin" || box.StartsWith("Failed"));
         }
     }
 }
