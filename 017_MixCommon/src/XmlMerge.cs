@@ -6,7 +6,8 @@ namespace MixCommon
 	public static class XmlMerge
 	{
 		/// <summary>
-		/// Adds to doc the elements, attributes and texts that defaults has and doc lacks. The n-th
+		/// Adds to doc the elements, attributes and texts that defaults has and doc lacks. A child
+		/// element with an n attribute matches the one of that name and n in doc; otherwise the n-th
 		/// child element of a name matches the n-th of that name in doc. With overwrite, the
 		/// attributes and texts of defaults also replace those doc has.
 		/// </summary>
@@ -48,9 +49,11 @@ namespace MixCommon
 						index++;
 				}
 				XmlElement match = null;
+				string n = child.GetAttribute("n");
 				foreach (XmlNode other in target.ChildNodes)
 				{
-					if (other is XmlElement && other.Name == child.Name && index-- == 0)
+					if (other is XmlElement && other.Name == child.Name
+							&& (n.Length > 0 ? ((XmlElement)other).GetAttribute("n") == n : index-- == 0))
 					{
 						match = (XmlElement)other;
 						break;
