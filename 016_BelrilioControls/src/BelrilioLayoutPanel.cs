@@ -47,6 +47,9 @@ namespace Belrilio.Controls
                 Control c = Controls[i];
                 if (!c.Visible)
                     continue;
+                // The panel places its children itself; a Fill child would be docked over the stack.
+                if (c.Dock == DockStyle.Fill)
+                    c.Dock = DockStyle.None;
                 Padding m = c.Margin;
                 if (mOrientation == Orientation.Vertical)
                 {
