@@ -227,6 +227,20 @@ namespace Belrilio300.DataTypes
         {
             return mNr;
         }
+
+        /// <summary>
+        /// The frequency factor that moves a measurement from one temperature to another for the
+        /// selected insulation type.
+        /// </summary>
+        public static double CompensationFactor(double fromTemperature, double toTemperature)
+        {
+            // Arrhenius shift from the measured temperature to the target. The ActivationEnergy is
+            // in eV, and 1.6022e-19 / 1.3809e-23 ≈ 11603 converts it to kelvin. Example: 1 eV, 40
+            // °C to 20 °C gives exp(-11603 × (1/293.15 - 1/313.15)) = exp(-2.53) ≈ 0.080. Equal
+            // temperatures give exactly 1, and a measurement colder than the target gives a factor
+            // above 1.
+            return System.Math.Exp(-Items[GetSelectedInsulationType()].ActivationEnergy * 1.6022e-19 / 1.3809e-23 * (1 / (273.15 + toTemperature) - 1 / (273.15 + fromTemperature)));
+        }
         // END TAGGING //
         public static Coolant1[] GetCoolant1ByType(string type)
         {

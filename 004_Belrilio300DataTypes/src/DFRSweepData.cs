@@ -131,19 +131,37 @@ namespace Belrilio300.DataTypes
         /// </summary>
         public override bool Export(string fileName, int exportIndex, string childName)
         {
+            return Write(fileName, exportIndex, childName, false);
+        }
+
+        /// <summary>
+        /// Writes what the ITC1 graph shows of the named channel: each frequency moved to its
+        /// 20 °C equivalent from the channel's MODS temperature, C', C'', %DF and %PF.
+        /// </summary>
+        public override bool ExportITC1(string fileName, int exportIndex, string childName, string ITC1)
+        {
+            return Write(fileName, exportIndex, childName, true);
+        }
+
+        private bool Write(string fileName, int exportIndex, string childName, bool itc1)
+        {
             DFRSweepChild child = Children.OfType<DFRSweepChild>().FirstOrDefault(c => c.Name == childName);
             if (child == null || exportIndex < 1 || exportIndex > 2)
                 return false;
             string separator = exportIndex == 1 ? "\t" : ",";
             System.Globalization.CultureInfo invariant = System.Globalization.CultureInfo.InvariantCulture;
+            double factor = itc1 ? Coolant1s.CompensationFactor(((MatchSettings)child.GetGeneric("MODS", MatchSettings.CreateDefault())).Temperature, 20) : 1;
             using (System.IO.StreamWriter writer = new System.IO.StreamWriter(fileName))
             {
-                writer.WriteLine(string.Join(separator, "Frequency (Hz)", "C' (F)", "C'' (F)", "tan delta"));
+                writer.WriteLine(itc1 ? string.Join(separator, "Frequency at 20 °C (Hz)", "C' (F)", "C'' (F)", "DF (%)", "PF (%)")
+                    : string.Join(separator, "Frequency (Hz)", "C' (F)", "C'' (F)", "tan delta"));
                 foreach (DFRMeasPoint point in child.Points.OrderByDescending(p => p.Frequency))
                 {
                     Belrilio.Math.Complex c = Belrilio.Math.Formulas.CalculateComplexCFromZ(point.Frequency, point.Z);
-                    writer.WriteLine(string.Join(separator, point.Frequency.ToString("R", invariant), c.Imag.ToString("R", invariant),
-                        c.Real.ToString("R", invariant), Belrilio.Math.Formulas.CalculateTanDeltaFromComplexC(c).ToString("R", invariant)));
+                    double tanDelta = Belrilio.Math.Formulas.CalculateTanDeltaFromComplexC(c);
+                    string values = string.Join(separator, (point.Frequency * factor).ToString("R", invariant), c.Imag.ToString("R", invariant),
+                        c.Real.ToString("R", invariant), (itc1 ? tanDelta * 100 : tanDelta).ToString("R", invariant));
+                    writer.WriteLine(itc1 ? values + separator + (Belrilio.Math.Formulas.CalculatePowerFactorFromComplexC(c) * 100).ToString("R", invariant) : values);
                 }
             }
             return true;

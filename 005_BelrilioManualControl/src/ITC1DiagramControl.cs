@@ -621,14 +621,7 @@ namespace Belrilio.ManualControl
             // The insulation type comes from shared selection state that the call above may have
             // changed. The same data can therefore get a different factor depending on which
             // channel is selected in the test browser.
-            int selectedTyp = Coolant1s.GetSelectedInsulationType();
-
-            // Arrhenius shift from the measured temperature to the target. The ActivationEnergy is
-            // in eV, and 1.6022e-19 / 1.3809e-23 ≈ 11603 converts it to kelvin. Example: 1 eV, 40
-            // °C to 20 °C gives exp(-11603 × (1/293.15 - 1/313.15)) = exp(-2.53) ≈ 0.080. Equal
-            // temperatures give exactly 1, and a measurement colder than the target gives a factor
-            // above 1.
-            return System.Math.Exp(-Coolant1s.Items[selectedTyp].ActivationEnergy * 1.6022e-19 / 1.3809e-23 * (1 / (273.15 + toTemperature) - 1 / (273.15 + fromTemperature)));
+            return Coolant1s.CompensationFactor(fromTemperature, toTemperature);
         }
 
         private static double GetFrequencyDependingOnTemperature(double measuredFrequency, double fromTemperature)
