@@ -460,6 +460,7 @@ namespace Belrilio.ManualControl
 			this.tabNameplate.Text = "Nameplate";
 			this.objectDataControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.objectDataControl1.Name = "objectDataControl1";
+			this.objectDataControl1.ReadOnly = true;
 			// 
 			// tabPageHookUp: the hook-up of the selected test, its picture and the sense lead note
 			// 

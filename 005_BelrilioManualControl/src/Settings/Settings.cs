@@ -407,7 +407,6 @@ namespace Belrilio.ManualControl.Settings
         /// <summary>
         /// The file namning format for Report output file.
         /// See <see cref="FileNaming"/> for details.
-        /// Note that this is NOT implemented at this time.
         /// </summary>
         public static event System.EventHandler<StringEventArgs> FileNamingFormatChanged;
         public static string FileNamingFormat
@@ -1004,6 +1003,7 @@ namespace Belrilio.ManualControl.Settings
             ReportLogoFilename = Jalrera.Settings.SettingsManager.UserSettings.Get("Report", "ReportLogoFilename", "");
             ReportGraphGeneral = bool.Parse(Jalrera.Settings.SettingsManager.UserSettings.Get("Report", "ReportGraphGeneral", "true"));
             ReportGraphItc1 = bool.Parse(Jalrera.Settings.SettingsManager.UserSettings.Get("Report", "ReportGraphItc1", "true"));
+            FileNamingFormat = Jalrera.Settings.SettingsManager.UserSettings.Get("Report", "FileNamingFormat", fileNamingFormat.Value);
         }
 
         /// <summary>
@@ -1099,6 +1099,7 @@ namespace Belrilio.ManualControl.Settings
             Jalrera.Settings.SettingsManager.UserSettings.Set("Report", "ReportLogoFilename", ReportLogoFilename);
             Jalrera.Settings.SettingsManager.UserSettings.Set("Report", "ReportGraphGeneral", ReportGraphGeneral.ToString());
             Jalrera.Settings.SettingsManager.UserSettings.Set("Report", "ReportGraphItc1", ReportGraphItc1.ToString());
+            Jalrera.Settings.SettingsManager.UserSettings.Set("Report", "FileNamingFormat", FileNamingFormat);
 
 
             Jalrera.Settings.SettingsManager.UserSettings.Save();

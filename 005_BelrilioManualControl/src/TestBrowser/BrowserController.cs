@@ -141,8 +141,10 @@ namespace Belrilio.ManualControl.TestBrowser
             var oldIndex = File.TestObject.Sequence.SweepList.IndexOf(nodeController.Sweep);
             File.TestObject.Sequence.SweepList.RemoveAt(oldIndex);
             File.TestObject.Sequence.SweepList.Insert(newIndex, nodeController.Sweep);
-            // Every reorder is saved to disk straight away; the node list itself is not reordered
-            // here.
+            // The node list follows, as deleting a test selects its neighbour by index.
+            Nodes.Remove(nodeController);
+            Nodes.Insert(newIndex, nodeController);
+            // Every reorder is saved to disk straight away.
             File.Write();
         }
         internal NodeController InsertSweepAfter(Belrilio300.DataTypes.Sweep index, Belrilio300.DataTypes.Sweep sweep)

@@ -22,6 +22,7 @@ namespace Belrilio.ManualControl.Nameplate.Dirana
 
         public DiranaImportSkin()
         {
+            Width = 406;
             labelFile.SetBounds(6, 12, 300, 20);
             labelFile.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             btnImport.Text = "Import";

@@ -171,7 +171,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
 						// check_MouseClick use it to find the row.
 						channel.check.Tag = i;
 						channel.check.Click += CheckChanged;
-						channel.check.MouseClick += check_MouseClick;
+						channel.check.MouseUp += check_MouseClick;
 
 						channel.label.AutoSize = false;
 						channel.label.BackColor = Color.Transparent;

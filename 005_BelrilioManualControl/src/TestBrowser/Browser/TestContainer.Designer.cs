@@ -181,7 +181,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link1.TabIndex = 1;
             this.link1.TabStop = true;
             this.link1.Text = "Empty";
-            this.link1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link1.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -212,7 +212,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link2.TabIndex = 2;
             this.link2.TabStop = true;
             this.link2.Text = "Empty";
-            this.link2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link2.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -243,7 +243,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link3.TabIndex = 3;
             this.link3.TabStop = true;
             this.link3.Text = "Empty";
-            this.link3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link3.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -274,7 +274,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link4.TabIndex = 4;
             this.link4.TabStop = true;
             this.link4.Text = "Empty";
-            this.link4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link4.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link4.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -305,7 +305,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link5.TabIndex = 5;
             this.link5.TabStop = true;
             this.link5.Text = "Empty";
-            this.link5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link5.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link5.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -336,7 +336,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link6.TabIndex = 6;
             this.link6.TabStop = true;
             this.link6.Text = "Empty";
-            this.link6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link6.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link6.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -367,7 +367,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link7.TabIndex = 7;
             this.link7.TabStop = true;
             this.link7.Text = "Empty";
-            this.link7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link7.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link7.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -398,7 +398,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link8.TabIndex = 8;
             this.link8.TabStop = true;
             this.link8.Text = "Empty";
-            this.link8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link8.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link8.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -429,7 +429,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link9.TabIndex = 9;
             this.link9.TabStop = true;
             this.link9.Text = "Empty";
-            this.link9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link9.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link9.Resize += new System.EventHandler(this.OnLinkResize);
             // 
@@ -461,7 +461,7 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
             this.link10.TabIndex = 10;
             this.link10.TabStop = true;
             this.link10.Text = "Empty";
-            this.link10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.link10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.link10.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             this.link10.Resize += new System.EventHandler(this.OnLinkResize);
             // 
