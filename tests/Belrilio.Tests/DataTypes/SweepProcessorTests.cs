@@ -84,6 +84,29 @@ namespace Belrilio.Tests.DataTypes
             }
         }
 
+        [Fact]
+        public void AnItc1ExportWritesTheChannelAsTheItc1GraphShowsItAt20C()
+        {
+            DataFiles.Start();
+            Coolant1s.SetSelectedInsulationType(0);
+            var sweep = new Sweep(MeasurementType.ITC1, Settings(MeasureSettings.Configuration.UST1, "100"), new DFRSweepData(), new DFRSettings());
+            sweep.MeasureData.DataProcessor.AddMeasurementData(new FDSMeasPoint { Index = 1, Frequency = 100, Z1 = Formulas.CalculateZFromTanDeltaC(100, 1e-9, 0.01) });
+            SweepChild child = sweep.MeasureData.Children[0];
+            ((MatchSettings)child.GetGeneric("MODS", MatchSettings.CreateDefault())).Temperature = 40;
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                Assert.True(sweep.MeasureData.ExportITC1(file, 2, child.Name, "ITC1"));
+                double[] row = System.IO.File.ReadAllLines(file)[1].Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                // 0.9 eV from 40 °C to 20 °C moves 100 Hz to about 10.28 Hz; 1 %DF, 0.99995 %PF.
+                Assert.Equal(new[] { 10.279514, 1e-9, 1e-11, 1, 0.99995 }, row, new Tolerance());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
         private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
         {
             public bool Equals(double a, double b) { return System.Math.Abs(a - b) <= 1e-6 * System.Math.Abs(b); }

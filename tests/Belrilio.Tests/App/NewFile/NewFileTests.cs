@@ -8,6 +8,7 @@ using Belrilio.ManualControl.Nameplate.Dirana;
 using Belrilio.ManualControl.NewFile;
 using Belrilio.ManualControl.NewSweep;
 using Belrilio.ManualControl.TestBrowser;
+using Belrilio.ManualControl.TestBrowser.Browser;
 using Belrilio300.DataTypes;
 using Ionic.Zip;
 using Xunit;
@@ -220,6 +221,54 @@ namespace Belrilio.Tests.App.NewFile
             TwoWindingTransformer t = (TwoWindingTransformer)read.GetSubNameplate("TwoWindingTransformer");
             Assert.Equal("T2", t.Designation);
             Assert.Equal("40", t.MVA);
+        }
+
+        [Fact]
+        public void DeletingATestAfterAReorderSelectsTheTestThatTookItsPlace()
+        {
+            BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, "order.belrilio") };
+            Sweep[] sweeps = Enumerable.Range(0, 3).Select(i => new Sweep(MeasurementType.DFR, new MeasureSettings(), new DFRSweepData(), new DFRSettings())).ToArray();
+            foreach (Sweep sweep in sweeps)
+                file.TestObject.Sequence.SweepList.Add(sweep);
+            file.Write();
+            AppCore.testBrowser.browserController = new BrowserController(new TestContainer());
+            AppCore.file.Open(file);
+            FileController opened = AppCore.testBrowser.browserController.Files.Last();
+
+            // The last test dropped at the top, as the file node reports a drag.
+            typeof(FileController).GetMethod("View_TestNodeIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(opened, new object[] { opened.View, new TestNodeIndexChanged(opened.Nodes[2].View, 0) });
+            NodeController deleted = opened.Nodes.Single(n => n.Sweep == sweeps[0]);
+            deleted.View.Selected = true;
+            NewFileSetup.WithDialog(box => NewFileSetup.All(box).OfType<Button>().First(b => b.Text == "Yes").PerformClick(), deleted.View.Delete);
+
+            Assert.Equal(new[] { sweeps[2], sweeps[1] }, file.TestObject.Sequence.SweepList);
+            Assert.True(opened.Nodes.Single(n => n.Sweep == sweeps[1]).View.Selected);
+        }
+
+        [Fact]
+        public void TheDiranaImportButtonLiesInsideTheNameplateView()
+        {
+            Belrilio300.DataTypes.Nameplate nameplate = new BelrilioFile().TestObject.Nameplate;
+            nameplate.SubNameplates.Add("DiranaSubNameplate", new DiranaSubNameplate { Nameplate = nameplate });
+            using (ObjectDataForm form = new ObjectDataForm(nameplate))
+            {
+                form.UpdateBindings();
+                Button import = NewFileSetup.All(form).OfType<Button>().First(b => b.Text == "Import");
+                Assert.InRange(import.Right, import.Width, import.Parent.ClientSize.Width);
+            }
+        }
+
+        [Fact]
+        public void TheShippedTemplatesAreListedWithoutAnErrorEntry()
+        {
+            using (MultipleSweepsControl templates = new MultipleSweepsControl())
+            {
+                templates.SearchPath = Path.Combine(NewFileSetup.Dir, "..", "..", "..", "..", "005_BelrilioManualControl", "data", "Templates");
+                TreeNode template = NewFileSetup.Find<TreeView>(templates, "treeTemplates").Nodes[0].Nodes.Cast<TreeNode>().Single();
+                Assert.Equal("Two winding transformer", template.Text);
+                Assert.Equal(3, BelrilioFile.Read((string)template.Tag).TestObject.Sequence.SweepList.Count);
+            }
         }
 
         private string DiranaExport()

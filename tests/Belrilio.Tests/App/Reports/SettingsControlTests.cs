@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Belrilio.ManualControl.Settings;
 using Jalrera.Settings;
@@ -35,6 +36,38 @@ namespace Belrilio.Tests.App.Reports
                     AppSettings.OscilloscopeChanged -= handler;
                     check.Checked = before;
                 }
+            }
+        }
+
+        [Fact]
+        public void TheFileNamingFormatIsKeptBySaveAndLoad()
+        {
+            string before = AppSettings.FileNamingFormat;
+            try
+            {
+                AppSettings.FileNamingFormat = "{designation} kept";
+                AppSettings.Save();
+                AppSettings.FileNamingFormat = before;
+                AppSettings.Load();
+                Assert.Equal("{designation} kept", AppSettings.FileNamingFormat);
+            }
+            finally
+            {
+                AppSettings.FileNamingFormat = before;
+                AppSettings.Save();
+            }
+        }
+
+        [Fact]
+        public void TheDfPfLimitsEditorShowsItsSectionsOneBelowTheOther()
+        {
+            Belrilio.Tests.DataTypes.DataFiles.Start();
+            using (EditAnalysisForm1 form = new EditAnalysisForm1())
+            {
+                form.Show();
+                Control[] sections = new[] { "belrilioSquare2", "squareDFPF2", "belrilioSquare4" }.Select(n => form.Controls.Find(n, true)[0]).ToArray();
+                Assert.True(sections[0].Bottom <= sections[1].Top && sections[1].Bottom <= sections[2].Top,
+                    string.Join(", ", sections.Select(c => c.Bounds.ToString())));
             }
         }
     }

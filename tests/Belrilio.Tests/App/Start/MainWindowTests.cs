@@ -159,6 +159,14 @@ namespace Belrilio.Tests.App.Start
                     AppCore.measureEventRouter.MeasStartedEvent -= started;
                     AppCore.measureEventRouter.MeasFinishedEvent -= finished;
                 }
+                // The Nameplate tab only shows; a right click on the test's colour square recolours it.
+                Assert.True(((TextBox)window.Controls.Find("objectDataControl1", true)[0].Controls.Find("textCompany", true)[0]).ReadOnly);
+                Control check = AppCore.testBrowser.browserController.Files.Last().Nodes[0].View[0].check;
+                NewFile.NewFileSetup.WithDialog(colors =>
+                {
+                    ((ColorDialog)typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic).GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(colors)).Color = System.Drawing.Color.Green;
+                    NewFile.NewFileSetup.All(colors).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                }, () => typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(check, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) }));
                 Stack<Control> controls = new Stack<Control>(new[] { window });
                 while (controls.Count > 0)
                 {
@@ -174,6 +182,7 @@ namespace Belrilio.Tests.App.Start
             DFRSweepChild child = (DFRSweepChild)BelrilioFile.Read(Path.Combine(dir, "T1.belrilio")).TestObject.Sequence.SweepList[0].MeasureData.Children[0];
             Assert.Equal(new[] { 1000.0, 470, 220, 110, 70, 40, 20, 10 }, child.Points.Select(p => p.Frequency));
             Assert.Equal(1e-9, Belrilio.Math.Formulas.CalculateCFromZ(child.Points[3].Frequency, child.Points[3].Z), 11);
+            Assert.Equal(System.Drawing.Color.Green.ToArgb(), child.Color.ToArgb());
             Assert.True(events.SequenceEqual(new[] { "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
 
         }
