@@ -241,12 +241,21 @@ namespace Belrilio.Tests.App.Start
                 Control diagram = window.Controls.Find("diagramControl1", true)[0];
                 typeof(DiagramControl).GetMethod("OnViewClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, new object[] { diagram.Controls.Find("btnTable", true)[0], EventArgs.Empty });
                 Assert.Matches(@"UST1\s+---\s+---\s+1\.0 nF", diagram.Controls.Find("textTable", true)[0].Text);
+                // The Nameplate tab only shows; a right click on the test's colour square recolours it.
+                Assert.True(((TextBox)window.Controls.Find("objectDataControl1", true)[0].Controls.Find("textCompany", true)[0]).ReadOnly);
+                Control check = AppCore.testBrowser.browserController.Files.Last().Nodes[0].View[0].check;
+                NewFile.NewFileSetup.WithDialog(colors =>
+                {
+                    ((ColorDialog)typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic).GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(colors)).Color = System.Drawing.Color.Green;
+                    NewFile.NewFileSetup.All(colors).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                }, () => typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(check, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) }));
             });
 
             Assert.True(events.StartsWith("started, finished / "), events);
             DFRSweepChild child = (DFRSweepChild)ReadBack("T1.belrilio").MeasureData.Children[0];
             Assert.Equal(new[] { 1000.0, 470, 220, 110, 70, 40, 20, 10 }, child.Points.Select(p => p.Frequency));
             Assert.Equal(1e-9, Belrilio.Math.Formulas.CalculateCFromZ(child.Points[3].Frequency, child.Points[3].Z), 11);
+            Assert.Equal(System.Drawing.Color.Green.ToArgb(), child.Color.ToArgb());
         }
 
         [Fact]
