@@ -15,7 +15,8 @@ namespace SoltaVia
     /// Drives one measurement run at a time: a worker thread starts each configured part in turn,
     /// and function callbacks parse the instrument's status replies into events. measurePart holds
     /// the index of the running part, or a sentinel: -1 before the first part, -2 after an error
-    /// report, and -3 after a user abort (error 50) or a failed join.
+    /// report or a lost connection (KillFunction), and -3 after a user abort (error 50) or a
+    /// failed join.
     /// </summary>
     public class MeasureControl
     {
@@ -279,8 +280,8 @@ namespace SoltaVia
             {
                 this.function.Leave();
             }
-            // measurePart is not changed here. Disconnected in MeasFinished therefore depends on
-            // the value left by earlier events.
+            // -2 makes MeasFinished report Disconnected.
+            this.measurePart = -2;
             this.OnMeasureDone(this.function);
         }
 
@@ -1084,7 +1085,7 @@ namespace SoltaVia
 
         /// <summary>
         /// If more parts remain, the worker is only signalled to start the next one. Otherwise the
-        /// run is finished and MeasFinished reports Disconnected unless measurePart is -3.
+        /// run is finished and MeasFinished reports Disconnected only when measurePart is -2.
         /// </summary>
         void OnMeasureDone(Function fn)
         {
@@ -1106,7 +1107,7 @@ namespace SoltaVia
             EventHandler<MeasFinishedEventArgs> evt = this.MeasFinishedEvent;
             if (null != evt)
             {
-                evt(this, new MeasFinishedEventArgs() { Disconnected = this.measurePart != -3 });
+                evt(this, new MeasFinishedEventArgs() { Disconnected = this.measurePart == -2 });
             }
 
             this.function = null;

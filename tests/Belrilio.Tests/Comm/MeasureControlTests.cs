@@ -24,7 +24,7 @@ namespace Belrilio.Tests.Comm
             control.MeasDataEvent += (s, e) => { lock (points) points.AddRange(e.MeasPoint); };
             control.MeasInitPointEvent += (s, e) => initPoints.AddRange(e.points);
             control.MeasFailedEvent += (s, e) => events.Add(string.Format("failed {0} {1} {2}", e.ErrorNumber, e.ErrorName, e.ErrorInfo).Trim());
-            control.MeasFinishedEvent += (s, e) => { events.Add("finished"); finished.Set(); };
+            control.MeasFinishedEvent += (s, e) => { events.Add(e.Disconnected ? "finished disconnected" : "finished"); finished.Set(); };
         }
 
         private static MeasureSettings Settings(params MeasureSettings.MeasurePart[] parts)
@@ -97,6 +97,18 @@ namespace Belrilio.Tests.Comm
             Assert.Equal(new[] { "started 0", "failed 50 AbortedByUser", "finished" }, events);
             Assert.Single(points);
             Assert.Equal(new[] { "measurement: ZMsGe stopped" }, connection.SendQuestion("#fds.status"));
+        }
+
+        [Fact]
+        public void ALostConnectionFinishesTheRunAsDisconnected()
+        {
+            Start(Settings(Sweep("1000 0.001")));
+            for (int i = 0; i < 100 && points.Count == 0; i++)
+                Thread.Sleep(50);
+
+            control.KillFunction();
+            Assert.True(finished.WaitOne(5000));
+            Assert.Equal(new[] { "started 0", "finished disconnected" }, events);
         }
 
         [Fact]
