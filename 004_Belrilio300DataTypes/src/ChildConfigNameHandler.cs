@@ -3,7 +3,8 @@ using System.Xml.Serialization;
 namespace Belrilio300.DataTypes
 {
     /// <summary>
-    /// Names a sweep child after the measured configuration and the child's channel.
+    /// Names a sweep child after the measured configuration and the child's channel, then the
+    /// child's own text after a colon, as BushingChildNameHandler does.
     /// </summary>
     public class ChildConfigNameHandler : ChildNameHandler
     {
@@ -17,7 +18,8 @@ namespace Belrilio300.DataTypes
             {
                 if (SweepChild == null || SweepChild.SweepData == null || SweepChild.SweepData.Sweep == null)
                     return name;
-                return MeasureSettings.ConfigToNiceString(SweepChild.SweepData.Sweep.MeasureSettings.Config, Channel);
+                string text = string.IsNullOrEmpty(SweepChild.Text) ? "" : ": " + SweepChild.Text;
+                return MeasureSettings.ConfigToNiceString(SweepChild.SweepData.Sweep.MeasureSettings.Config, Channel) + text;
             }
             set { name = value; }
         }

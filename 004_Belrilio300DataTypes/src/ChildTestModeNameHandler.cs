@@ -3,8 +3,9 @@ using System.Xml.Serialization;
 namespace Belrilio300.DataTypes
 {
     /// <summary>
-    /// Names a sweep child after the label its test mode gives the child's channel (1 or 2);
-    /// without a test mode the stored name is used.
+    /// Names a sweep child after the label its test mode gives the child's channel (1 or 2), then
+    /// the child's own text after a colon, as BushingChildNameHandler does ("CH1: HV"); without a
+    /// test mode the stored name is used.
     /// </summary>
     public class ChildTestModeNameHandler : ChildNameHandler
     {
@@ -21,7 +22,8 @@ namespace Belrilio300.DataTypes
                     : MeasurementObject.ObjectFromId(sweep.ObjectTypeId).GetTestMode(sweep.Settings.TestModeId);
                 if (testMode == null)
                     return name;
-                return Channel == 2 ? testMode.channel2 : testMode.channel1;
+                string text = string.IsNullOrEmpty(SweepChild.Text) ? "" : ": " + SweepChild.Text;
+                return (Channel == 2 ? testMode.channel2 : testMode.channel1) + text;
             }
             set { name = value; }
         }

@@ -141,8 +141,8 @@ namespace Belrilio300.DataTypes
         }
 
         /// <summary>
-        /// Changes Text on the children, but IsUniqueChild tests Name, so the loop only ends once
-        /// the Name of each child is unique.
+        /// Changes Text on the children until IsUniqueChild finds each child's Name, which the name
+        /// handler builds from Text, unique.
         /// </summary>
         public void MakeUniqueText(ref Sweep sweep)
         {
