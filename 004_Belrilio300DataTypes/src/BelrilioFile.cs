@@ -87,6 +87,8 @@ namespace Belrilio300.DataTypes
                 return;
             try
             {
+                // One write at a time: measurement and match threads write the same file.
+                lock (this)
                 using (FileStream fs = new FileStream(FileName, FileMode.Create))
                 {
                     Serializer().Serialize(fs, TestObject);

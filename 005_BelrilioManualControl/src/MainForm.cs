@@ -289,7 +289,8 @@ namespace Belrilio.ManualControl
 			// OnUpdateTick timer has checked that starting is allowed.
 			panelStartBtn.SelectedPage = pageStartDisabled;
 
-			BelrilioFile.WriteFailed += OnFileWriteFailed;
+			// Writes also fail on measurement and match threads; the dialogs belong on this one.
+			BelrilioFile.WriteFailed += (file, filename) => AppCore.application.ExecuteOnUIThread(() => OnFileWriteFailed(file, filename));
 
 			// DFR and DC sweep children both take the application's match routine as their
 			// default, and this is set before any sweep is created.

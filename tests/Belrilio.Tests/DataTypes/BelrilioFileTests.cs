@@ -136,5 +136,28 @@ namespace Belrilio.Tests.DataTypes
             }
             Assert.Equal(file.FileName, failed);
         }
+
+        [Fact]
+        public void WritesOfOneFileFromTwoThreadsDoNotCollide()
+        {
+            BelrilioFile file = MakeFile();
+            int failures = 0;
+            WriteFailedHandler handler = (f, name) => { if (f == file) Interlocked.Increment(ref failures); };
+            BelrilioFile.WriteFailed += handler;
+            try
+            {
+                ThreadStart write = () => { for (int i = 0; i < 20; i++) file.Write(); };
+                Thread other = new Thread(write);
+                other.Start();
+                write();
+                other.Join();
+            }
+            finally
+            {
+                BelrilioFile.WriteFailed -= handler;
+            }
+            Assert.Equal(0, failures);
+            Assert.Equal("Grid Co", BelrilioFile.Read(file.FileName).TestObject.Nameplate.Company);
+        }
     }
 }
