@@ -29,6 +29,7 @@ namespace Belrilio300.DataTypes
 
         public MonitorSettings() : base()
         {
+            StopFrequency = 1;
             ItcTemperature = double.NaN;
         }
 

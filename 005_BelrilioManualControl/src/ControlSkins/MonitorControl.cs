@@ -697,7 +697,7 @@ namespace Belrilio.ManualControl.ControlSkins
 
         private void OnSweepUpdatedEvent(object sender, SweepUpdatedEventArgs e)
         {
-            this.PopulateGraphs();
+            if (this.selectedSweep != null) this.PopulateGraphs();
         }
 
         private void OnMeasFinishedEvent(object sender, SoltaVia.MeasFinishedEventArgs e)
@@ -1294,7 +1294,7 @@ namespace Belrilio.ManualControl.ControlSkins
 
         private void dataSourceTimer_Tick(object sender, EventArgs e)
         {
-            if (this.dataSource == null) return;
+            if (this.dataSource == null || this.selectedChild == null) return;
 
             try
             {

@@ -31,6 +31,8 @@ namespace Belrilio.ManualControl.ControlSkins.TemperatureDataSources
                 table.Controls.Add(fields[i], 1, i);
             }
             Controls.Add(table);
+            // As high as its rows, so the panel's Enable button below it stays in view.
+            table.SizeChanged += delegate { Height = table.Height; };
             Translate.TranslateControls(this);
         }
 
