@@ -27,6 +27,7 @@ namespace Belrilio.Tests.App.NewFile
             string data = Path.Combine(Dir, "..", "..", "..", "..", "005_BelrilioManualControl", "data");
             TestLeads.LoadTestLeads(Path.Combine(data, "TestLeads.xml"));
             Coolants.LoadCoolants(Path.Combine(data, "Coolants.xml"));
+            MoistureTables.LoadMoistureTables(Path.Combine(data, "MoistureTables.xml"));
             MaterialRouter.LoadMaterials(Path.Combine(data, "Materials.xml"));
             foreach (Type t in new[] { typeof(SweepChildren), typeof(MatchSettings), typeof(Belrilio.Math.Complex), typeof(Bushings),
                 typeof(GeneralSpecimen), typeof(RotatingMachine), typeof(TwoWindingTransformer), typeof(DiranaSubNameplate) })

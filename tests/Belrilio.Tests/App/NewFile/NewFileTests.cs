@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Belrilio.ManualControl;
+using Belrilio.ManualControl.ControlSkins;
 using Belrilio.ManualControl.Nameplate;
 using Belrilio.ManualControl.Nameplate.Dirana;
 using Belrilio.ManualControl.NewFile;
@@ -128,6 +130,64 @@ namespace Belrilio.Tests.App.NewFile
             }
             finally
             {
+                AppCore.file.Close(file);
+            }
+        }
+
+        private static Sweep AddSweep(BelrilioFile file, MeasurementType type, string page)
+        {
+            using (NewSweepDialog dialog = new NewSweepDialog(file.TestObject.Sequence))
+            {
+                SweepTypeControl types = NewFileSetup.Find<SweepTypeControl>(dialog, "sweepTypes");
+                types.SelectedSweepType = type;
+                Fill(NewFileSetup.Find<NewSweepControl>(types, page), "Designation", "T1");
+                Click(dialog, "btnOK_Click");
+            }
+            return file.TestObject.Sequence.SweepList.Last();
+        }
+
+        [Fact]
+        public void ATestRenamedInTheBrowserShowsItsNewName()
+        {
+            BelrilioFile file = OpenFile();
+            try
+            {
+                AddSweep(file, MeasurementType.DFR, "newSweepFreqSweep");
+                NodeController node = AppCore.testBrowser.browserController.SelectedNode;
+                string name = node.View[0].Text;
+                node.View[0].ExtraText = "HV";
+                typeof(NodeController).GetMethod("View_SweepTextChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(node, new object[] { null, new ManualControl.TestBrowser.Browser.SweepChannelEventArgs() });
+
+                Assert.Equal(name + ": HV", node.View[0].Text);
+                Assert.Equal("HV", BelrilioFile.Read(file.FileName).TestObject.Sequence.SweepList[0].MeasureData.Children[0].Text);
+            }
+            finally
+            {
+                AppCore.file.Close(file);
+            }
+        }
+
+        [Fact]
+        public void AMonitorSweepSendsTheStopFrequencyItShowsAndAnotherFileSelectedLeavesItsScreenQuiet()
+        {
+            BelrilioFile file = OpenFile();
+            IControlSkin view = new MonitorControl();
+            try
+            {
+                Sweep sweep = AddSweep(file, MeasurementType.Monitor, "newSweepMonitor");
+                view.SelectedChild = sweep.MeasureData.Children[0];
+                view.RefreshSettings();
+                Assert.Equal("1 Hz", ((MonitorSettingsControl)view.SettingsSkin).comboStopFreq.Text);
+                Assert.Equal(1, MeasureSettings.ConvertFreqList(sweep.MeasureSettings.MeasureTail.FrequencyList).Min(f => f.Frequency));
+
+                view.RegisterEvents();
+                view.SelectedChild = null;
+                AppCore.file.NotifyUpdatedSweep(file, sweep);
+            }
+            finally
+            {
+                view.UnregisterEvents();
                 AppCore.file.Close(file);
             }
         }

@@ -131,13 +131,17 @@ namespace Belrilio.Tests.App.Start
             using (MainForm window = new MainForm())
             {
                 window.Show();
+                // The test objects the program finds next to itself are those next to the tests.
+                MeasurementObject.LoadTestObjects(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestObjects"), "*.xml"));
                 Pump(() => false, 1);
                 Assert.True(window.Visible);
 
-                // A file with a DFR sweep down to 10 Hz.
+                // A file with a DFR sweep of a transformer down to 10 Hz.
                 BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, "T1.belrilio") };
                 ISweepCreator creator = SweepFactory.GetCreator(MeasurementType.DFR);
                 Sweep sweep = creator.CreateSweepInstance();
+                sweep.ObjectTypeId = "972a5ab9-3124-45d7-988b-5ff6ceae0695";
+                sweep.Settings.TestModeId = "c4f55942-57ec-4653-ba51-177dbeeec358";
                 sweep.MeasureSettings.Config = MeasureSettings.Configuration.UST1;
                 sweep.MeasureData.DataProcessor.SettingsChanged();
                 creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
@@ -149,10 +153,15 @@ namespace Belrilio.Tests.App.Start
                 AppCore.application.ConnectionHandler.Connect(window);
                 Assert.True(AppCore.application.ConnectionHandler.IsConnected);
 
+                Action<string> click = name => typeof(MainForm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
                 try
                 {
-                    typeof(MainForm).GetMethod("btnStartStartable_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                    click("btnStartStartable_Click");
                     Pump(() => events.Contains("finished"), 60);
+                    // Remake adds a copy of the measured sweep after it; Start measures the copy.
+                    click("btnStartRemake_Click");
+                    click("btnStartStartable_Click");
+                    Pump(() => events.Count(e => e == "finished") == 2, 60);
                 }
                 finally
                 {
@@ -170,11 +179,16 @@ namespace Belrilio.Tests.App.Start
                 window.Close();
             }
 
-            Assert.True(events.SequenceEqual(new[] { "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
-            DFRSweepChild child = (DFRSweepChild)BelrilioFile.Read(Path.Combine(dir, "T1.belrilio")).TestObject.Sequence.SweepList[0].MeasureData.Children[0];
+            Assert.True(events.SequenceEqual(new[] { "started", "finished", "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
+            List<Sweep> sweeps = BelrilioFile.Read(Path.Combine(dir, "T1.belrilio")).TestObject.Sequence.SweepList;
+            DFRSweepChild child = (DFRSweepChild)sweeps[0].MeasureData.Children[0];
             Assert.Equal(new[] { 1000.0, 470, 220, 110, 70, 40, 20, 10 }, child.Points.Select(p => p.Frequency));
             Assert.Equal(1e-9, Belrilio.Math.Formulas.CalculateCFromZ(child.Points[3].Frequency, child.Points[3].Z), 11);
-            Assert.True(events.SequenceEqual(new[] { "started", "finished" }), string.Join(", ", events) + " / boxes: " + string.Join(", ", answered));
+            // The normal finish ran the match.
+            Assert.NotEqual(0, ((MatchSettings)child.GetGeneric("MODS")).C0);
+            DFRSweepChild copy = (DFRSweepChild)sweeps[1].MeasureData.Children[0];
+            Assert.Equal(8, copy.Points.Count);
+            Assert.NotEqual(child.Name, copy.Name);
 
         }
     }
