@@ -149,6 +149,8 @@ namespace Belrilio.Tests.App.Start
             using (MainForm window = new MainForm())
             {
                 window.Show();
+                // The test objects the program finds next to itself are those next to the tests.
+                MeasurementObject.LoadTestObjects(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestObjects"), "*.xml"));
                 Pump(() => false, 1);
                 Assert.True(window.Visible);
                 AppCore.application.ConnectionHandler.Connect(window);
@@ -168,15 +170,16 @@ namespace Belrilio.Tests.App.Start
         }
 
         /// <summary>
-        /// Opens a file name with the sweep that the creator of type makes in config (then setup), and runs
-        /// it with the start button until it finishes; the stop button is pressed once stop says
-        /// so of the measuring sweep. Gives the measurement events and the message boxes answered.
+        /// Opens a file name with the transformer sweep that the creator of type makes in config
+        /// (then setup), and runs it.
         /// </summary>
         private string Measure(MainForm window, string name, MeasurementType type, MeasureSettings.Configuration config, Action<Sweep> setup, Func<Sweep, bool> stop)
         {
             BelrilioFile file = new BelrilioFile { FileName = Path.Combine(dir, name) };
             ISweepCreator creator = SweepFactory.GetCreator(type);
             Sweep sweep = creator.CreateSweepInstance();
+            sweep.ObjectTypeId = "972a5ab9-3124-45d7-988b-5ff6ceae0695";
+            sweep.Settings.TestModeId = "c4f55942-57ec-4653-ba51-177dbeeec358";
             sweep.MeasureSettings.Config = config;
             sweep.MeasureData.DataProcessor.SettingsChanged();
             creator.GenerateSweep(ref sweep, file.TestObject.Sequence);
@@ -184,7 +187,16 @@ namespace Belrilio.Tests.App.Start
             file.TestObject.Sequence.SweepList.Add(sweep);
             file.Write();
             Assert.True(AppCore.file.Open(file.FileName));
+            return Run(window, stop);
+        }
 
+        /// <summary>
+        /// Runs the selected sweep with the start button until it finishes; the stop button is
+        /// pressed once stop says so of the measuring sweep. Gives the measurement events and the
+        /// message boxes answered.
+        /// </summary>
+        private string Run(MainForm window, Func<Sweep, bool> stop)
+        {
             List<string> events = new List<string>();
             EventHandler<SoltaVia.MeasStartedEventArgs> started = (s, e) => events.Add("started");
             EventHandler<SoltaVia.MeasFinishedEventArgs> finished = (s, e) => events.Add("finished");
@@ -220,7 +232,7 @@ namespace Belrilio.Tests.App.Start
         [Fact]
         public void TheMainWindowMeasuresASweepAgainstTheInstrumentIntoItsFile()
         {
-            string events = null;
+            string events = null, remade = null;
             // The measurement info view's gains while measuring (r8: 140 V through 10 GOhm).
             var info = new ManualControl.MeasInfo.MeasInfoController();
             List<string> gains = new List<string>();
@@ -249,13 +261,23 @@ namespace Belrilio.Tests.App.Start
                     ((ColorDialog)typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic).GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(colors)).Color = System.Drawing.Color.Green;
                     NewFile.NewFileSetup.All(colors).OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 }, () => typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(check, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) }));
+                // Remake adds a copy of the measured sweep after it; Start measures the copy.
+                Click(window, "btnStartRemake_Click");
+                remade = Run(window, s => false);
             });
 
             Assert.True(events.StartsWith("started, finished / "), events);
-            DFRSweepChild child = (DFRSweepChild)ReadBack("T1.belrilio").MeasureData.Children[0];
+            Assert.True(remade.StartsWith("started, finished / "), remade);
+            List<Sweep> sweeps = BelrilioFile.Read(Path.Combine(dir, "T1.belrilio")).TestObject.Sequence.SweepList;
+            DFRSweepChild child = (DFRSweepChild)sweeps[0].MeasureData.Children[0];
             Assert.Equal(new[] { 1000.0, 470, 220, 110, 70, 40, 20, 10 }, child.Points.Select(p => p.Frequency));
             Assert.Equal(1e-9, Belrilio.Math.Formulas.CalculateCFromZ(child.Points[3].Frequency, child.Points[3].Z), 11);
             Assert.Equal(System.Drawing.Color.Green.ToArgb(), child.Color.ToArgb());
+            // The normal finish ran the match.
+            Assert.NotEqual(0, ((MatchSettings)child.GetGeneric("MODS")).C0);
+            DFRSweepChild copy = (DFRSweepChild)sweeps[1].MeasureData.Children[0];
+            Assert.Equal(8, copy.Points.Count);
+            Assert.NotEqual(child.Name, copy.Name);
         }
 
         [Fact]
