@@ -151,6 +151,9 @@ namespace Belrilio.Tests.App.Start
                 window.Show();
                 // The test objects the program finds next to itself are those next to the tests.
                 MeasurementObject.LoadTestObjects(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestObjects"), "*.xml"));
+                // The frequency skin's model reads the materials next to the program; so are they next to the tests.
+                foreach (Control skin in NewFile.NewFileSetup.All(window).OfType<ManualControl.ControlSkins.FreqSweepChannelControl>())
+                    ((MODSClr.MODS)typeof(ManualControl.ControlSkins.FreqSweepChannelControl).GetField("mMODS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(skin)).LoadMaterial1(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Paper.mpf"));
                 Pump(() => false, 1);
                 Assert.True(window.Visible);
                 AppCore.application.ConnectionHandler.Connect(window);
