@@ -49,7 +49,8 @@ namespace Belrilio.ManualControl
         public MeasurementObject TestObject
         {
             get { return comboObject.SelectedItem as MeasurementObject; }
-            set { comboObject.SelectedItem = value; }
+            // With no common object (a first visit) the first offered one is chosen, as a new file does.
+            set { comboObject.SelectedItem = value ?? (comboObject.Items.Count > 0 ? comboObject.Items[0] : null); }
         }
 
         public MeasurementObject.TestMode TestMode

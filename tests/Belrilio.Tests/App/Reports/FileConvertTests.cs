@@ -1,6 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Belrilio.ManualControl.FileConvert;
+using Belrilio.Tests.App.NewFile;
 using Belrilio300.DataTypes;
 using Xunit;
 
@@ -54,6 +58,35 @@ namespace Belrilio.Tests.App.Reports
             {
                 Assert.Null(Disco3FileConverter.Read(path, new BelrilioFile()));
                 Assert.Null(Disco3FileConverter.Convert(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void NextMakesTheOlderTestADfrSweepOfTheFirstOfferedObject()
+        {
+            NewFileSetup.Start();
+            Assert.True(ConvertionTable.LoadTable(Path.Combine(MODSDialogTests.DataDir(), "ConvertRules.xml")));
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllText(path, OldFile);
+            try
+            {
+                BelrilioFile file = new BelrilioFile();
+                FileConvertDialog.FileInfo info = Disco3FileConverter.Read(path, file);
+                using (Timer user = new Timer { Interval = 300, Enabled = true })
+                using (FileConvertDialog dialog = new FileConvertDialog(path, file, new[] { info }))
+                {
+                    // The user says no to the attachment question.
+                    user.Tick += (s, e) => Array.ForEach(Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray(), f => f.Close());
+                    dialog.Show();
+                    Application.DoEvents();
+                    typeof(FileConvertDialog).GetMethod("btnNext_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(MeasurementType.DFR, info.Sweep.MeasureData.Children[0].Type);
+                Assert.Equal(MeasurementObject.ObjectsForSkin(MeasurementType.DFR)[0].Id, info.Sweep.ObjectTypeId);
             }
             finally
             {
