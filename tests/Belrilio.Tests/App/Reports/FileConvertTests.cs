@@ -25,8 +25,8 @@ namespace Belrilio.Tests.App.Reports
             "point(s1 1000 1.5e-9 -2e-12)\n" +
             "point(s1 0.1 1.8e-9 -9e-11)\n";
 
-        [Fact]
-        public void AnOlderFileIsReadWithTheShippedRulesIntoATestForTheConvertDialog()
+        /// <summary>The older file read with the shipped rules into a new file, for the test.</summary>
+        private static void WithOlderFile(Action<string, BelrilioFile, FileConvertDialog.FileInfo> test)
         {
             Assert.True(ConvertionTable.LoadTable(Path.Combine(MODSDialogTests.DataDir(), "ConvertRules.xml")));
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
@@ -34,19 +34,26 @@ namespace Belrilio.Tests.App.Reports
             try
             {
                 BelrilioFile file = new BelrilioFile();
-                FileConvertDialog.FileInfo info = Disco3FileConverter.Read(path, file);
+                test(path, file, Disco3FileConverter.Read(path, file));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
 
+        [Fact]
+        public void AnOlderFileIsReadWithTheShippedRulesIntoATestForTheConvertDialog()
+        {
+            WithOlderFile((path, file, info) =>
+            {
                 Assert.Equal("Curve A", Assert.Single(info.Data).Label);
                 Assert.Equal(2, info.Data[0].Points.Length);
                 Assert.Equal(new DateTime(2010, 5, 1, 12, 30, 0), info.TestTime);
                 Assert.Equal(path, info.Name);
                 Assert.Equal(35.5, file.TestObject.Sequence.TestConditions.TopOilTemp);
                 Assert.Equal("Plant A", file.TestObject.Nameplate.Location);
-            }
-            finally
-            {
-                File.Delete(path);
-            }
+            });
         }
 
         [Fact]
@@ -69,13 +76,8 @@ namespace Belrilio.Tests.App.Reports
         public void NextMakesTheOlderTestADfrSweepOfTheFirstOfferedObject()
         {
             NewFileSetup.Start();
-            Assert.True(ConvertionTable.LoadTable(Path.Combine(MODSDialogTests.DataDir(), "ConvertRules.xml")));
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-            File.WriteAllText(path, OldFile);
-            try
+            WithOlderFile((path, file, info) =>
             {
-                BelrilioFile file = new BelrilioFile();
-                FileConvertDialog.FileInfo info = Disco3FileConverter.Read(path, file);
                 using (Timer user = new Timer { Interval = 300, Enabled = true })
                 using (FileConvertDialog dialog = new FileConvertDialog(path, file, new[] { info }))
                 {
@@ -87,11 +89,7 @@ namespace Belrilio.Tests.App.Reports
                 }
                 Assert.Equal(MeasurementType.DFR, info.Sweep.MeasureData.Children[0].Type);
                 Assert.Equal(MeasurementObject.ObjectsForSkin(MeasurementType.DFR)[0].Id, info.Sweep.ObjectTypeId);
-            }
-            finally
-            {
-                File.Delete(path);
-            }
+            });
         }
     }
 }
