@@ -87,6 +87,8 @@ namespace Belrilio300.DataTypes
                 return;
             try
             {
+                // The measurement thread and the skins' match threads write the same file: one at a time.
+                lock (testObject)
                 using (FileStream fs = new FileStream(FileName, FileMode.Create))
                 {
                     Serializer().Serialize(fs, TestObject);
