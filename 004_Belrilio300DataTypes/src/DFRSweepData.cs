@@ -43,11 +43,12 @@ namespace Belrilio300.DataTypes
         }
 
         /// <summary>
-        /// True when the point belongs to a part that measures the sweep itself.
+        /// True when the point belongs to a part that measures the sweep itself; a point that
+        /// arrives after the run ended (a negative part index) belongs to none.
         /// </summary>
         protected bool IsSweepPoint(MeasPoint point)
         {
-            return Settings.Measurements[point.Index].Method != MeasureSettings.MeasureMethod.InitMeasurement;
+            return point.Index >= 0 && Settings.Measurements[point.Index].Method != MeasureSettings.MeasureMethod.InitMeasurement;
         }
 
         public override void AddMeasurementData(MeasPoint point)

@@ -149,6 +149,8 @@ namespace Belrilio.Tests.DataTypes
                         Index = 1, Sweep = pass, Frequency = f, Time = 600 * pass + 1,
                         Z1 = Formulas.CalculateZFromTanDeltaC(f, 1e-9, 0.01 * (pass + 1))
                     });
+            // A point that arrives after the user's stop (part -3) belongs to no pass.
+            processor.AddMeasurementData(new FDSMeasPoint { Index = -3, Sweep = 2, Frequency = 100, Time = 1201, Z1 = Formulas.CalculateZFromTanDeltaC(100, 1e-9, 0.01) });
 
             var child = (MonitorSweepChild)sweep.MeasureData.Children[0];
             Assert.Equal(start, child.StartTime);
