@@ -195,7 +195,7 @@ namespace Belrilio.ManualControl.NewFile
                     string type = "";
                     foreach (MeasurementType mType in typeList)
                     {
-                        type += mType.ToString() + " & ";
+                        type += Sweep.MeasurementTypeToString(mType) + " & ";
                     }
                     type = type.Remove(type.Length - 3, 3);
 

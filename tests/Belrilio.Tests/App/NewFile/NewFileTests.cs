@@ -328,6 +328,9 @@ namespace Belrilio.Tests.App.NewFile
                 TreeNode template = NewFileSetup.Find<TreeView>(templates, "treeTemplates").Nodes[0].Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("Two winding transformer", template.Text);
                 Assert.Equal(3, BelrilioFile.Read((string)template.Tag).TestObject.Sequence.SweepList.Count);
+                // Its tests are listed with their kind's name.
+                templates.PopulateSweeps((string)template.Tag);
+                Assert.All(NewFileSetup.Find<ListView>(templates, "listSweeps").Items.Cast<ListViewItem>(), item => Assert.Equal("DFR", item.SubItems[2].Text));
             }
         }
 
