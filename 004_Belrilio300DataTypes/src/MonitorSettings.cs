@@ -30,6 +30,7 @@ namespace Belrilio300.DataTypes
         public MonitorSettings() : base()
         {
             StopFrequency = 1;
+            CalcFrequency = 1;
             ItcTemperature = double.NaN;
         }
 

@@ -181,16 +181,18 @@ namespace Belrilio.ManualControl
         public readonly object MODSLock = new object();
 
         /// <summary>
-        /// The default analysis of a measured channel: fits the moisture model to its points
-        /// within the ranges of its match settings, and stores the fit in them.
+        /// The default analysis of a measured channel: fits the moisture model to its points (a
+        /// DC channel's: the frequency points its sweep measured before, and its polarisation
+        /// readings) within the ranges of its match settings, and stores the fit in them.
         /// </summary>
         public void MatchRoutine(DFRSweepChild child)
         {
             MatchSettings settings = child.GetGeneric("MODS", new MatchSettings()) as MatchSettings;
             if (settings == null || settings.Material2 == null)
                 return;
+            DCSweepChild dc = child as DCSweepChild;
             List<MODSClr.MeasureData> data = new List<MODSClr.MeasureData>();
-            foreach (DFRMeasPoint point in child.Points)
+            foreach (DFRMeasPoint point in dc == null ? child.Points : ((DCSweepData)dc.SweepData).FreqSweep)
             {
                 Belrilio.Math.Complex c = Belrilio.Math.Formulas.CalculateComplexCFromZ(point.Frequency, point.Z);
                 if (!(point.Frequency < settings.FreqRange.Min) && !(point.Frequency > settings.FreqRange.Max))
@@ -198,7 +200,6 @@ namespace Belrilio.ManualControl
             }
             if (data.Count <= 1)
                 return;
-            DCSweepChild dc = child as DCSweepChild;
             List<MODSClr.MeasureTimeData> time = (dc == null ? null : Belrilio.ManualControl.MODS.MODSHelper.GetTimePointsForMatch(dc.Points)) ?? new List<MODSClr.MeasureTimeData>();
 
             double c0 = settings.C0Range.Default, x = settings.XRange.Default, y = settings.YRange.Default;

@@ -10,7 +10,8 @@ namespace Belrilio.Controls
     /// typed in stay as given unless NeverAllowOverflow is set, which holds them to the limits
     /// too. Each step raises its *Change event first, and a handler that sets Cancel stops it.
     /// A typed value is taken on Enter (EnterPressed) or when the box is left (LeaveUpdate),
-    /// unless a handler cancels. TextUpdate is raised whenever the value changes.
+    /// unless a handler cancels. TextUpdate is raised whenever the value changes, and whenever
+    /// the typed text changes to a number.
     /// </summary>
     public class FineCourseEdit : NumberBox
     {
@@ -152,6 +153,14 @@ namespace Belrilio.Controls
             if (Raise(LeaveUpdate))
                 Commit();
             base.OnLeave(e);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            double v = Edited ? Parse(Text) : double.NaN;
+            if (!double.IsNaN(v) && TextUpdate != null)
+                TextUpdate(this, v);
         }
 
         protected override void OnMouseEnter(EventArgs e)

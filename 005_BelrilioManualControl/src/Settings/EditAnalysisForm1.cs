@@ -89,13 +89,13 @@ namespace Belrilio.ManualControl.Settings
 		}
 
 		/// <summary>
-		/// Builds a fresh CoolantsData from the three panels and writes it back to the Coolant1s
-		/// entry whose name matches the selected insulation type, then saves the whole list to
-		/// disk.
+		/// Fills the selected insulation type's CoolantsData from the three panels and writes it
+		/// back to the Coolant1s entry whose name matches that type, so the limits no panel shows
+		/// stay as they were, then saves the whole list to disk.
 		/// </summary>
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			CoolantsData data = new CoolantsData();
+			CoolantsData data = ListCoolantsData.Find(d => d.Text == insulationtype);
 			// The keys 1, 4 and 3 must stay paired with "DFPF1", "DFPF4" and "DFPF3" in
 			// _child_NotifyParentEvent, so each panel writes the same fields it displays.
 			settingDFPF1.SaveSettings(ref data, 1);

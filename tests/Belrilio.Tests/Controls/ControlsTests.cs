@@ -55,6 +55,21 @@ namespace Belrilio.Tests.Controls
         }
 
         [Fact]
+        public void TypedTextRaisesTextUpdateOnceItIsANumber()
+        {
+            using (FineCourseEdit x = Edit(0, 100, 20))
+            {
+                List<double> updates = new List<double>();
+                x.TextUpdate += (s, v) => updates.Add(v);
+                x.Text = "";
+                x.Text = "-";
+                x.Text = "25";
+                Assert.Equal(new List<double> { 25 }, updates);
+                Assert.Equal(25, x.Value);
+            }
+        }
+
+        [Fact]
         public void ACancelledStepLeavesTheValueAndCanStepAnotherBox()
         {
             using (FineCourseEdit cond = Edit(0, 100, 10))

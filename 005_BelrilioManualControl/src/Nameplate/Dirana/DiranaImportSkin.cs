@@ -88,7 +88,7 @@ namespace Belrilio.ManualControl.Nameplate.Dirana
                 {
                     Sweep sweep = new Sweep(MeasurementType.DFR, AppCore.application.GetMeasureSettings(140.0, true),
                         new DFRSweepData { Locked = true }, new DFRSettings());
-                    DFRSweepChild child = new DFRSweepChild { Type = MeasurementType.DFR, Color = diranaSweep.Color, Text = diranaSweep.Name };
+                    DFRSweepChild child = new DFRSweepChild { Type = MeasurementType.DFR, Color = diranaSweep.Color, Name = diranaSweep.Name, Text = diranaSweep.Name };
                     foreach (DiranaSweep.DiranaFdsPoint p in diranaSweep)
                         child.Points.Add(new DFRMeasPoint
                         {

@@ -181,6 +181,9 @@ namespace Belrilio.Tests.App.NewFile
                 view.RefreshSettings();
                 Assert.Equal("1 Hz", ((MonitorSettingsControl)view.SettingsSkin).comboStopFreq.Text);
                 Assert.Equal(1, MeasureSettings.ConvertFreqList(sweep.MeasureSettings.MeasureTail.FrequencyList).Min(f => f.Frequency));
+                // The Overview's calculation frequency is one of its list that the pass measures.
+                Assert.Equal("1.0", ((MonitorSettingsControl)view.SettingsSkin).comboCalcFreq.Text);
+                Assert.Contains(((MonitorSettings)sweep.Settings).CalcFrequency, MeasureSettings.ConvertFreqList(sweep.MeasureSettings.MeasureTail.FrequencyList).Select(f => f.Frequency));
 
                 view.RegisterEvents();
                 view.SelectedChild = null;
@@ -375,6 +378,7 @@ namespace Belrilio.Tests.App.NewFile
             Assert.Equal("Ann", sweep.Tester);
             DFRSweepChild child = (DFRSweepChild)sweep.MeasureData.Children.Cast<SweepChild>().Single();
             Assert.Equal("CHL", child.Text);
+            Assert.Equal("CHL", child.Name);
             Assert.Equal(new[] { 0.1, 1000 }, child.Points.Select(p => p.Frequency));
             // The impedance gives back the capacitance and loss of the export.
             Belrilio.Math.Complex c = Belrilio.Math.Formulas.CalculateComplexCFromZ(1000, child.Points[1].Z);

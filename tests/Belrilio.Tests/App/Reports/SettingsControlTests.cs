@@ -70,5 +70,30 @@ namespace Belrilio.Tests.App.Reports
                     string.Join(", ", sections.Select(c => c.Bounds.ToString())));
             }
         }
+
+        [Fact]
+        public void TheDfPfLimitsEditorMirrorsATypedLimitAndItsOkKeepsTheLimitsNoPanelShows()
+        {
+            Belrilio.Tests.DataTypes.DataFiles.Start();
+            System.IO.Directory.CreateDirectory(Belrilio.ManualControl.Helpers.GetAppDataPath());
+            Belrilio300.DataTypes.Coolant1 oip = Belrilio300.DataTypes.Coolant1s.Items[0];
+            double[] hidden = { oip.Green_TD_1, oip.Yellow_TD_1, oip.Orange_TD_1 };
+            using (EditAnalysisForm1 form = new EditAnalysisForm1())
+            {
+                form.Show();
+                Control panel = form.Controls.Find("settingDFPF1", true)[0];
+                panel.Controls.Find("numberBoxGreen", true)[0].Text = "0.4";
+                // The next band's lower bound follows the typed text at once.
+                Assert.Equal("0.4", panel.Controls.Find("numberBoxGreen2", true)[0].Text);
+                typeof(EditAnalysisForm1).GetMethod("btnOK_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, System.EventArgs.Empty });
+            }
+            Assert.Equal(0.4, oip.Green_TD);
+            Assert.Equal(hidden, new[] { oip.Green_TD_1, oip.Yellow_TD_1, oip.Orange_TD_1 });
+            Assert.Equal("Good", oip.GreenText_TD_1);
+            // The shipped limits again, for the tests after this one.
+            Belrilio.Tests.DataTypes.DataFiles.Start();
+            Belrilio300.DataTypes.Coolant1s.SaveCoolants(Belrilio.ManualControl.Helpers.GetAppDataPath() + "\\Coolant1s.xml");
+        }
     }
 }

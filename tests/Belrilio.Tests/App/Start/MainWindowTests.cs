@@ -311,6 +311,25 @@ namespace Belrilio.Tests.App.Start
         }
 
         [Fact]
+        public void APdcMoistureSweepsNormalFinishFitsTheFrequencyPointsItMeasured()
+        {
+            string events = null;
+            InWindow(window => events = Measure(window, "M1.belrilio", MeasurementType.DCMoisture, MeasureSettings.Configuration.UST1, s =>
+            {
+                ((DCSettings)s.Settings).StopTime = 10;
+                ((DCSettings)s.Settings).StopFrequency = 10;
+                s.MeasureData.Children[0].Generic["MODS"] = new MatchSettings { Temperature = 25 };
+            }, s => false));
+
+            Assert.True(events.StartsWith("started, finished / "), events);
+            Sweep sweep = ReadBack("M1.belrilio");
+            Assert.NotEmpty(((DCSweepData)sweep.MeasureData).FreqSweep);
+            MatchSettings match = (MatchSettings)sweep.MeasureData.Children[0].GetGeneric("MODS");
+            Assert.InRange(match.C0, 1e-12, 1);
+            Assert.False(double.IsNaN(match.Error));
+        }
+
+        [Fact]
         public void EachAnalysisChoiceOfAFrequencyAndADcSweepHasASkinAndClosingTheLastFileShowsNoErrorBox()
         {
             using (MainForm window = new MainForm())
