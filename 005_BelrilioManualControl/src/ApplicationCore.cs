@@ -183,12 +183,13 @@ namespace Belrilio.ManualControl
         /// <summary>
         /// The default analysis of a measured channel: fits the moisture model to its points (a
         /// DC channel's: the frequency points its sweep measured before, and its polarisation
-        /// readings) within the ranges of its match settings, and stores the fit in them.
+        /// readings) within the ranges of its match settings, and stores the fit in them; without
+        /// a temperature it does not fit.
         /// </summary>
         public void MatchRoutine(DFRSweepChild child)
         {
             MatchSettings settings = child.GetGeneric("MODS", new MatchSettings()) as MatchSettings;
-            if (settings == null || settings.Material2 == null)
+            if (settings == null || settings.Material2 == null || double.IsNaN(settings.Temperature))
                 return;
             DCSweepChild dc = child as DCSweepChild;
             List<MODSClr.MeasureData> data = new List<MODSClr.MeasureData>();

@@ -37,6 +37,9 @@ namespace Belrilio.Tests.App.Start
         public MainWindowTests()
         {
             Directory.CreateDirectory(dir);
+            // The catalogues where the installed program has them, for each test's window.
+            AppCore.Application.CopyFiles(AppDomain.CurrentDomain.BaseDirectory, Helpers.GetAppDataPath(), "*.xml", false);
+            AppCore.Application.CopyFiles(AppDomain.CurrentDomain.BaseDirectory, Helpers.GetAppDataPath(), "*.mpf", false);
             user.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
@@ -139,9 +142,7 @@ namespace Belrilio.Tests.App.Start
                 try { instrument = new Instrument(IPAddress.Loopback, 1e-9, 1e10); }
                 catch (SocketException) when (tries < 60) { Thread.Sleep(1000); }
             }
-            // The catalogues where the installed program has them, and the default test lead.
-            AppCore.Application.CopyFiles(AppDomain.CurrentDomain.BaseDirectory, Helpers.GetAppDataPath(), "*.xml", false);
-            AppCore.Application.CopyFiles(AppDomain.CurrentDomain.BaseDirectory, Helpers.GetAppDataPath(), "*.mpf", false);
+            // The default test lead.
             SettingsManager.UserSettings.Set("General", "TestLead", "Single red/blue 18m/60ft");
             SettingsManager.UserSettings.Set("General", "Generator", "Internal200vpeak");
             SettingsManager.UserSettings.Set("General", "BetaRelease", "false");
@@ -236,6 +237,7 @@ namespace Belrilio.Tests.App.Start
         public void TheMainWindowMeasuresASweepAgainstTheInstrumentIntoItsFile()
         {
             string events = null, remade = null;
+            double moisture = 0;
             // The measurement info view's gains while measuring (r8: 140 V through 10 GOhm).
             var info = new ManualControl.MeasInfo.MeasInfoController();
             List<string> gains = new List<string>();
@@ -245,6 +247,10 @@ namespace Belrilio.Tests.App.Start
             InWindow(window =>
             {
                 events = Measure(window, "T1.belrilio", MeasurementType.DFR, MeasureSettings.Configuration.GSTg1, s => ((DFRSettings)s.Settings).StopFrequency = 10, s => false);
+                // Measured without a temperature, the report's moisture is unfitted straight after the run.
+                double factor = 0, capacitance = 0, oil = 0, oil2 = 0;
+                ManualControl.ControlSkins.MoistureControl.ModelResults((MatchSettings)AppCore.testBrowser.browserController.Files.Last().File.TestObject.Sequence.SweepList[0].MeasureData.Children[0].GetGeneric("MODS"),
+                    1, ref factor, ref capacitance, ref moisture, ref oil, ref oil2);
                 AppCore.measureEventRouter.MeasInfoEvent -= measInfo;
                 Assert.NotEmpty(gains);
                 Assert.All(gains, g => Assert.StartsWith("r8 c", g));
@@ -276,8 +282,7 @@ namespace Belrilio.Tests.App.Start
             Assert.Equal(new[] { 1000.0, 470, 220, 110, 70, 40, 20, 10 }, child.Points.Select(p => p.Frequency));
             Assert.Equal(1e-9, Belrilio.Math.Formulas.CalculateCFromZ(child.Points[3].Frequency, child.Points[3].Z), 11);
             Assert.Equal(System.Drawing.Color.Green.ToArgb(), child.Color.ToArgb());
-            // The normal finish ran the match.
-            Assert.NotEqual(0, ((MatchSettings)child.GetGeneric("MODS")).C0);
+            Assert.True(double.IsNaN(moisture));
             DFRSweepChild copy = (DFRSweepChild)sweeps[1].MeasureData.Children[0];
             Assert.Equal(8, copy.Points.Count);
             Assert.NotEqual(child.Name, copy.Name);
