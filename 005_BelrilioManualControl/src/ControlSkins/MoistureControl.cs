@@ -95,7 +95,7 @@ namespace Belrilio.ManualControl.ControlSkins
         /// </summary>
         internal static ModelData[] CalculateModel(MatchSettings matchSettings, double[] freqs, double temperature, double conductivity)
         {
-            if (matchSettings == null || Number.CheckIfNaN(matchSettings.Error) || freqs.Length == 0)
+            if (matchSettings == null || double.IsNaN(matchSettings.Error) || freqs.Length == 0)
                 return null;
             lock (AppCore.application.MODSLock)
             {

@@ -52,7 +52,8 @@ namespace Belrilio.Tests.App.Reports
                 dialog.UpdateMeasureCurve();
                 dialog.UpdateModelCurve();
 
-                typeof(MODSDialog).GetMethod("buttonMatch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Action analyze = () => typeof(MODSDialog).GetMethod("buttonMatch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                analyze();
 
                 // The shipped oils of a transformer kind, none "(Temporary)".
                 Assert.Equal(new[] { "Mineral oil", "Natural ester" }, dialog.comboMaterial2.Items.Cast<object>().Select(o => o.ToString()));
@@ -61,6 +62,14 @@ namespace Belrilio.Tests.App.Reports
                 Assert.InRange(dialog.MatchSettings.X, X - 0.05, X + 0.05);
                 Assert.InRange(dialog.MatchSettings.Y, Y - 0.05, Y + 0.05);
                 Assert.True(dialog.MatchSettings.Error < 0.05, "error " + dialog.MatchSettings.Error);
+
+                // Analyzed without a temperature (the dialog allows it), the match is unfitted and
+                // its report gives no moisture.
+                dialog.MatchSettings.Temperature = double.NaN;
+                analyze();
+                double factor = 0, capacitance = 0, moisture = 0, oil = 0, oil25 = 0;
+                MoistureControl.ModelResults(dialog.MatchSettings, 1, ref factor, ref capacitance, ref moisture, ref oil, ref oil25);
+                Assert.True(double.IsNaN(moisture), "moisture " + moisture);
             }
         }
 
