@@ -102,6 +102,7 @@ namespace Belrilio.Parser
                         }
                         mTokenList.Clear();
                         extractlen = 0;
+                        split = false;
 
                         // Only a newline clears the directive state, so "$" applies to every
                         // statement up to the end of the line.
