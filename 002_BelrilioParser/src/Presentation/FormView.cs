@@ -158,6 +158,11 @@ namespace Belrilio.Parser.Presentation
 			}
 			catch (Exception e)
 			{
+				foreach (Control C in new ArrayList(this.panel1.Controls))
+				{
+					C.Dispose();
+				}
+				this.panel1.Controls.Clear();
 				string token = "";
 				foreach (String s in f.Tokens)
 					token += " " + s;
