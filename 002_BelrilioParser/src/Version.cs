@@ -47,12 +47,14 @@ namespace Belrilio.Parser
 
 		public static bool operator ==(Version arg1, Version arg2)
 		{
+			if (ReferenceEquals(arg1, null) || ReferenceEquals(arg2, null))
+				return ReferenceEquals(arg1, arg2);
 			return arg1.version.CompareTo(arg2.version) == 0;
 		}
 
 		public static bool operator !=(Version arg1, Version arg2)
 		{
-			return arg1.version.CompareTo(arg2.version) != 0;
+			return !(arg1 == arg2);
 		}
 
 		public static bool operator >=(Version arg1, Version arg2)
