@@ -295,20 +295,22 @@ namespace Belrilio.Popup {
 
             // Only keys that pass both the code check and the lParam bit test are translated.
             // Every other call goes straight to CallNextHookEx.
-            if (nCode > 0 && (nParam & 0x80000000) == 0) {
+            if (nCode >= 0 && (nParam & 0x80000000) == 0) {
                 lock (this) {
                     char c = GetCharacter((int)wParam, (int)lParam);
                     if (!Char.IsControl(c)) {
                         OnKeyPress(c.ToString());
+                        bHandled = true;
                     }
                     else {
                         if (c == 0x08) { // backspace
                             OnBackspacePress();
+                            bHandled = true;
                         }
                         else if (c == 0x1b) { // escape
                             // Escape is swallowed by returning nonzero, so the field never
-                            // receives it. Every other key still reaches the field after being
-                            // copied into the typed part.
+                            // receives it. Printable keys and backspace are swallowed too after
+                            // being copied into the typed part; other keys reach the field.
                             bHandled = true;
                             mPopup.Cancel();
                         }
@@ -619,7 +621,9 @@ namespace Belrilio.Popup {
         // handle combo box dropdown
         private void OnDropDownInjected(object sender, EventArgs e) {
             // easiest way to hack this without installing hooks
-            OnCancelPress();
+            if (mPopup != null) {
+                OnCancelPress();
+            }
         }
 
         private void OnOKPress() {
