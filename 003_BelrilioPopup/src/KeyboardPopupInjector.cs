@@ -184,9 +184,8 @@ namespace Belrilio.Popup {
             // get injected, spawned, and window client rectangles relative
             // to screen
             Rectangle wFrame = GetInjectedRectangle();
-            // WorkingArea is the primary screen minus the taskbar. A field on another monitor is
-            // measured against the primary screen.
-            Rectangle wRect = SystemInformation.WorkingArea;
+            // WorkingArea is the screen holding the injected field, minus the taskbar.
+            Rectangle wRect = Screen.FromRectangle(wFrame).WorkingArea;
             Rectangle wPopupRect = GetSpawnRectangle(SpawnAlignment);
 
             // the user-requested spawn point
