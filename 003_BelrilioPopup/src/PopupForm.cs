@@ -42,7 +42,10 @@ namespace Belrilio.Popup
 
 		public void Cancel()
 		{
-			mCancelling = true;
+			if (PopupCancel != null)
+			{
+				PopupCancel.Invoke(this, EventArgs.Empty);
+			}
 			this.Hide();
 		}
 

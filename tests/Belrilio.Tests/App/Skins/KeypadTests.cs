@@ -43,6 +43,13 @@ namespace Belrilio.Tests.App.Skins
                 typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(popup, new object[] { EventArgs.Empty });
                 Assert.Equal("12", text.Text);
                 Assert.False(popup.Visible);
+
+                // Cancel (Escape) restores it too.
+                PopupInjector.Activate(text);
+                ((Button)Find(popup, "5")).PerformClick();
+                popup.Cancel();
+                Assert.Equal("12", text.Text);
+                Assert.False(popup.Visible);
                 PopupInjector.Remove(text);
             }
         }
