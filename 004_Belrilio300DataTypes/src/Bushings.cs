@@ -209,24 +209,22 @@ namespace Belrilio300.DataTypes
                 sw.WriteLine("");
                 sw.WriteLine("$ NameX = 470; NameY = -249; Width = 50; FieldX = 470;");
                 sw.WriteLine("$ Name = 'PF(C1):' #26#; FieldY = -232");
-                // The PF column is always eight fixed rows, PF1 to PF8, from FieldY -232 to -29 in
-                // steps of 29, whatever Items.Count is. The per-bushing PF values are not read
-                // here.
-                sw.WriteLine("PF1 = '2'");
-                sw.WriteLine("$ NameY = -249; FieldY = -203;");
-                sw.WriteLine("PF2 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -174;");
-                sw.WriteLine("PF3 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -145;");
-                sw.WriteLine("PF4 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -116;");
-                sw.WriteLine("PF5 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -87;");
-                sw.WriteLine("PF6 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -58;");
-                sw.WriteLine("PF7 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -29;");
-                sw.WriteLine("PF8 = ''");
+                // The PF column has one row per bushing, PF1 onward, from FieldY -232 in steps of
+                // 29, each with its bushing's PF.
+                offset = -203;
+                for (int ii = 0; ii < Items.Count; ii++)
+                {
+                    if (ii == 0)
+                    {
+                        sw.WriteLine("PF1 = '" + Items[ii].PF1 + "'");
+                    }
+                    else
+                    {
+                        sw.WriteLine("$ NameY = -249; FieldY = " + offset.ToString() + ";");
+                        sw.WriteLine("PF" + (ii + 1) + " = '" + Items[ii].PF1 + "'");
+                        offset += 29;
+                    }
+                }
                 sw.WriteLine("");
                 // Like the kV column, this header starts at NameY -308, and later rows reset NameY
                 // to -249.
@@ -475,21 +473,20 @@ namespace Belrilio300.DataTypes
                 sw.WriteLine("");
                 sw.WriteLine("$ NameX = 470; NameY = -249; Width = 50; FieldX = 470;");
                 sw.WriteLine("$ Name = 'PF(C1):' #26#; FieldY = -232");
-                sw.WriteLine("PF1 = '2'");
-                sw.WriteLine("$ NameY = -249; FieldY = -203;");
-                sw.WriteLine("PF2 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -174;");
-                sw.WriteLine("PF3 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -145;");
-                sw.WriteLine("PF4 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -116;");
-                sw.WriteLine("PF5 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -87;");
-                sw.WriteLine("PF6 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -58;");
-                sw.WriteLine("PF7 = ''");
-                sw.WriteLine("$ NameY = -249; FieldY = -29;");
-                sw.WriteLine("PF8 = ''");
+                offset = -203;
+                for (int ii = 0; ii < Items.Count; ii++)
+                {
+                    if (ii == 0)
+                    {
+                        sw.WriteLine("PF1 = '" + Items[ii].PF1 + "'");
+                    }
+                    else
+                    {
+                        sw.WriteLine("$ NameY = -249; FieldY = " + offset.ToString() + ";");
+                        sw.WriteLine("PF" + (ii + 1) + " = '" + Items[ii].PF1 + "'");
+                        offset += 29;
+                    }
+                }
                 sw.WriteLine("");
                 sw.WriteLine("$ NameX = 530; NameY = -308; Width = 50; FieldX = 530;");
                 offset = -203;
