@@ -150,8 +150,10 @@ namespace Belrilio300.DataTypes
 
             return Array.FindAll(Items, delegate(Coolant c)
             {
-                // An entry whose XML had no Type elements has Types null, and this loop then
-                // throws.
+                // An entry whose XML had no Type elements has Types null, and it matches no
+                // type.
+                if (c.Types == null)
+                    return false;
                 foreach (string s in c.Types)
                 {
                     if (string.Compare(s, type, true) == 0)
