@@ -249,7 +249,7 @@ namespace Belrilio300.DataTypes
 
             return Array.FindAll(Items, delegate(Coolant1 c)
             {
-                foreach (string s in c.Types)
+                foreach (string s in c.Types ?? new string[0])
                 {
                     if (string.Compare(s, type, true) == 0)
                         return true;
@@ -282,9 +282,8 @@ namespace Belrilio300.DataTypes
             try
             {
                 XmlSerializer ser = new XmlSerializer(typeof(Coolant1[]));
-                // No FileAccess is given, so FileMode.Open asks for read-write access. A read-only
-                // file fails and returns false.
-                using (FileStream fs = new FileStream(filename, FileMode.Open))
+                // Opened with read access only, so a read-only file still loads.
+                using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
                 {
                     Items = (Coolant1[])ser.Deserialize(fs);
 
