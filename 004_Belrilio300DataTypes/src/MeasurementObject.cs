@@ -27,7 +27,7 @@ namespace Belrilio300.DataTypes
                     // The hookup picture is decoded lazily from the definition file on first
                     // access, then cached. If no Hookup element matches, null is returned and the
                     // file is read again on the next access.
-                    if (_picture == null)
+                    if (_picture == null && _filename != null)
                     {
                         XDocument doc = XDocument.Load(_filename);
                         foreach (XElement element in doc.Root.Elements("Hookup"))
