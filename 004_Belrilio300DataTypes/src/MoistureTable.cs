@@ -151,8 +151,9 @@ namespace Belrilio300.DataTypes
             else if (high != null)
             {
                 low = high;
-                // When df is above every point, this extrapolates toward Table[1]. It needs at
-                // least two entries and a table sorted ascending by DF.
+                // When df is above every point, this extrapolates toward Table[1]. It needs a table
+                // sorted ascending by DF; a single entry gives its own moisture.
+                if (Table.Count < 2) return low.Moisture;
                 high = Table[1];
                 return LogInterpolate.Interpolate(low.DF, low.Moisture, high.DF, high.Moisture, df);
             }
