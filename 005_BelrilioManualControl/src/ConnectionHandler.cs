@@ -292,6 +292,7 @@ namespace Belrilio.ManualControl
                         bool busy = true;
                         while (busy)
                         {
+                            busy = false;
                             foreach (string row in connection.SendQuestion("#fds.status"))
                             {
                                 string[] part = row.Split(' ');
@@ -300,10 +301,10 @@ namespace Belrilio.ManualControl
                                 // 100 ms wait and a new status query.
                                 if (part.Length == 3 && part[0] == "measurement:" && part[2] == "running")
                                 {
+                                    busy = true;
                                     Thread.Sleep(100);
                                     break;
                                 }
-                                busy = false;
                             }
                         }
                         connection.SendCommand("#fds.reset");
