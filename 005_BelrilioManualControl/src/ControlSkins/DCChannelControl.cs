@@ -162,6 +162,11 @@ namespace Belrilio.ManualControl.ControlSkins
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Settings.Settings.TanDPFChanged -= OnTanDPFChanged;
+                Settings.Settings.NetFreqChanged -= OnNetFreqChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
