@@ -218,6 +218,9 @@ namespace Belrilio.ManualControl.ControlSkins {
         private void textTemperature_TextChanged(object sender, EventArgs e) {
             // A child without a MODS entry gets a new MatchSettings, which is stored back under
             // the same key.
+            if (mSelectedChild == null || mSelectedSweep == null) {
+                return;
+            }
             MatchSettings settings = mSelectedChild.GetGeneric("MODS") as MatchSettings;
             if (settings == null) {
                 settings = new MatchSettings();
@@ -235,6 +238,9 @@ namespace Belrilio.ManualControl.ControlSkins {
             // Stores the stop time as a frequency string, 1.08 divided by the seconds, written
             // with InvariantCulture so the decimal point is always '.'. For example, 10 s gives
             // "0.108" and 600 s gives "0.0018". An item must be selected, or the cast yields null.
+            if (mSettingsSkin.comboStopTime.SelectedItem == null) {
+                return;
+            }
             mMeasureSettings.MeasureTail.FrequencyList = (1.08 / (mSettingsSkin.comboStopTime.SelectedItem as StopTime).Time).ToString(CultureInfo.InvariantCulture);
 
             // If a sweep is selected, store the measurement setting in the sweep
@@ -273,7 +279,7 @@ namespace Belrilio.ManualControl.ControlSkins {
 
                 // The second channel receives the first channel's MODS entry, so both refer to the
                 // same MatchSettings object.
-                if (mSelectedSweep.MeasureData.Children[1] is DCSweepChild) {
+                if (mSelectedSweep.MeasureData.Children[1] is DCSweepChild && ((DCSweepChild)mSelectedSweep.MeasureData.Children[0]).Generic.ContainsKey("MODS")) {
                     ((DCSweepChild)mSelectedSweep.MeasureData.Children[1]).Generic["MODS"] = ((DCSweepChild)mSelectedSweep.MeasureData.Children[0]).Generic["MODS"];
                 }
             }

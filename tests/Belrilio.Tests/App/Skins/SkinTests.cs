@@ -151,6 +151,13 @@ namespace Belrilio.Tests.App.Skins
             Assert.False(double.IsNaN(chosen));
             Assert.Equal(settings.comboStopFreq.SelectedItem.ToString(), chosen.ToString());
             Assert.Equal(chosen, ((DCSettings)BelrilioFile.Read(file.FileName).TestObject.Sequence.SweepList[0].Settings).StopFrequency);
+
+            // A sweep whose stop time is not offered keeps it when selected.
+            Sweep other = AddSweep(file, new Sweep(MeasurementType.DC, Settings(MeasureSettings.Configuration.UST1,
+                new MeasureSettings.MeasurePart { Method = MeasureSettings.MeasureMethod.PDC, Amplitude = 200, StopTime = 300, Standalone = true }),
+                new DCSweepData(), new DCSettings { StopTime = 300, StopFrequency = double.NaN }));
+            ((IControlSkin)skin).SelectedChild = other.MeasureData.Children[0];
+            Assert.Equal(300.0, ((DCSettings)other.Settings).StopTime);
         }
     }
 }
