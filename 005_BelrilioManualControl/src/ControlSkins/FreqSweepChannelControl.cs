@@ -139,6 +139,7 @@ namespace Belrilio.ManualControl.ControlSkins
                 Belrilio300.DataTypes.MatchSettings ms = (Belrilio300.DataTypes.MatchSettings)SweepChild.Generic.GetValue("MODS", new Belrilio300.DataTypes.MatchSettings());
                 Belrilio300.DataTypes.Coolant selection = ms.Material2;
                 found = ms.Material2;
+                if (Belrilio300.DataTypes.Coolants.Items != null)
                 foreach (Belrilio300.DataTypes.Coolant c in Belrilio300.DataTypes.Coolants.Items)
                 {
                     if (selection.AreSame(c))
@@ -409,6 +410,16 @@ namespace Belrilio.ManualControl.ControlSkins
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Settings.Settings.ITCFreqChanged -= new EventHandler<Belrilio.ManualControl.Settings.IntEventArgs>(OnITCFreqChanged);
+                Settings.Settings.NetFreqChanged -= new EventHandler<Belrilio.ManualControl.Settings.DoubleEventArgs>(OnNetFreqChanged);
+                Settings.Settings.TanDPFChanged -= new EventHandler<Belrilio.ManualControl.Settings.StringEventArgs>(OnTanDPFSettingChanged);
+                Settings.Settings.MoistureLevelChanged -= new EventHandler<Belrilio.ManualControl.Settings.AnalyserLevelEventArgs>(OnMoistureLevelChanged);
+                Settings.Settings.TanDLevelChanged -= new EventHandler<Belrilio.ManualControl.Settings.AnalyserLevelEventArgs>(OnTanDLevelChanged);
+                Settings.Settings.OilCondLevelChanged -= new EventHandler<Belrilio.ManualControl.Settings.AnalyserLevelEventArgs>(OnOilCondLevelChanged);
+                Settings.Settings.TanDPFAnalysisChanged -= new EventHandler<Belrilio.ManualControl.Settings.StringEventArgs>(OnTanDPFAnalysisChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
