@@ -258,7 +258,7 @@ namespace Belrilio.ManualControl.ControlSkins
 
             MatchSettings coupler = mSelectedChild.GetGeneric("MODS", MatchSettings.CreateDefault()) as MatchSettings;
             mSettingsSkin.textTemperature.Text =
-                coupler.Temperature != coupler.Temperature ? "" : coupler.Temperature.ToString();
+                coupler == null || coupler.Temperature != coupler.Temperature ? "" : coupler.Temperature.ToString();
 
             mSettingsSkin.comboAnalysisView.SelectedIndex = mSelectedChild.Type == MeasurementType.Moisture ? 2 : 0;
 
@@ -474,9 +474,10 @@ namespace Belrilio.ManualControl.ControlSkins
                 {
                     // Channel 2 gets fresh default match settings, but it keeps the temperature
                     // from channel 1.
-                    var measMats = ((DFRSweepChild)sweep.MeasureData.Children[0]).Generic["MODS"] as MatchSettings;
+                    var measMats = ((DFRSweepChild)sweep.MeasureData.Children[0]).GetGeneric("MODS") as MatchSettings;
                     var mats = (MatchSettings)MatchSettings.CreateDefault();
-                    mats.Temperature = measMats.Temperature;
+                    if (measMats != null)
+                        mats.Temperature = measMats.Temperature;
                     ((DFRSweepChild)sweep.MeasureData.Children[1]).Generic["MODS"] = mats;
                 }
             }
