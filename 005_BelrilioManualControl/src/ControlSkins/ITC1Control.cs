@@ -723,16 +723,16 @@ namespace Belrilio.ManualControl.ControlSkins
         }
 
         /// <summary>
-        /// Cultures are tried in order and the first that accepts the text wins. NumberStyles.Any
-        /// also allows group separators, so under a culture using "." for grouping "1.5" reads as
-        /// 15 before en-US is tried. Null or unparsable text returns defaultValue.
+        /// Cultures are tried in order and the first that accepts the text wins. The current
+        /// culture is tried without group separators, so under a culture using "." for grouping
+        /// "1.5" falls through to en-US and reads as 1.5. Null or unparsable text returns defaultValue.
         /// </summary>
         public static double GetDouble(string value, double defaultValue)
         {
             double result;
 
             //Try parsing in the current culture
-            if (!double.TryParse(value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out result) &&
+            if (!double.TryParse(value, System.Globalization.NumberStyles.Any & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out result) &&
                 //Then try in US english
                 !double.TryParse(value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.GetCultureInfo ("en-US"), out result) &&
                 //Then in neutral language
@@ -1514,8 +1514,7 @@ namespace Belrilio.ManualControl.ControlSkins
                 mSettingsSkin.comboMode.UIThread(() => mSettingsSkin.comboMode.Enabled = false);
                 mSettingsSkin.textVoltage.UIThread(() => mSettingsSkin.textVoltage.Enabled = false);
                 mSettingsSkin.comboStopFreq.UIThread(() => mSettingsSkin.comboStopFreq.Enabled = false);
-                GenerateMeasureCurve();
-                PopulateMatchResults();
+                this.UIThread(() => { GenerateMeasureCurve(); PopulateMatchResults(); });
             }
         }
 
@@ -1597,6 +1596,8 @@ namespace Belrilio.ManualControl.ControlSkins
 
         public void ExportReport(ReportGenerator.Generator generator)
         {
+            if (mSelectedChild == null)
+                return;
             Belrilio300.DataTypes.MatchSettings match = (Belrilio300.DataTypes.MatchSettings)mSelectedChild.Generic.GetValue("MODS", new Belrilio300.DataTypes.MatchSettings());
             if (mSelectedChild != null)
             {
