@@ -526,6 +526,11 @@ namespace Belrilio.ManualControl.ControlSkins
 
             this.TempCurve.RemoveAll();
 
+            foreach (ListViewItem oldItem in this.listView1.Items)
+            {
+                (oldItem.Tag as MeasureCurves).Remove(this.graphControl2.Graph);
+            }
+
             this.listView1.Items.Clear();
 
             // While set, listView1_ItemChecked skips its own redraw of graph 2. The setter redraws
