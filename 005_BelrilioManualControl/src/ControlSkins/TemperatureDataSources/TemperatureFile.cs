@@ -72,7 +72,7 @@ namespace Belrilio.ManualControl.ControlSkins.TemperatureDataSources
             };
         }
 
-        private MonitorTemperature[] ParseTemperatures(DateTime TimeZero)
+        private MonitorTemperature[] ParseTemperatures(DateTime TimeZero, bool haveReadings)
         {
             List<MonitorTemperature> temperatures = new List<MonitorTemperature>();
             int lineend;
@@ -85,7 +85,19 @@ namespace Belrilio.ManualControl.ControlSkins.TemperatureDataSources
                 // Drops the newline too; a '\r' left on the line is removed by Trim.
                 extracted = extracted.Remove(0, lineend+1);
 
-                MonitorTemperature res = ParseLine(line.Trim(), TimeZero);
+                MonitorTemperature res;
+                try
+                {
+                    res = ParseLine(line.Trim(), TimeZero);
+                }
+                catch (Exception)
+                {
+                    if (temperatures.Count == 0 && !haveReadings)
+                        throw;
+                    // Keep the line so it is parsed again after the readings before it are delivered.
+                    extracted = line + "\n" + extracted;
+                    break;
+                }
                 if (res != null)
                     temperatures.Add(res);
 
@@ -117,9 +129,12 @@ namespace Belrilio.ManualControl.ControlSkins.TemperatureDataSources
 
                         // Bytes are decoded as ASCII, so non-ASCII characters will not parse.
                         extracted += System.Text.Encoding.ASCII.GetString(buffer, 0, length);
-                        MonitorTemperature[] readed = ParseTemperatures(TimeZero);
+                        MonitorTemperature[] readed = ParseTemperatures(TimeZero, temperatures.Count > 0);
                         if (readed != null && readed.Length != 0)
                             temperatures.AddRange(readed);
+                        // Parsing stopped at a line that does not parse; deliver what was read before it.
+                        if (extracted.IndexOf('\n') != -1)
+                            break;
                     }
                 }
             }

@@ -45,6 +45,12 @@ namespace Belrilio.Tests.App.Skins
                 Assert.Equal(21.0, Assert.Single(source.GetTemperature(new DateTime(2024, 5, 1, 10, 0, 0))).Temperature);
                 File.AppendAllText(path, "not a reading\n");
                 Assert.Throws<ArgumentException>(() => source.GetTemperature(DateTime.Now));
+
+                // A reading before such a line is delivered; the line throws at the next read.
+                File.AppendAllText(path, "2024-5-1 10:02:00;22\nnot a reading\n");
+                Assert.Equal(22.0, Assert.Single(source.GetTemperature(new DateTime(2024, 5, 1, 10, 0, 0))).Temperature);
+                File.AppendAllText(path, "2024-5-1 10:03:00;23\n");
+                Assert.Throws<ArgumentException>(() => source.GetTemperature(DateTime.Now));
             }
             finally
             {
