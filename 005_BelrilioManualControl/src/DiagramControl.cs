@@ -339,8 +339,8 @@ namespace Belrilio.ManualControl
 				if (child is Belrilio300.DataTypes.DFRSweepChild && !(child is Belrilio300.DataTypes.DCSweepChild)) {
 					UpdateCurveData(GetSweepCurves(e.Sweep, child), child as Belrilio300.DataTypes.DFRSweepChild);
 				} else if (child is Belrilio300.DataTypes.DCSweepChild) {
-					// Pol and depol are computed only for the flags as they are at this update.
-					UpdateCurveData(GetSweepCurves(e.Sweep, child), child as Belrilio300.DataTypes.DCSweepChild, btnPol.Pushed, btnDepol.Pushed);
+					// Pol and depol are always computed; the buttons only decide their visibility.
+					UpdateCurveData(GetSweepCurves(e.Sweep, child), child as Belrilio300.DataTypes.DCSweepChild, true, true);
 				}
 			}
 			this.DisableRedrawGraph = false;
@@ -668,6 +668,8 @@ namespace Belrilio.ManualControl
 						+ (s.DateTime == DateTime.MinValue ? "\r\n\r\n" : " - (" + s.DateTime.ToString() + ")\r\n\r\n"); // Measurement name
 
 					PrintInitData(ref fileTable, ref initDataPrinted, length, s);
+
+					fileTable += header + "\r\n";
 
 					// Start rendering the tables.
 					for (int i = 0; i < curves.c.Count(); i++) {
