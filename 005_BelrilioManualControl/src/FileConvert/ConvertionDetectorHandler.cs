@@ -78,9 +78,8 @@ namespace Belrilio.ManualControl.FileConvert
 						{
 							foreach (TestModeMap map in assign.ModeMap)
 							{
-								// Duplicates count more than once. A map with labels "A,B" matches
-								// when two "A" labels were seen, because the count reaches 2
-								// without any "B".
+								// Each map label counts once when any seen label matches it, so
+								// repeated sweep labels cannot stand in for a missing one.
 								int match = 0;
 
 								foreach (string label in map.Labels)
@@ -88,7 +87,10 @@ namespace Belrilio.ManualControl.FileConvert
 									foreach (string tkn in labels)
 									{
 										if (tkn.Equals(label, map.IgnoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture))
+										{
 											match++;
+											break;
+										}
 									}
 								}
 
@@ -251,9 +253,9 @@ namespace Belrilio.ManualControl.FileConvert
 								{
 									if (assign is TestModeAssign)
 									{
-										// This uses the raw token, so any quotes are kept, unlike
+										// This uses the value with surrounding quotes removed, like
 										// the values copied below.
-										testMode = tokenList[(int)strDetector.ValueIndex];
+										testMode = assignVal;
 									}
 									else if (assign is SequenceAssign)
 									{
