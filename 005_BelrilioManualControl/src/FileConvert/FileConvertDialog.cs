@@ -284,7 +284,8 @@ namespace Belrilio.ManualControl.FileConvert
                 // the paths below work on the final content.
                 foreach (FileInfo temp in files)
                 {
-                    file.TestObject.Sequence.SweepList.Add(temp.Sweep);
+                    if (!file.TestObject.Sequence.SweepList.Contains(temp.Sweep))
+                        file.TestObject.Sequence.SweepList.Add(temp.Sweep);
                 }
                 objectDataControl1.SaveNameplate(file.TestObject.Nameplate, this.file.TestObject.Sequence);
             }

@@ -86,6 +86,12 @@ namespace Belrilio.Tests.App.Reports
                     dialog.Show();
                     Application.DoEvents();
                     typeof(FileConvertDialog).GetMethod("btnNext_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+
+                    // Finish with the save cancelled, then Finish again, keeps the test once.
+                    for (int i = 0; i < 2; i++)
+                        NewFileSetup.WithDialog(save => NewFileSetup.All(save).OfType<Button>().First(b => b.Text == "Cancel").PerformClick(),
+                            () => typeof(FileConvertDialog).GetMethod("btnFinish_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty }));
+                    Assert.Same(info.Sweep, Assert.Single(file.TestObject.Sequence.SweepList));
                 }
                 Assert.Equal(MeasurementType.DFR, info.Sweep.MeasureData.Children[0].Type);
                 Assert.Equal(MeasurementObject.ObjectsForSkin(MeasurementType.DFR)[0].Id, info.Sweep.ObjectTypeId);
