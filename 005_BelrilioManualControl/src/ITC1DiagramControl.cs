@@ -537,6 +537,7 @@ namespace Belrilio.ManualControl
 
             GraphClr.GraphControl myGraph = new GraphClr.GraphControl();
             SetupGraph(myGraph.Graph);
+            myGraph.Graph.GetAxis(GraphClr.GraphAxis.PositionEnum.Upper).Label = Translate.T("Time (s)");
 
             foreach (SweepChild child in children)
             {
