@@ -78,13 +78,13 @@ namespace Belrilio.ManualControl
 				{
 					// Colons from the time part of the "G" format are replaced with dots because
 					// they are not allowed in Windows file names.
-					parameter = String.Format("Logging {0:G}.txt", date).Replace(':', '.');
+					parameter = String.Format("Logging {0:G}.txt", date).Replace(':', '.').Replace('/', '-');
 				}
 				else
 				{
 					// The suffix keeps names distinct when several logs start within the same
 					// second.
-					parameter = String.Format("Logging {0:G} - {1}.txt", date, count).Replace(':', '.');
+					parameter = String.Format("Logging {0:G} - {1}.txt", date, count).Replace(':', '.').Replace('/', '-');
 				}
 				count++;
 			}
