@@ -304,9 +304,9 @@ namespace Belrilio.ManualControl.MODS
                         result.Add(f);
                     }
                 }
-                // result.Last() throws if no table entry is ≤ maxTime, that is, if the last time
+                // result stays empty if no table entry is ≤ maxTime, that is, if the last time
                 // sample is under 1 s.
-                if (maxTime > result.Last())
+                if (result.Count > 0 && maxTime > result.Last())
                 {
                     result.AddRange(MODSHelper.createLogSpace(result.Last(), maxTime, 8, true));
                 }
@@ -668,9 +668,8 @@ namespace Belrilio.ManualControl.MODS
             {
                 MaterialDatabaseWrapper wrapped = new MaterialDatabaseWrapper(m, false);
                 comboMaterial1.Items.Add(wrapped);
-                // MatchSettings.Material1.Id is read before the null check below, so a null
-                // Material1 throws here.
-                if (m.Id == MatchSettings.Material1.Id)
+                // A null Material1 matches nothing here and is handled by the fallback below.
+                if (MatchSettings.Material1 != null && m.Id == MatchSettings.Material1.Id)
                 {
                     comboMaterial1.SelectedItem = wrapped;
                 }
@@ -888,6 +887,7 @@ namespace Belrilio.ManualControl.MODS
             }
             finally
             {
+                mUpdating = false;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             }
         }
