@@ -57,6 +57,11 @@ namespace Belrilio.ManualControl.MODS {
 
       double FirstData = TimeData.First().Time;
       double LastData = TimeData.Last().Time;
+      // Ein logarithmischer Zeitvektor kann nicht bei null beginnen; erste positive Zeit verwenden.
+      if(FirstData == 0)
+        FirstData = TimeData.Select(d => d.Time).FirstOrDefault(t => t > 0);
+      if(FirstData == 0 || LastData == 0)
+        return TempDCData;
       // Logarithmischen Zeitvektor mit den Messwerten erzeugen
       double[] LogTimeSpace = createLogSpace(FirstData, LastData, mStellaDecade, true);
 
@@ -157,7 +162,8 @@ namespace Belrilio.ManualControl.MODS {
       bool mFreqListIsCorrect = false, mTDomainIsCorrect = false;
 
       mFreqListIsCorrect = (freqList != null) && freqList.Count > 0;
-      mTDomainIsCorrect = (dcData != null) && dcData.Length != 0;
+      // Eine letzte Zeit von null ergäbe eine unendliche Startfrequenz.
+      mTDomainIsCorrect = (dcData != null) && dcData.Length != 0 && dcData.Last().Time > 0;
 
       double startFreqValue = mFreqListIsCorrect ? freqList[0] : 1.0e+3;
       double endFreqValue = mFreqListIsCorrect ? freqList[freqList.Count - 1] : 1.0e-3;
@@ -165,13 +171,13 @@ namespace Belrilio.ManualControl.MODS {
       // last time of 10000 with an error of 0.05 (factor 10) gives 0.01.
       double startValue = mTDomainIsCorrect ? 1.0e+3 / (dcData.Last().Time * getFactorfromDeviation(matchError)) : 1.0e-3;
 
-      // The caller's list is extended in place and also returned.
+      // The caller's list, if given, is extended in place and also returned.
       if(mFreqListIsCorrect) {
         if(mTDomainIsCorrect)
           freqList.AddRange(createLogSpace((endFreqValue / 2), startValue, 7, true));
       }
       else
-        freqList.AddRange(createLogSpace(startFreqValue, endFreqValue, 3, true));
+        (freqList = freqList ?? new List<double>()).AddRange(createLogSpace(startFreqValue, endFreqValue, 3, true));
 
       return freqList;
     }

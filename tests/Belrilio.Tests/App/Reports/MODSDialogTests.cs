@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using Belrilio.ManualControl.ControlSkins;
 using Belrilio.ManualControl.MODS;
 using Belrilio300.DataTypes;
@@ -71,6 +72,18 @@ namespace Belrilio.Tests.App.Reports
                 MoistureControl.ModelResults(dialog.MatchSettings, 1, ref factor, ref capacitance, ref moisture, ref oil, ref oil25);
                 Assert.True(double.IsNaN(moisture), "moisture " + moisture);
             }
+        }
+
+        [Fact]
+        public void PolarisationReadingsFromTimeZeroGiveAFiniteModelGrid()
+        {
+            // A DC run's first reading is taken at time 0 (ms).
+            DCChannelPoint[] points = new[] { 0.0, 1000, 10000, 100000 }.Select(t => new DCChannelPoint { Time = t, Voltage = 100, Current = 1e-9 }).ToArray();
+            var times = Task.Run(() => MODSHelper.GetTimePointsForMatch(points));
+            Assert.True(times.Wait(TimeSpan.FromSeconds(20)), "the time grid never ends");
+            Assert.NotEmpty(times.Result);
+            var freqs = Task.Run(() => MODSHelper.generateFreqPointsForModel(new System.Collections.Generic.List<double> { 1000, 0.1 }, points.Take(1).ToArray(), 0.05));
+            Assert.True(freqs.Wait(TimeSpan.FromSeconds(20)), "the frequency grid never ends");
         }
 
         [Fact]
