@@ -209,6 +209,9 @@ namespace Belrilio.ManualControl {
 		void OnMeasFinishedEvent(object sender, MeasFinishedEventArgs e) {
 			Logger.Log("Event: MainForm.OnMeasFinishedEvent");
 			measInfoLabel = Translate.T("Measurement");
+			if (measNode == null) {
+				return;
+			}
 			// The standalone tag is cleared only once the sweep is fully finished. An unfinished
 			// sweep keeps its tag, so it still shows as "Standalone" below.
 			if (measNode.Sweep.MeasureData.IsFinished) {
@@ -236,7 +239,7 @@ namespace Belrilio.ManualControl {
 				label7.UIThread(() => label7.Text = timeLabel);
 			}
 
-			// This null check comes after measNode was already dereferenced above.
+			// measNode is also checked for null before it is first used above.
 			if (measNode == null) {
 				return;
 			}
