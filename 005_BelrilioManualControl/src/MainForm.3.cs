@@ -226,7 +226,7 @@ namespace Belrilio.ManualControl
 		public void RefreshUpdateSelected()
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			if( (AppCore.testBrowser.browserController.SelectedFile != null) && (AppCore.testBrowser.browserController.SelectedNode.SelectedChild != null) )
+			if( (AppCore.testBrowser.browserController.SelectedFile != null) && (AppCore.testBrowser.browserController.SelectedNode != null) && (AppCore.testBrowser.browserController.SelectedNode.SelectedChild != null) )
 			{
 				Sweep sweep = AppCore.testBrowser.browserController.SelectedNode.Sweep;
 				SweepChild child = AppCore.testBrowser.browserController.SelectedNode.SelectedChild;
@@ -476,6 +476,7 @@ namespace Belrilio.ManualControl
 			btnExport.Enabled = selectedFileAndSweep();
 			btnNewSweep.Enabled = AppCore.testBrowser.browserController.SelectedFile != null && !AppCore.testBrowser.browserController.SelectedFile.File.ReadOnly;
 			btnMODS.Enabled = AppCore.testBrowser.browserController.SelectedFile != null
+					&& AppCore.testBrowser.browserController.SelectedNode != null
 					&& (AppCore.testBrowser.browserController.SelectedNode.SelectedChild != null)
 					&& (AppCore.testBrowser.browserController.SelectedNode.SelectedChild.Type == MeasurementType.None || AppCore.testBrowser.browserController.SelectedNode.SelectedChild.Type == MeasurementType.ValidQuick || AppCore.application.ServiceMode);
 			btnNameplate.Enabled = AppCore.testBrowser.browserController.SelectedFile != null && !AppCore.testBrowser.browserController.SelectedFile.File.ReadOnly;

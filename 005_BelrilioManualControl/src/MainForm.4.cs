@@ -238,7 +238,7 @@ namespace Belrilio.ManualControl
         private void DoseItNeededToDisableBtnbotton()
         {
             
-		    if (AppCore.testBrowser.browserController.SelectedFile != null && AppCore.testBrowser.browserController.SelectedNode.SelectedChild != null)
+		    if (AppCore.testBrowser.browserController.SelectedFile != null && AppCore.testBrowser.browserController.SelectedNode != null && AppCore.testBrowser.browserController.SelectedNode.SelectedChild != null)
 		    {
                 // ITC1 sweeps hide the Getbtcn button and force the DF button pushed.
                 if (AppCore.testBrowser.browserController.SelectedNode.SelectedChild.Type.ToString() == "ITC1")//If the sweep is of type ITC1
