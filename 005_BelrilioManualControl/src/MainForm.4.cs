@@ -144,6 +144,23 @@ namespace Belrilio.ManualControl
             catch(Exception err)
             {
                 MessageBox.Show(this, err.Message, "Problem populating settings", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+
+                measNode = null;
+
+                foreach (SweepChild child in node.Sweep.MeasureData.Children)
+                {
+                    IControlSkin skin = this.GetSkin(child.Type);
+
+                    try
+                    {
+                        skin.UnregisterEvents();
+                    }
+                    catch
+                    {
+                    }
+
+                    skin.MeasuringChild = null;
+                }
                 return;
             }
 
@@ -563,21 +580,24 @@ namespace Belrilio.ManualControl
 		    if(dlg2.ShowDialog(this) != DialogResult.OK)
                 return;
             
+            // Is current measure sweep?
+            if(measNode != null)
+            {
+                if(measNode.Sweep == child.SweepData.Sweep)
+                {
+                    MessageBox.Show(this, 
+                                    Translate.T("Saving Analysis data during measurement is not allowed.\nPlease wait until the measurement finishes."),
+                                    Translate.T("Not allowed during measurement"),
+                                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+            }
+
             // Commit new match settings
             if (sweep.MeasureData is DFRSweepData)
                 (child as DFRSweepChild).Generic["MODS"] = dlg2.MatchSettings;
             else if (sweep.MeasureData is DCSweepData)
                 (child as DCSweepChild).Generic["MODS"] = dlg2.MatchSettings;
-            
-            // Is current measure sweep?
-            if(measNode != null)
-            {
-                if(measNode.Sweep == child.SweepData.Sweep)
-                    MessageBox.Show(this, 
-                                    Translate.T("Saving Analysis data during measurement is not allowed.\nPlease wait until the measurement finishes."),
-                                    Translate.T("Not allowed during measurement"),
-                                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            }
 
             // Save and refresh
             AppCore.testBrowser.browserController.SelectedFile.File.Write();
