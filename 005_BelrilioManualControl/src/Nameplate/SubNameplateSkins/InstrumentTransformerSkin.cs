@@ -125,9 +125,13 @@ namespace Belrilio.ManualControl.Nameplate.SubNameplateSkins
             try
             {
                 // A null Cooling1 throws here and lands in the catch, which falls back to
-                // InsulationTyp. When Cooling1 is set, its Name wins over InsulationTyp, the
-                // reverse of the order LoadNameplate uses.
-                if (it.Cooling1.Name != null)
+                // InsulationTyp. InsulationTyp wins over Cooling1's Name, the same order
+                // LoadNameplate uses.
+                if (it.InsulationTyp != null)
+                {
+                    nameplateList.Add(new Tuple<String, String>("Nameplate." + prefix + "Insulation Type", it.InsulationTyp));
+                }
+                else if (it.Cooling1.Name != null)
                 {
                     nameplateList.Add(new Tuple<String, String>("Nameplate." + prefix + "Insulation Type", it.Cooling1.Name));
                 }
