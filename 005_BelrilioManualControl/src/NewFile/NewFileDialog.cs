@@ -36,7 +36,7 @@ namespace Belrilio.ManualControl.NewFile
 			Translate.TranslateControls(this);
 
 			// The Single Test tab adds its sweep to this initial file, so its sequence is handed
-			// over here; the other tabs replace the file instead.
+			// over here; the other tabs create their own file instead.
 			sweepTypeControl1.ParentSequence = file.TestObject.Sequence;
 			multipleSweepsControl.SearchPath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\Templates";
 			SettingsManager.AutoSaveLoadPlacement("NewFileDialog", this, null);
@@ -56,11 +56,15 @@ namespace Belrilio.ManualControl.NewFile
 			exports.Add(new ExtentionExport("time", string.Format("{0:HH.mm}", DateTime.Now)));
 
 			string type = "";
+			Belrilio300.DataTypes.BelrilioFile newFile = file;
 
 			try
 			{
 				if (tabControl.SelectedTab == tabQuickTest)
 				{
+					// A Create after a cancelled save starts the list again, so the sweep is not
+					// added twice.
+					file.TestObject.Sequence.SweepList.Clear();
 					Belrilio300.DataTypes.Sweep sweep = sweepTypeControl1.CreateSweep();
 
 					// A null result from any tab leaves the dialog open with nothing written.
@@ -81,8 +85,8 @@ namespace Belrilio.ManualControl.NewFile
 				}
 				else if (tabControl.SelectedTab == tabMultipleSweeps)
 				{
-					file = multipleSweepsControl.CreateFile();
-					if (file == null)
+					newFile = multipleSweepsControl.CreateFile();
+					if (newFile == null)
 					{
 						return;
 					}
@@ -90,8 +94,8 @@ namespace Belrilio.ManualControl.NewFile
 				}
                 else if (tabControl.SelectedTab == tabCopyMeasurement)
                 {
-                    file = copyMeasurement.CreateFile();
-                    if (file == null)
+                    newFile = copyMeasurement.CreateFile();
+                    if (newFile == null)
                     {
                         return;
                     }
@@ -128,16 +132,16 @@ namespace Belrilio.ManualControl.NewFile
 					SettingsManager.UserSettings.Set("SweepObjectType", "Type", type);
 				}
 
-				file.TestObject.Sequence.SweepList.NameplateChanged();
-				file.FileName = dialog.FileName;
-				file.Write();
+				newFile.TestObject.Sequence.SweepList.NameplateChanged();
+				newFile.FileName = dialog.FileName;
+				newFile.Write();
 				// The folder is stored only after a successful write, so a failed write keeps the
 				// old default.
-				SettingsManager.UserSettings.Set("TestBrowser", "SaveDirectory", Path.GetDirectoryName(file.FileName));
+				SettingsManager.UserSettings.Set("TestBrowser", "SaveDirectory", Path.GetDirectoryName(newFile.FileName));
 
 				// Reopens the file from disk by path, so the editor shows what was actually
 				// written.
-				AppCore.file.Open(file.FileName);
+				AppCore.file.Open(newFile.FileName);
 				DialogResult = System.Windows.Forms.DialogResult.OK;
 				this.Close();
 			}

@@ -55,6 +55,10 @@ namespace Belrilio.Tests.App.NewFile
                 Fill(page, "Location", "Substation");
                 Fill(page, "TopOilTemp", "40");
 
+                // A first Create whose save is cancelled keeps the dialog open.
+                NewFileSetup.WithDialog(save => NewFileSetup.All(save).OfType<Button>().First(b => b.Text == "Cancel").PerformClick(),
+                    () => Click(dialog, "btnOK_Click"));
+
                 // The save dialog (Mono's form, whose owner holds the file name box) gets the
                 // path typed in and its Save button pressed.
                 string error = null;
