@@ -622,6 +622,10 @@ namespace Belrilio.ManualControl
 
                 foreach (var fileName in fileNames)
                 {
+                    // Only files with exactly the .doc extension can be opened by the buttons.
+                    if (!String.Equals(Path.GetExtension(fileName), ".doc", StringComparison.OrdinalIgnoreCase))
+                        continue;
+
                     //Check for hidden word documents
                     var fileInfo = new FileInfo(fileName);
                     // Hidden files are skipped, such as the owner files Word keeps beside an open
