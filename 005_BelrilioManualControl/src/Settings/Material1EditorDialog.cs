@@ -381,6 +381,15 @@ namespace Belrilio.ManualControl.Settings
 
         private void btnCoolantNew_Click(object sender, EventArgs e)
         {
+            if (CoolantModified)
+            {
+                if (MessageBox.Show(Translate.T("Changes have been made to material \"{0}\"!\nWould you like to save your changes?" , new object[]{Coolant1.Name}), Translate.T("Save your changes"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                {
+                    SaveCoolant();
+                    PopulateCoolant1s(Coolant1);
+                }
+            }
+
             selectedIndex = 0;
             comboBox1.Items.Clear();
             List<MeasurementObject> list = null;
