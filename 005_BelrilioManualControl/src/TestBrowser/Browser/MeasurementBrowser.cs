@@ -217,7 +217,8 @@ namespace Belrilio.ManualControl.TestBrowser.Browser
 			{
 				if(!(ActiveControl is TextBoxBase))
 				{
-					Clipboard.SetText(textInplace.Text);
+					if(!string.IsNullOrEmpty(textInplace.Text))
+						Clipboard.SetText(textInplace.Text);
 					return true;
 				}
 
