@@ -45,9 +45,9 @@ namespace Belrilio.ManualControl.TestBrowser
                     View.SelectedChannel = -1;
                 }
 
-                // Runs even when the value is null, so assigning null throws here after the
-                // channel has been cleared.
-                View.Checkable = value.MeasureData.IsPlottable;
+                // Runs only when a sweep is assigned; a null value keeps the current checkability.
+                if (sweep != null)
+                    View.Checkable = value.MeasureData.IsPlottable;
             }
         }
 
