@@ -39,7 +39,7 @@ namespace Belrilio.ManualControl
 
         XmlNode AppendChild(XmlDocument doc, string childName)
         {
-            XmlNode e = doc.CreateNode(XmlNodeType.XmlDeclaration, childName, "");
+            XmlNode e = doc.CreateElement(childName);
             return doc.AppendChild(e);
         }
 
@@ -143,10 +143,10 @@ namespace Belrilio.ManualControl
         public bool SaveFile(string sFileName = "")
         {
             string sSaveName = sFileName;
-            if (m_sFileName == "" && sSaveName == "")
-                return false;
-            else
+            if (string.IsNullOrEmpty(sSaveName))
                 sSaveName = m_sFileName;
+            if (string.IsNullOrEmpty(sSaveName))
+                return false;
 
             try
             {
@@ -158,8 +158,11 @@ namespace Belrilio.ManualControl
             }
 
             // Save file time stamp
-            FileInfo fileInfo = new FileInfo(m_sFileName);
-            m_TimeStamp = fileInfo.LastWriteTimeUtc;
+            if (sSaveName == m_sFileName)
+            {
+                FileInfo fileInfo = new FileInfo(m_sFileName);
+                m_TimeStamp = fileInfo.LastWriteTimeUtc;
+            }
 
             return true;
         }
@@ -200,14 +203,14 @@ namespace Belrilio.ManualControl
 
         XmlNode GetNode(string sLocation, string sName, bool bCreate = true, string sDefault = "")
         {
-            if (m_sFileName == null)
-                return null;
-
-            FileInfo info = new FileInfo(m_sFileName);
-            // The file is reloaded only when reload-on-modify is enabled and the file's write time
-            // differs. Reloading replaces the in-memory document and drops unsaved edits.
-            if (info.LastWriteTimeUtc != m_TimeStamp && m_bReloadOnModify)
-                ReloadFile();
+            if (m_sFileName != null)
+            {
+                FileInfo info = new FileInfo(m_sFileName);
+                // The file is reloaded only when reload-on-modify is enabled and the file's write time
+                // differs. Reloading replaces the in-memory document and drops unsaved edits.
+                if (info.LastWriteTimeUtc != m_TimeStamp && m_bReloadOnModify)
+                    ReloadFile();
+            }
 
             XmlNode locNode = GetLocation(sLocation, bCreate);
             if (locNode == null)
