@@ -87,6 +87,7 @@ namespace BelrilioMaintenance
         public static void CopyDirectory(String sourcePath, String destinationPath)
         {
             // Now Create all of the directories
+            Directory.CreateDirectory(destinationPath);
             foreach (string dirPath in Directory.GetDirectories(sourcePath, "*", SearchOption.AllDirectories))
                 Directory.CreateDirectory(dirPath.Replace(sourcePath, destinationPath));
 
