@@ -282,9 +282,10 @@ namespace MixFirmware
 			// mark even though the settings ask for none.
 			XmlWriter xmlTextWriter = XmlWriter.Create(new StreamWriter(stream, System.Text.Encoding.UTF8), settings);
 			doc.Save(xmlTextWriter);
-			// Closing flushes everything into the MemoryStream; the stream is returned at its end
-			// position.
+			// Closing flushes everything into the MemoryStream; the stream is rewound before it
+			// is returned.
 			xmlTextWriter.Close();
+			stream.Position = 0;
 
 			// Return the Xml stream to be used in the zip
 			return stream;
@@ -562,6 +563,7 @@ namespace MixFirmware
 					// The file name comes from the index, so a name with no matching zip entry
 					// throws NullReferenceException here, and nothing catches it.
 					zip[(caldata.FilePath)].Extract(caldata.CalStream);
+					caldata.CalStream.Position = 0;
 				    caldata.FileAlreadyExists = true;
 				}
 
