@@ -18,6 +18,7 @@ namespace MixHardware
         Exception openException;
         object openLock = new Object();
         bool success;
+        bool timedOut;
 
         public AsyncSerialPort(string portName, int baudRate, Parity parity, 
             int dataBits, StopBits stopBits)
@@ -34,11 +35,14 @@ namespace MixHardware
             openWorker.RunWorkerAsync();
             // Wait returns on Pulse or after 1000 ms, whichever comes first.
             lock (openLock)
+            {
                 Monitor.Wait(openLock, 1000);
+                timedOut = !success;
+            }
             if (openException != null)
                 throw openException;
             // Success stays false both on timeout and when Open has not yet returned.
-            if (!success)
+            if (timedOut)
             {
                 Close();
                 throw new BelrilioTimeoutException();
@@ -54,7 +58,12 @@ namespace MixHardware
             try
             {
                 Open();
-                success = true;
+                lock (openLock)
+                {
+                    success = true;
+                    if (timedOut)
+                        Close();
+                }
             }
             catch (Exception ex)
             {
