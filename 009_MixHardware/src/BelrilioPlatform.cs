@@ -433,7 +433,11 @@ namespace MixHardware
         {
             string dsp;
             // Firmware up to 2.0.110 uses the "meas" command prefix and newer firmware uses "dsp".
-            // A null cache compares as lower, so it picks "meas".
+            // The version is queried here if no Reset has cached it yet.
+            if (VersionCache == null)
+            {
+                VersionCache = GetVersion();
+            }
             if (VersionCache <= new Version(2, 0, 110))
             {
                 dsp = "meas";
