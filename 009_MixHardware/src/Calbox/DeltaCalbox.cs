@@ -128,6 +128,7 @@ namespace MixHardware.Calbox
             }
             catch (CalibrationBoxException ex)
             {
+                CalboxXmlDoc = null;
                 throw ex;    
             } 
             catch (Exception ex)
@@ -136,10 +137,11 @@ namespace MixHardware.Calbox
                     tempEx = ex;
             }
 
-            // The document stays cached even when parsing failed partway, so a later Load returns
-            // early without reading again.
+            // The document is dropped when parsing failed partway, so a later Load reads the
+            // device again.
             if (tempEx != null)
             {
+                CalboxXmlDoc = null;
                 throw new Exception(Translate.T("Failed to read data from calibration box."), tempEx);
             }
         }
