@@ -68,6 +68,7 @@ namespace MixHardware.Calbox
             }
             catch (CalibrationBoxException ex)
             {
+                CalboxXmlDoc = null;
                 throw ex;
             }
             catch (Exception ex)
@@ -78,6 +79,7 @@ namespace MixHardware.Calbox
 
             if (tempEx != null)
             {
+                CalboxXmlDoc = null;
                 throw new Exception(Translate.T("Failed to read calibration data from High Voltage unit."), tempEx);
             }
         }
