@@ -120,6 +120,8 @@ namespace MixHardware
                 return false;
 
             // Equals for the plain dictionary doesn't work as expected
+            if (fd.Memory.Count != Memory.Count)
+                return false;
             foreach (KeyValuePair<int, string> kvp in Memory)
             {
                 if (!fd.Memory.ContainsKey(kvp.Key))
