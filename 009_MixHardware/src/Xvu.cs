@@ -224,7 +224,7 @@ namespace MixHardware
          Instr.SendRequest("#" + Name + ".eesize?", out eeSize);
          int size = int.Parse(eeSize, CultureInfo.InvariantCulture.NumberFormat);
          // Checked before sending, so an oversize write is refused without touching stored data.
-         if (data.Length > size)
+         if (b64.Length > size)
             throw new Exception(Translate.T("Not enough memory on unit to store file. Try sending a smaller file."));
 
          StringBuilder sb = new StringBuilder();
