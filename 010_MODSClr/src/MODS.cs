@@ -68,10 +68,7 @@ namespace MODSClr
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
         {
-            if (!disposing)
-            {
-                FreeInstance();
-            }
+            FreeInstance();
         }
 
         public void Dispose()
@@ -98,10 +95,7 @@ namespace MODSClr
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
         {
-            if (!disposing)
-            {
-                FreeInstance();
-            }
+            FreeInstance();
         }
 
         public void Dispose()
