@@ -120,10 +120,10 @@ namespace Belrilio.Communication
             try
             {
                 Connection conn = new Connection(port, Connection.ConnectionMedias.SerialPortMedia);
-                // SendCommand returns false without throwing when not connected, so verify does
-                // not catch a failed connect.
-                if (verify)
-                    conn.SendCommand("#idn?");
+                // SendCommand returns false without throwing when not connected, so its result
+                // is checked here.
+                if (verify && !conn.SendCommand("#idn?"))
+                    return null;
                 return conn;
             }
             catch
