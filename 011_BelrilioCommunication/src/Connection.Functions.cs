@@ -27,6 +27,7 @@ namespace Belrilio.Communication
             fn.Success += success;
             fn.Failed += failed;
             fn.Done += done;
+            fn.ExecuteStart(param);
             return fn;
         }
 
