@@ -111,9 +111,12 @@ namespace Belrilio.Communication
             // Raw commands signal completion right after writing; there is no acknowledgement or
             // reply to wait for.
             cmd.mDone.WaitOne();
-            // Removed outside the lock; the sender thread may be iterating mCommands at the same
+            // Removed under the lock, as the sender thread may be iterating mCommands at the same
             // time.
-            mCommands.Remove(cmd);
+            lock (mCommands)
+                mCommands.Remove(cmd);
+            if (cmd.Success == CommandSuccess.CommandNak)
+                throw new IOException("Write failed");
         }
 
 		/// <summary>
@@ -415,6 +418,9 @@ namespace Belrilio.Communication
                 case Command.LanguageEnum.Json:
                     ReadJson(cmd, buffer, length);
                     break;
+                case Command.LanguageEnum.Raw:
+                    ReadRaw(cmd, buffer, length);
+                    break;
             }
 
             // Progress here is the count of parsed reply characters, not a percentage.
@@ -595,8 +601,8 @@ namespace Belrilio.Communication
                 }
                 catch
                 {
-                    // A write failure silently stops the transfer; the caller is not told.
-                    break;
+                    // A write failure stops the transfer and is passed on to the caller.
+                    throw;
                 }
 
                 sent += copy;
@@ -661,7 +667,14 @@ namespace Belrilio.Communication
                                 // the write, is routed to this command.
                                 cmd.Success = CommandSuccess.CommandSent;
 
-                                WriteData(cmd.Data, cmd.DataLength, 100, cmd.Progress);
+                                try
+                                {
+                                    WriteData(cmd.Data, cmd.DataLength, 100, cmd.Progress);
+                                }
+                                catch
+                                {
+                                    cmd.Success = CommandSuccess.CommandNak;
+                                }
                                 cmd.mDone.Set();
                             }
                             else
@@ -676,7 +689,19 @@ namespace Belrilio.Communication
                                 // Every text request ends with CRLF, appended after the request
                                 // text.
                                 var data = System.Text.Encoding.ASCII.GetBytes(cmd.Request + "\r\n");
-                                WriteData(data, data.Length, 100, cmd.Progress);
+                                try
+                                {
+                                    WriteData(data, data.Length, 100, cmd.Progress);
+                                }
+                                catch
+                                {
+                                    // A failed write ends the command as a lost link does, not as
+                                    // a NAK from the device.
+                                    cmd.Success = CommandSuccess.CommandTimeout;
+                                    lock (mCommands)
+                                        mCommands.Remove(cmd);
+                                    cmd.mDone.Set();
+                                }
                             }
                         }
                     }
@@ -773,12 +798,14 @@ namespace Belrilio.Communication
                                 status = s;
                 if (ignore != null)
                 {
-                    mFunctions.Remove(ignore);
+                    lock (mFunctions)
+                        mFunctions.Remove(ignore);
                     ignore.Left();
                 }
                 if (fn != null)
                 {
-                    mFunctions.Remove(fn);
+                    lock (mFunctions)
+                        mFunctions.Remove(fn);
                     // A function whose peek fails or that is no longer active is dropped from the
                     // list.
                     if (fn.ExecutePeek())
@@ -787,14 +814,18 @@ namespace Belrilio.Communication
                             kickoff = TickCount + fn.PeekInterval;
 
                         if (fn.Active)
-                            mFunctions.Add(fn);
+                            lock (mFunctions)
+                                mFunctions.Add(fn);
                     }
                 }
                 if (status != null)
                 {
                     // Moving the status to the end lets other due statuses run before it again.
-                    mStatus.Remove(status);
-                    mStatus.Add(status);
+                    lock (mStatus)
+                    {
+                        mStatus.Remove(status);
+                        mStatus.Add(status);
+                    }
                     status.ExecuteStatus();
                 }
                 Thread.Sleep(1);
