@@ -152,6 +152,7 @@ namespace Belrilio.Communication
                 SettingsManager.UserSettings.Save();
 
 
+                this.DialogResult = DialogResult.OK;
                 this.Close();
                 return;
             }
