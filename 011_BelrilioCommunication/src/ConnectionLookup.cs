@@ -586,12 +586,16 @@ namespace Belrilio.Communication
                                 // the difference is negative and the unit is kept for that round.
                                 if (unit.Address != null && ((Environment.TickCount & Int32.MaxValue) - unit.ethalive) > mTimeout)
                                 {
-                                    unit.Address = null;
+                                    Monitor.Exit(mFoundUnits);
+                                    try { unit.Address = null; }
+                                    finally { Monitor.Enter(mFoundUnits); }
                                 }
 
                                 if (unit.Port != null && ((Environment.TickCount & Int32.MaxValue) - unit.usbalive) > mTimeout)
                                 {
-                                    unit.Port = null;
+                                    Monitor.Exit(mFoundUnits);
+                                    try { unit.Port = null; }
+                                    finally { Monitor.Enter(mFoundUnits); }
                                 }
 
                                 if (unit.Port == null && unit.Address == null)
@@ -657,6 +661,26 @@ namespace Belrilio.Communication
             Belrilio.Controls.FormExtensions.UIThread(control, code);
         }
 
+        /// <summary>
+        /// Runs code on the owner's thread. The worker waits for it only while the lookup runs,
+        /// since StopLookup may be waiting on that same thread. Handler exceptions are swallowed.
+        /// </summary>
+        private void OwnerThread(System.Windows.Forms.Control control, System.Windows.Forms.MethodInvoker code)
+        {
+            if (!control.InvokeRequired)
+            {
+                code();
+                return;
+            }
+            IAsyncResult done = control.BeginInvoke(new MethodInvoker(delegate
+            {
+                try { if (!mAbort) code(); } catch { }
+            }));
+            while (!mAbort && !done.AsyncWaitHandle.WaitOne(10))
+            {
+            }
+        }
+
 
         /// <summary>
         /// Nothing is raised when the owner is null. With a Control owner the handler runs on its
@@ -671,7 +695,7 @@ namespace Belrilio.Communication
                 {
                     if (mOwner is System.Windows.Forms.Control)
                     {
-                        UIThread(mOwner as System.Windows.Forms.Control, new MethodInvoker(delegate
+                        OwnerThread(mOwner as System.Windows.Forms.Control, new MethodInvoker(delegate
                         {
 
                             Added(unit);
@@ -700,7 +724,7 @@ namespace Belrilio.Communication
 
                     if (mOwner is System.Windows.Forms.Control)
                     {
-                        UIThread(mOwner as System.Windows.Forms.Control, new MethodInvoker(delegate
+                        OwnerThread(mOwner as System.Windows.Forms.Control, new MethodInvoker(delegate
                         {
 
                             Changed(unit);
@@ -730,7 +754,7 @@ namespace Belrilio.Communication
 
                     if (mOwner is System.Windows.Forms.Control)
                     {
-                        UIThread(mOwner as System.Windows.Forms.Control, new MethodInvoker(delegate
+                        OwnerThread(mOwner as System.Windows.Forms.Control, new MethodInvoker(delegate
                         {
 
                             Removed(unit);
