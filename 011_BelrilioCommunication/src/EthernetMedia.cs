@@ -57,6 +57,14 @@ namespace Belrilio.Communication
                     Close();
                     continue;
                 }
+                if (nbytes == 0)
+                {
+                    // A close started here has set mTerminate already; only a close by the
+                    // instrument is closed from this side.
+                    if (!mTerminate)
+                        Close();
+                    continue;
+                }
                 RelayDataReceived(buffer, nbytes);
             }
         }

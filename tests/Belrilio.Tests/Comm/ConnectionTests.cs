@@ -77,6 +77,15 @@ namespace Belrilio.Tests.Comm
                     link.ReceiveTimeout = 5000;
                     Assert.Equal(0, link.Receive(new byte[1]));
                 }
+
+                // A link the instrument closes ends the connection.
+                connection = new Connection("127.0.0.1", Connection.ConnectionMedias.EthernetMedia);
+                var closed = new ManualResetEvent(false);
+                connection.ConnectionClosed += c => closed.Set();
+                using (Socket link = instrument.AcceptSocket())
+                    link.Shutdown(SocketShutdown.Both);
+                Assert.True(closed.WaitOne(5000));
+                Assert.False(connection.IsConnected);
             }
             finally
             {
