@@ -42,6 +42,8 @@ namespace Belrilio.Communication
         /// </summary>
         public static bool operator==( FirmwareVersion arg1, FirmwareVersion arg2 )
         {
+            if (ReferenceEquals(arg1, null) || ReferenceEquals(arg2, null))
+                return ReferenceEquals(arg1, arg2);
             if (arg1.numbers.Count != arg2.numbers.Count)
                 return false;
 
@@ -56,6 +58,8 @@ namespace Belrilio.Communication
 
         public static bool operator!=(FirmwareVersion arg1, FirmwareVersion arg2)
         {
+            if (ReferenceEquals(arg1, null) || ReferenceEquals(arg2, null))
+                return !ReferenceEquals(arg1, arg2);
             if (arg1.numbers.Count != arg2.numbers.Count)
                 return true;
 
