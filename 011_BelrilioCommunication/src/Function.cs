@@ -243,6 +243,12 @@ namespace Belrilio.Communication
             try
             {
                 response = conn.SendQuestion("#" + fnName + "." + InfoCmd, InfoCmdTimeout, Silent);
+
+                if (response == null)
+                {
+                    ReportFailed(null);
+                    return false;
+                }
             }
             catch
             {
@@ -293,6 +299,12 @@ namespace Belrilio.Communication
             try
             {
                 response = conn.SendQuestion("#" + fnName + "." + PeekCmd, PeekCmdTimeout, Silent);
+
+                if (response == null)
+                {
+                    ReportFailed(null);
+                    return false;
+                }
             }
             catch
             {
