@@ -262,9 +262,8 @@ namespace Belrilio.Math
         /// </summary>
         public static bool CheckIfNaN(double v)
         {
-            // Only this exact byte pattern counts, so a NaN with any other bits returns false.
-            byte[] data = BitConverter.GetBytes(v);
-            return data[0] == 0 && data[1] == 0 && data[2] == 0 && data[3] == 0 && data[4] == 0 && data[5] == 0 && data[6] == 248 && data[7] == 255;
+            // Any NaN bit pattern counts, whatever its sign or payload.
+            return double.IsNaN(v);
         }
 
         /// <summary>
@@ -272,8 +271,7 @@ namespace Belrilio.Math
         /// </summary>
         public static bool CheckIfNaN(float v)
         {
-            byte[] data = BitConverter.GetBytes(v);
-            return data[0] == 0 && data[1] == 0 && data[2] == 192 && data[3] == 255;
+            return float.IsNaN(v);
         }
 
         /// <summary>

@@ -20,6 +20,8 @@ namespace Belrilio.Tests.Leaf
             Assert.Equal(4.7, Number.Parse("4.7 n") * 1e9, 9);
             Assert.Equal("4.200 kV", Number.ToString(4200, 4, true, "V"));
             Assert.Equal("1.000 µF", Number.ToString(1e-6, 4, true, "F"));
+            // A NaN of either sign prints as the empty text.
+            Assert.Equal("", Number.ToString(BitConverter.Int64BitsToDouble(0x7FF8000000000000L), 4, true, "", ""));
         }
 
         [Fact]
