@@ -83,7 +83,7 @@ namespace Belrilio.Oscilloscope
 			mDottedPen.DashStyle = DashStyle.Custom;
 
 			// Every instance registers itself so the static UpdateScopes can repaint it. Instances
-			// are never removed, so disposed controls stay in the list.
+			// are removed again when they are disposed.
 			lock (mScopes) {
 				mScopes.Add (this);
 			}
@@ -350,6 +350,13 @@ namespace Belrilio.Oscilloscope
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                lock (mScopes)
+                {
+                    mScopes.Remove(this);
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
