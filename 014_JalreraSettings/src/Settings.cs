@@ -40,6 +40,7 @@ namespace Jalrera.Settings
           string lpFilename);
 
         private Dictionary<string, Dictionary<string, string>> contents = new Dictionary<string, Dictionary<string, string>>();
+        private readonly object syncRoot = new object();
 
         internal Settings(AccessEnum access)
         {
@@ -85,7 +86,7 @@ namespace Jalrera.Settings
         {
             Clear();
 
-            lock (settings.contents)
+            lock (settings.syncRoot)
             {
                 foreach (var c in settings.contents)
                 {
@@ -103,15 +104,14 @@ namespace Jalrera.Settings
 
         public void Clear()
         {
-            // Swaps in a new dictionary rather than clearing it, so code holding the old one keeps
-            // its lock on a different object than later callers.
-            lock (contents) contents = new Dictionary<string, Dictionary<string, string>>();
+            // Swaps in a new dictionary rather than clearing it; all callers lock the same object.
+            lock (syncRoot) contents = new Dictionary<string, Dictionary<string, string>>();
         }
 
         public void Refresh()
         {
             Clear();
-            lock (contents)
+            lock (syncRoot)
             {
                 List<string> sections = GetCategories(filePath);
 
@@ -131,7 +131,7 @@ namespace Jalrera.Settings
 
         public string Get(string category, string setting, string defValue)
         {
-            lock (contents)
+            lock (syncRoot)
             {
                 Dictionary<string, string> c = null;
                 if (!contents.TryGetValue(category, out c)) return defValue;
@@ -143,7 +143,7 @@ namespace Jalrera.Settings
         }
         public string Set(string category, string setting, string value)
         {
-            lock (contents)
+            lock (syncRoot)
             {
                 string prev = null;
                 Dictionary<string, string> c = null;
@@ -171,7 +171,7 @@ namespace Jalrera.Settings
             f.WriteLine("[Head]");
             f.Close();
 
-            lock (contents)
+            lock (syncRoot)
             {
                 // Loop through categories
                 foreach (var c in contents)
