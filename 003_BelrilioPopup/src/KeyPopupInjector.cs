@@ -350,7 +350,7 @@ namespace Belrilio.Popup {
             // get injected, spawned, and window client rectangles relative
             // to screen
             Rectangle wFrame = GetInjectedRectangle();
-            Rectangle wRect = SystemInformation.WorkingArea;
+            Rectangle wRect = Screen.FromRectangle(wFrame).WorkingArea;
             Rectangle wPopupRect = GetSpawnRectangle(SpawnAlignment);
 
             // the user-requested spawn point
