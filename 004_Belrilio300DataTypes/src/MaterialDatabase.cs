@@ -153,7 +153,9 @@ namespace Belrilio300.DataTypes
 
             return Array.FindAll(Items, c => {
 
-                // An entry whose Types is null throws here. Matching is case-insensitive.
+                // An entry whose Types is null matches no type. Matching is case-insensitive.
+                if (c.Types == null)
+                    return false;
                 foreach (string s in c.Types)
                 {
                     if (String.Compare(s, type, true) == 0)
