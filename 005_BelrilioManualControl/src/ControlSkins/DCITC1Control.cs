@@ -298,7 +298,9 @@ namespace Belrilio.ManualControl.ControlSkins
         {
             // The DC stop frequency is 1.08 divided by the stop time, so 10 s gives 0.108 and 1000
             // s gives 0.00108. Invariant culture keeps the decimal separator a period in any
-            // locale.
+            // locale. No item is selected for a stop time that is not offered.
+            if (mSettingsSkin.comboStopTime.SelectedItem == null)
+                return;
             mMeasureSettings.MeasureTail.FrequencyList = (1.08 / (mSettingsSkin.comboStopTime.SelectedItem as StopTime).Time).ToString(CultureInfo.InvariantCulture);
             if (mSelectedSweep != null)
             {
@@ -333,7 +335,7 @@ namespace Belrilio.ManualControl.ControlSkins
                 mSelectedSweep.MeasureData.Children[1].Name = dialog.TestMode.channel2;
                 // Channel 1 gets the MODS entry of channel 0, so both channels use the same
                 // temperature settings.
-                if (mSelectedSweep.MeasureData.Children[1] is DCSweepChild)
+                if (mSelectedSweep.MeasureData.Children[1] is DCSweepChild && (mSelectedSweep.MeasureData.Children[0] as DCSweepChild).Generic.ContainsKey("MODS"))
                     (mSelectedSweep.MeasureData.Children[1] as DCSweepChild).Generic["MODS"] = (mSelectedSweep.MeasureData.Children[0] as DCSweepChild).Generic["MODS"];
             }          
 
