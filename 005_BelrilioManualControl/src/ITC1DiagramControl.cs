@@ -484,9 +484,8 @@ namespace Belrilio.ManualControl
                     if (child is DCSweepChild)
                 {
                     SweepCurves item = GetSweepCurves(e.Sweep, child);
-                    // DC curves are filled according to the pol and depol buttons as they are at
-                    // this moment.
-                    UpdateCurveData(item, child as DCSweepChild, btnPol.Pushed, btnDepol.Pushed);
+                    // Pol and depol are always computed; the buttons only decide their visibility.
+                    UpdateCurveData(item, child as DCSweepChild, true, true);
                     doUpdateTable = true;
                 }
             }
