@@ -182,7 +182,7 @@ namespace Belrilio.ManualControl.Nameplate.SubNameplateSkins
 						bushingName = Bushings.BushingNames[name_no-1];
 				fields.Add(new Tuple<String,String>(bushingPrefix+"Name",bushingName));
 				fields.Add(new Tuple<String,String>(bushingPrefix+"Manufacturer",bushing.Manufacturer));
-				fields.Add(new Tuple<String,String>(bushingPrefix+"InsulationType",bushing.Cooling1.Name));
+				fields.Add(new Tuple<String,String>(bushingPrefix+"InsulationType",bushing.InsulationTyp != null ? bushing.InsulationTyp : bushing.Cooling1.Name));
 				fields.Add(new Tuple<String,String>(bushingPrefix+"CatalogNo",bushing.CatalogNo));
 				fields.Add(new Tuple<String,String>(bushingPrefix+"Serial",bushing.Serial));
 				fields.Add(new Tuple<String,String>(bushingPrefix+"Type",bushing.Type));
