@@ -1008,9 +1008,9 @@ namespace MixHardware
 
                 int size = Int32.Parse(sizeString, CultureInfo.InvariantCulture);
 
-                // The limit is checked against the unencoded character count. Units that NAK the
+                // The limit is checked against the encoded text the unit stores. Units that NAK the
                 // size query skip the check, but a parse failure still throws.
-                if (data.Length > size)
+                if (stringCmd.Length > size)
                 {
                     throw new Exception(Translate.T("Not enough memory on unit to store file. Try sending a smaller file."));
                     
