@@ -433,7 +433,11 @@ namespace MixHardware
         {
             string dsp;
             // Firmware up to 2.0.110 uses the "meas" command prefix and newer firmware uses "dsp".
-            // A null cache compares as lower, so it picks "meas".
+            // The version is queried here if no Reset has cached it yet.
+            if (VersionCache == null)
+            {
+                VersionCache = GetVersion();
+            }
             if (VersionCache <= new Version(2, 0, 110))
             {
                 dsp = "meas";
@@ -1004,9 +1008,9 @@ namespace MixHardware
 
                 int size = Int32.Parse(sizeString, CultureInfo.InvariantCulture);
 
-                // The limit is checked against the unencoded character count. Units that NAK the
+                // The limit is checked against the encoded text the unit stores. Units that NAK the
                 // size query skip the check, but a parse failure still throws.
-                if (data.Length > size)
+                if (stringCmd.Length > size)
                 {
                     throw new Exception(Translate.T("Not enough memory on unit to store file. Try sending a smaller file."));
                     
