@@ -1,6 +1,0 @@
-using System.Windows.Forms;
-
-namespace Belrilio.ManualControl{
-    public partial class MainForm : Form{
-    }
-}
