@@ -5,7 +5,7 @@ using Belrilio300.DataTypes;
 namespace Belrilio.Tests.DataTypes
 {
     /// <summary>
-    /// The catalogue files the program ships (005_BelrilioManualControl/data), loaded and the
+    /// The catalogue files the program ships (BelrilioManualControl/data), loaded and the
     /// known types registered, as MainForm does at start.
     /// </summary>
     static class DataFiles
@@ -15,9 +15,9 @@ namespace Belrilio.Tests.DataTypes
             get
             {
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!Directory.Exists(Path.Combine(dir.FullName, "005_BelrilioManualControl")))
+                while (!Directory.Exists(Path.Combine(dir.FullName, "BelrilioManualControl")))
                     dir = dir.Parent;
-                return Path.Combine(dir.FullName, "005_BelrilioManualControl", "data");
+                return Path.Combine(dir.FullName, "BelrilioManualControl", "data");
             }
         }
 

@@ -129,7 +129,7 @@ namespace Belrilio.Tests.Designer
         [Fact]
         public void ShippedDefinitionsLoadWithAnObjectForEachKindTheMainProgramOffers()
         {
-            string[] files = Directory.GetFiles(RepoPath("005_BelrilioManualControl/data/TestObjects"), "*.xml");
+            string[] files = Directory.GetFiles(RepoPath("BelrilioManualControl/data/TestObjects"), "*.xml");
             try
             {
                 MeasurementObject.LoadTestObjects(files);

@@ -17,12 +17,12 @@ namespace Belrilio.Tests.Mods
         {
             // The shipped material file, as the program loads it.
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "005_BelrilioManualControl", "data", "Paper.mpf")))
+            while (!File.Exists(Path.Combine(dir, "BelrilioManualControl", "data", "Paper.mpf")))
             {
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             }
             mods.UnloadMaterial1(0);
-            paper = mods.LoadMaterial1(Path.Combine(dir, "005_BelrilioManualControl", "data", "Paper.mpf"));
+            paper = mods.LoadMaterial1(Path.Combine(dir, "BelrilioManualControl", "data", "Paper.mpf"));
         }
 
         /// <summary>The model at the given moisture as the callers hold it: im negated.</summary>

@@ -24,7 +24,7 @@ namespace Belrilio.Tests.App.NewFile
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Belrilio.ManualControl.Settings.Settings.Load();
-            string data = Path.Combine(Dir, "..", "..", "..", "..", "005_BelrilioManualControl", "data");
+            string data = Path.Combine(Dir, "..", "..", "..", "..", "BelrilioManualControl", "data");
             TestLeads.LoadTestLeads(Path.Combine(data, "TestLeads.xml"));
             Coolants.LoadCoolants(Path.Combine(data, "Coolants.xml"));
             MoistureTables.LoadMoistureTables(Path.Combine(data, "MoistureTables.xml"));

@@ -257,7 +257,7 @@ namespace Belrilio.Tests.App.NewFile
         [Fact]
         public void TheShippedCataloguesOfNewFilesLoad()
         {
-            string data = Path.Combine(NewFileSetup.Dir, "..", "..", "..", "..", "005_BelrilioManualControl", "data");
+            string data = Path.Combine(NewFileSetup.Dir, "..", "..", "..", "..", "BelrilioManualControl", "data");
             Assert.True(Belrilio.ManualControl.Settings.Standards.LoadStandards(Path.Combine(data, "Standards.xml")));
             Assert.Contains("H1", Belrilio.ManualControl.Settings.Standards.Bushings.Find(b => b.Name == "ANSI").Names);
             Assert.True(Belrilio.ManualControl.Settings.ExtensionLayout.LoadLayout(Path.Combine(data, "ExtensionLayouts.xml")));
@@ -331,7 +331,7 @@ namespace Belrilio.Tests.App.NewFile
         {
             using (MultipleSweepsControl templates = new MultipleSweepsControl())
             {
-                templates.SearchPath = Path.Combine(NewFileSetup.Dir, "..", "..", "..", "..", "005_BelrilioManualControl", "data", "Templates");
+                templates.SearchPath = Path.Combine(NewFileSetup.Dir, "..", "..", "..", "..", "BelrilioManualControl", "data", "Templates");
                 TreeNode template = NewFileSetup.Find<TreeView>(templates, "treeTemplates").Nodes[0].Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("Two winding transformer", template.Text);
                 Assert.Equal(3, BelrilioFile.Read((string)template.Tag).TestObject.Sequence.SweepList.Count);

@@ -17,9 +17,9 @@ namespace Belrilio.Tests.App.Reports
         internal static string DataDir()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "005_BelrilioManualControl", "data", "Paper.mpf")))
+            while (!File.Exists(Path.Combine(dir, "BelrilioManualControl", "data", "Paper.mpf")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            return Path.Combine(dir, "005_BelrilioManualControl", "data");
+            return Path.Combine(dir, "BelrilioManualControl", "data");
         }
 
         [Theory]
