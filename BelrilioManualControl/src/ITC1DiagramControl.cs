@@ -587,7 +587,7 @@ namespace Belrilio.ManualControl
             curves.pf.Color = child.Color;
 
             //Get temperature from meassure
-            double celsius = GetTemperatureCompensationFactor(((MatchSettings)child.GetGeneric("MODS", MatchSettings.CreateDefault())).Temperature, 20);
+            double factor = GetTemperatureCompensationFactor(((MatchSettings)child.GetGeneric("MODS", MatchSettings.CreateDefault())).Temperature, 20);
 
             
             // The factor comes from the sweep's MODS temperature with a 20 °C target. It is a
@@ -604,7 +604,7 @@ namespace Belrilio.ManualControl
                 // Every frequency is moved to its 20 °C equivalent, and points keep their
                 // measurement order. With the 0.080 factor, 1 kHz measured at 40 °C plots at about
                 // 80 Hz.
-                double x = p.Frequency * celsius;
+                double x = p.Frequency * factor;
                 curves.df.AddXY(x, tandelta * 100.0);
                 curves.c.AddXY(x, c.Imag);
                 curves.cbis.AddXY(x, c.Real);
@@ -727,15 +727,15 @@ namespace Belrilio.ManualControl
             curves.pol.Color = child.Color;
             curves.depol.Color = child.Color;
 
-            double toTemperature = (child.GetGeneric("MODS", new MatchSettings()) as MatchSettings).Temperature;
+            double measuredTemperature = (child.GetGeneric("MODS", new MatchSettings()) as MatchSettings).Temperature;
 
             bool isDepol = false;
             double lastTime = 0.0;
 
             // The measured temperature goes in as the "from" argument. The time axis is divided by
             // the factor while the current is multiplied by it.
-            double celsius = GetTemperatureCompensationFactor(toTemperature, 20);
-            double kelvin = 1 / celsius;
+            double factor = GetTemperatureCompensationFactor(measuredTemperature, 20);
+            double inverseFactor = 1 / factor;
 
 
             foreach (DCChannelPoint p in child.Points)
@@ -749,8 +749,8 @@ namespace Belrilio.ManualControl
                 lastTime = p.Time;
                 // With factor 0.080, a point at 100000 ms measured at 40 °C lands at 1250 s after
                 // the ms-to-s step below.
-                double x = p.Time * kelvin;
-                double y = p.Current * celsius;
+                double x = p.Time * inverseFactor;
+                double y = p.Current * factor;
                 if (isDepol)
                 {
                     // The sign is flipped so that a negative depolarisation current lands on the
@@ -1101,9 +1101,9 @@ namespace Belrilio.ManualControl
                 return;
             }
 
-            double toTemperature = matchSettings.Temperature;
+            double measuredTemperature = matchSettings.Temperature;
 
-            double celsius = GetTemperatureCompensationFactor(toTemperature, 20);
+            double factor = GetTemperatureCompensationFactor(measuredTemperature, 20);
 
             fileTable += header + "\r\n";
 
@@ -1112,7 +1112,7 @@ namespace Belrilio.ManualControl
                 Complex c = Formulas.CalculateComplexCFromZ(p.Frequency, p.Z);
                 MODSClr.MeasureData m = new MODSClr.MeasureData(p.Frequency, new MODSClr.ComplexC(c.Imag, -c.Real));
 
-                double frequencyNew = m.freq * celsius;
+                double frequencyNew = m.freq * factor;
 
                 double y = c.Imag;
                 double y2 = c.Real;
