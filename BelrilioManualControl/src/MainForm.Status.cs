@@ -403,12 +403,12 @@ namespace Belrilio.ManualControl
 			// Remaining seconds until the expected end tick. Ceiling on positives means 2.1 s
 			// shows as 3 s; values below zero show as 00:00:00.
 			double remaining = ((double)(remainingMeasurementDone - Helpers.TickCount)) / 1000;
-			int a = (int)((remaining > 0) ? System.Math.Ceiling(remaining) : System.Math.Floor(remaining));
-			if (a < -2)
-				a = 0;
-			else if (a < 0)
-				a = 0;
-			measTime = TimeSpan.FromSeconds(a).ToString();
+			int seconds = (int)((remaining > 0) ? System.Math.Ceiling(remaining) : System.Math.Floor(remaining));
+			if (seconds < -2)
+				seconds = 0;
+			else if (seconds < 0)
+				seconds = 0;
+			measTime = TimeSpan.FromSeconds(seconds).ToString();
 			label7.Invalidate();
 		}
 
