@@ -86,28 +86,28 @@ namespace TestObjectDesigner
             // nested children are ignored.
             if (ext.Attribute("name") != null)
             {
-               string n = (ext.Attribute("name") == null ? "" : ext.Attribute("name").Value);
-               string s = (ext.Attribute("settings") == null ? "" : ext.Attribute("settings").Value);
-               string m = (ext.Attribute("mandatory") == null ? "" : ext.Attribute("mandatory").Value);
-               string i = (ext.Attribute("important") == null ? "" : ext.Attribute("important").Value);
-               _ext.First = new Extention(n, s, m, i);
+               string extName = (ext.Attribute("name") == null ? "" : ext.Attribute("name").Value);
+               string extSettings = (ext.Attribute("settings") == null ? "" : ext.Attribute("settings").Value);
+               string mandatory = (ext.Attribute("mandatory") == null ? "" : ext.Attribute("mandatory").Value);
+               string important = (ext.Attribute("important") == null ? "" : ext.Attribute("important").Value);
+               _ext.First = new Extention(extName, extSettings, mandatory, important);
             }
             else
             {
                // Multiple types
                foreach (XElement subext in ext.Elements("Extention"))
                {
-                  string n = (subext.Attribute("name") == null ? "" : subext.Attribute("name").Value);
-                  string s = (subext.Attribute("settings") == null ? "" : subext.Attribute("settings").Value);
-                  string m = (subext.Attribute("mandatory") == null ? "" : subext.Attribute("mandatory").Value);
-                  string i = (subext.Attribute("important") == null ? "" : subext.Attribute("important").Value);
+                  string extName = (subext.Attribute("name") == null ? "" : subext.Attribute("name").Value);
+                  string extSettings = (subext.Attribute("settings") == null ? "" : subext.Attribute("settings").Value);
+                  string mandatory = (subext.Attribute("mandatory") == null ? "" : subext.Attribute("mandatory").Value);
+                  string important = (subext.Attribute("important") == null ? "" : subext.Attribute("important").Value);
                   if (_ext.First == null)
                   {
-                     _ext.First = new Extention(n, s, m, i);
+                     _ext.First = new Extention(extName, extSettings, mandatory, important);
                   }
                   else if (_ext.Second == null)
                   {
-                     _ext.Second = new Extention(n,s,m,i);
+                     _ext.Second = new Extention(extName,extSettings,mandatory,important);
                   }
                   else
                   {
