@@ -279,7 +279,7 @@ namespace Belrilio.ManualControl.ControlSkins {
 
                 // The second channel receives the first channel's MODS entry, so both refer to the
                 // same MatchSettings object.
-                if (mSelectedSweep.MeasureData.Children[1] is DCSweepChild && ((DCSweepChild)mSelectedSweep.MeasureData.Children[0]).Generic.ContainsKey("MODS")) {
+                if (mSelectedSweep.MeasureData.Children[1] is DCSweepChild && mSelectedSweep.MeasureData.Children[0].Generic.ContainsKey("MODS")) {
                     ((DCSweepChild)mSelectedSweep.MeasureData.Children[1]).Generic["MODS"] = ((DCSweepChild)mSelectedSweep.MeasureData.Children[0]).Generic["MODS"];
                 }
             }

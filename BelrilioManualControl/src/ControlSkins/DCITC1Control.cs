@@ -335,7 +335,7 @@ namespace Belrilio.ManualControl.ControlSkins
                 mSelectedSweep.MeasureData.Children[1].Name = dialog.TestMode.channel2;
                 // Channel 1 gets the MODS entry of channel 0, so both channels use the same
                 // temperature settings.
-                if (mSelectedSweep.MeasureData.Children[1] is DCSweepChild && (mSelectedSweep.MeasureData.Children[0] as DCSweepChild).Generic.ContainsKey("MODS"))
+                if (mSelectedSweep.MeasureData.Children[1] is DCSweepChild && mSelectedSweep.MeasureData.Children[0].Generic.ContainsKey("MODS"))
                     (mSelectedSweep.MeasureData.Children[1] as DCSweepChild).Generic["MODS"] = (mSelectedSweep.MeasureData.Children[0] as DCSweepChild).Generic["MODS"];
             }          
 
