@@ -262,7 +262,7 @@ namespace Belrilio.ManualControl.ControlSkins
                             break;
 
                         case "%PF":
-                            generator.AddParameter("SelectedSweep.DFPF.Channel" + channel + ".PF/PF", Number.ToString(point.PF * 100, 4, false, "", null));
+                            generator.AddParameter("SelectedSweep.DFPF.Channel" + channel + ".DF/PF", Number.ToString(point.PF * 100, 4, false, "", null));
                             break;
 
                         default:
