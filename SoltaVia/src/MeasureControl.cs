@@ -143,7 +143,10 @@ namespace SoltaVia
             }
 
             // The start event is cleared so the worker only idles here. It must not issue a fresh
-            // start while the joined run continues, and only OnMeasureDone may advance it.
+            // start while the joined run continues, and only OnMeasureDone may advance it. The stop
+            // events of an earlier run on this instance are cleared.
+            this.stopThreadEvent.Reset();
+            this.threadStoppedEvent.Reset();
             this.startMeasurementEvent.Reset();
             this.measureThread = new Thread(new ThreadStart(this.MeasurementThread));
             this.measureThread.Start();
@@ -175,15 +178,15 @@ namespace SoltaVia
         }
 
         /// <summary>
-        /// Returns false, and raises MeasFailed through HandleMeasException, if a worker already
-        /// exists or the standalone layout is invalid. HandleMeasException also sets measurePart to
-        /// -2 and switches the outputs off.
+        /// Returns false, and leaves the running measurement as it is, if a worker already exists.
+        /// Returns false, and raises MeasFailed through HandleMeasException, if the standalone
+        /// layout is invalid. HandleMeasException also sets measurePart to -2 and switches the
+        /// outputs off.
         /// </summary>
         public bool StartMeasurement(MeasureSettings settings)
         {
             if (null != this.measureThread)
             {
-                this.HandleMeasException(null, "Another measurement is currently in progress");
                 return false;
             }
             
@@ -213,8 +216,11 @@ namespace SoltaVia
             this.measureSettings = settings;
             this.measurePart = -1;
 
-            // The event is set before the thread starts, so the worker's first pass starts part 0
-            // without waiting for a callback.
+            // The stop events of an earlier run on this instance are cleared. The start event is set
+            // before the thread starts, so the worker's first pass starts part 0 without waiting
+            // for a callback.
+            this.stopThreadEvent.Reset();
+            this.threadStoppedEvent.Reset();
             this.startMeasurementEvent.Set();
             this.measureThread = new Thread(new ThreadStart(this.MeasurementThread));
             this.measureThread.Start();

@@ -101,6 +101,24 @@ namespace Belrilio.Tests.Comm
         }
 
         [Fact]
+        public void AStartDuringARunIsRefusedWithoutEndingItAndTheNextStartMeasuresAgain()
+        {
+            Start(Settings(Sweep("1000 100")));
+            Assert.False(control.StartMeasurement(Settings(Sweep("10"))));
+            Assert.True(finished.WaitOne(10000));
+            Assert.Equal(new[] { "started 0", "finished" }, events);
+
+            // The worker clears itself a moment after the run's end is reported.
+            finished.Reset();
+            control.ResetPredictor();
+            for (int i = 0; i < 100 && !control.StartMeasurement(Settings(Sweep("10"))); i++)
+                Thread.Sleep(50);
+            Assert.True(finished.WaitOne(10000));
+            Assert.Equal(new[] { "started 0", "finished", "started 0", "finished" }, events);
+            Assert.Equal(new[] { 1000.0, 100.0, 10.0 }, points.Cast<FDSMeasPoint>().Select(p => p.Frequency));
+        }
+
+        [Fact]
         public void ALostConnectionFinishesTheRunAsDisconnected()
         {
             Start(Settings(Sweep("1000 0.001")));
