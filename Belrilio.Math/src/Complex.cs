@@ -159,11 +159,17 @@ namespace Belrilio.Math
 			get {
 				// We should not use atan2(Imag,Real), since some implementations return mod-2pi values.
 				double atanangle = 0;
-				// The result stays within (-pi/2, pi/2), so opposite quadrants coincide: 1+1i and
-				// -1-1i both give pi/4. A zero real part gives 0.
+				// A negative real part moves the angle by pi into its own quadrant, so -1-1i gives
+				// -3pi/4, and a zero real part gives plus or minus pi/2 by the sign of Imag.
 				if(Real!=0)
 				{
 					atanangle = System.Math.Atan(Imag/Real);
+					if(Real<0)
+						atanangle += Imag<0 ? -System.Math.PI : System.Math.PI;
+				}
+				else
+				{
+					atanangle = System.Math.Sign(Imag) * System.Math.PI / 2;
 				}
 				return atanangle;
 			}
@@ -181,10 +187,8 @@ namespace Belrilio.Math
             // multiplied by it. Example (0+1i)^2: r=1, angle pi, result about -1+1.2e-16i.
             double r = System.Math.Pow(x * x + y * y, exponent * .5);
             double recursiveAngle = System.Math.Atan2(y, x) * exponent;
-            // The parts are written into c itself, and that same instance is returned.
-            c.Real = r * System.Math.Cos(recursiveAngle);
-            c.Imag = r * System.Math.Sin(recursiveAngle);
-            return c;
+            // The result is a new instance, so c keeps its value.
+            return new Complex(r * System.Math.Cos(recursiveAngle), r * System.Math.Sin(recursiveAngle));
         }
 
 		/// <summary>
