@@ -27,39 +27,42 @@ namespace Belrilio.Parser {
     public class BelrilioIntegerType : BelrilioBaseType {
         public BelrilioIntegerType(string value) {
             SetValue(value);
+            mType = VarTypeEnum.IInteger;
         }
     }
 
     public class BelrilioRealType : BelrilioBaseType {
         public BelrilioRealType(string value) {
             SetValue(value);
+            mType = VarTypeEnum.IReal;
         }
     }
 
     public class BelrilioComplexType : BelrilioBaseType {
         public BelrilioComplexType(string value) {
             SetValue(value);
+            mType = VarTypeEnum.IComplex;
         }
     }
 
     public class BelrilioStringType : BelrilioBaseType {
         public BelrilioStringType(string value) {
             SetValue(value);
+            mType = VarTypeEnum.IString;
         }
     }
 
     public class BelrilioBooleanType : BelrilioBaseType {
         public BelrilioBooleanType(string value) {
             SetValue(value);
+            mType = VarTypeEnum.IBoolean;
         }
     }
 
     public class BelrilioArrayType : BelrilioBaseType {
-        /// <summary>
-        /// The element type argument is not stored, so mType keeps its default value.
-        /// </summary>
         public BelrilioArrayType(string value, VarTypeEnum type) {
             SetValue(value);
+            mType = type;
         }
     }
 }
