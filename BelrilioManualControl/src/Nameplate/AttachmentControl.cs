@@ -69,6 +69,8 @@ namespace Belrilio.ManualControl.Nameplate
 
             if (nameplate.TestObject != null && nameplate.TestObject.File != null)
                 tempDirectory = Path.GetTempPath() + Path.GetFileName(nameplate.TestObject.File.FileName);
+            else
+                tempDirectory = Path.GetTempPath() + Path.GetRandomFileName();
         }
 
         public void SaveAttachments(Belrilio300.DataTypes.Nameplate nameplate)
