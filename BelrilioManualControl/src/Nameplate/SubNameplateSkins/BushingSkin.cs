@@ -289,6 +289,13 @@ namespace Belrilio.ManualControl.Nameplate.SubNameplateSkins
 							}
 							index++;
 						}
+						// A stored type that no coolant carries shows the bushing's coolant instead.
+						if(index == Coolant1s.Items.Length)
+						{
+							grid1[rowIndex,InsulationType] = new Cell(item.Cooling1.Name, box);
+							grid1[rowIndex,InsulationType].View.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
+							grid1[rowIndex,InsulationType].Editor.EnableEdit = !ReadOnly;
+						}
 					}
 					else
 					{

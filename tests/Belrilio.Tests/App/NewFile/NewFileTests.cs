@@ -7,6 +7,7 @@ using Belrilio.ManualControl;
 using Belrilio.ManualControl.ControlSkins;
 using Belrilio.ManualControl.Nameplate;
 using Belrilio.ManualControl.Nameplate.Dirana;
+using Belrilio.ManualControl.Nameplate.SubNameplateSkins;
 using Belrilio.ManualControl.NewFile;
 using Belrilio.ManualControl.NewSweep;
 using Belrilio.ManualControl.TestBrowser;
@@ -288,6 +289,22 @@ namespace Belrilio.Tests.App.NewFile
             TwoWindingTransformer t = (TwoWindingTransformer)read.GetSubNameplate("TwoWindingTransformer");
             Assert.Equal("T2", t.Designation);
             Assert.Equal("40", t.MVA);
+        }
+
+        [Fact]
+        public void ABushingOfAnItc1TestWhoseSavedInsulationTypeNoCoolantCarriesIsSavedWithACoolantType()
+        {
+            Coolant1s.LoadCoolant1s(Path.Combine(NewFileSetup.Dir, "..", "..", "..", "..", "BelrilioManualControl", "data", "Coolant1s.xml"));
+            BelrilioFile file = new BelrilioFile();
+            file.TestObject.Sequence.SweepList.Add(new Sweep(MeasurementType.ITC1, new MeasureSettings(), new DFRSweepData(), new DFRSettings()));
+            Bushings bushings = new Bushings { Nameplate = file.TestObject.Nameplate };
+            bushings.Items.Add(new Bushing { InsulationTyp = "" });
+
+            BushingSkin skin = new BushingSkin();
+            skin.LoadNameplate(file.TestObject.Nameplate, bushings);
+            skin.SaveNameplate(file.TestObject.Nameplate, bushings);
+
+            Assert.Contains(bushings.Items[0].InsulationTyp, Coolant1s.Items.Select(c => c.Name));
         }
 
         [Fact]
