@@ -337,6 +337,9 @@ namespace Belrilio300.DataTypes
             {
                 MeasurementObject obj = new MeasurementObject();
                 obj.Load(s);
+                // A file that failed to load leaves no id, and is left out.
+                if (obj.Id == null)
+                    continue;
                 if (testObjects.Find(o => String.Compare(o.Id, obj.Id, true) == 0) != null)
                     throw new Exception("Duplicate object files found: " + s);
                 testObjects.Add(obj);

@@ -132,7 +132,8 @@ namespace Belrilio.Tests.Designer
             string[] files = Directory.GetFiles(RepoPath("BelrilioManualControl/data/TestObjects"), "*.xml");
             try
             {
-                MeasurementObject.LoadTestObjects(files);
+                // Two definitions that fail to load are left out, not taken for duplicates.
+                MeasurementObject.LoadTestObjects(files.Concat(new[] { "missing-a.xml", "missing-b.xml" }).ToArray());
                 foreach (string kind in new[] { "Bushings", "PaperCable", "PolymerCable", "GeneralSpecimen", "CurrentTransformer", "CurrentTransformerWithTap", "RotatingMachine",
                     "TwoWindingTransformer", "ThreeWindingTransformer", "AutoTransformerWithTertiary", "AutoTransformerWithoutTertiary", "VoltageTransformer", "Reactor" })
                 {
