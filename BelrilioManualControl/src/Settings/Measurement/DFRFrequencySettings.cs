@@ -72,8 +72,8 @@ namespace Belrilio.ManualControl.Settings.Measurement
                     radioMultiFreq.Checked = true;
                     radioSingleFreq.Checked = false;
 
-                    // The multi box leaves out bracketed groups.
-                    textMultiFreq.Text = GenerateUserFriendlyFreqList(sweep.MeasureSettings.MeasureTail.FrequencyList, false);
+                    // The multi box shows the bracketed groups.
+                    textMultiFreq.Text = GenerateUserFriendlyFreqList(sweep.MeasureSettings.MeasureTail.FrequencyList, true);
                     textSingleFreq.Text = GenerateUserFriendlyFreqList(sft, true);
                 }
                 else
@@ -85,7 +85,7 @@ namespace Belrilio.ManualControl.Settings.Measurement
                     radioMultiFreq.Checked = false;
 
                     textSingleFreq.Text = GenerateUserFriendlyFreqList(sweep.MeasureSettings.MeasureTail.FrequencyList, true);
-                    textMultiFreq.Text = GenerateUserFriendlyFreqList(mft, false);
+                    textMultiFreq.Text = GenerateUserFriendlyFreqList(mft, true);
                 }
             }
 
