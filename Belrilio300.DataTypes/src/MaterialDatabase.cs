@@ -80,14 +80,15 @@ namespace Belrilio300.DataTypes
 
         public void SaveMaterialFile(string filename)
         {
+            // File holds the material data as base64. It is decoded before the target file is
+            // deleted, so a failed decode keeps the old file. The target file is deleted because
+            // FileMode.CreateNew throws if the file already exists.
+            byte[] b = Convert.FromBase64String(this.File);
             if (System.IO.File.Exists(filename))
             {
                 System.IO.File.Delete(filename);
             }
 
-            // File holds the material data as base64. The target file is deleted first because
-            // FileMode.CreateNew throws if the file already exists.
-            byte[] b = Convert.FromBase64String(this.File);
             FileStream wr = new FileStream(filename, FileMode.CreateNew, FileAccess.Write, FileShare.None);
             wr.Write(b, 0, b.Length);
             wr.Close();
